@@ -1,0 +1,153 @@
+using System;
+using System.Collections.Generic;
+using GARTEVEX.Core.Browsers;
+using GARTEVEX.Core.ObjList.OLManager;
+using GARTEVEX.Core.ObjList;
+using GARTEVEX.Core.Common;
+
+namespace Gartevex.Core.Browsers.Logic
+{
+    /// <summary>
+    /// Cost-center list for the trial balance: groups and centers with opening, debit, credit and
+    /// closing, which drills into a group or a center.
+    /// </summary>
+    static class tbcslst
+    {
+        public static int version = 0;
+
+        public static BroserOptDef[] options = new BroserOptDef[]
+        {
+            new BroserOptDef // ---------------------------------
+            {
+                id      = "deadacc",
+                defval  = "hide",
+                vals    = new List<BroserOptVal>{
+                    new BroserOptVal{ title = "Hide Dead Accounts", val="hide" },
+                    new BroserOptVal{ title = "Show Dead Accounts", val="show" },
+                }
+            },
+        };
+
+        /// <summary>
+        /// Columns 0 and 1 hold the id and the group flag; they are internal and are read back by
+        /// DrillIn by position.
+        /// </summary>
+        static brColumnLayout cols = new brColumnLayout( "cstb",
+           new List<ColDef>
+            {  
+                new ColDef( new BrColId(new Guid("f7d6ddd6-a109-4e9d-a729-7b35d7229209")), // id
+                        "id", ColumnType.CT_GUID, columnFlags.Internal|columnFlags.HasId ),
+                new ColDef( new BrColId(new Guid("17d7a0ed-d6ec-464a-9b7d-e05f8495c57d")), // idGrp
+                        "idGrp", ColumnType.CT_FLAG, columnFlags.Internal ),
+                new ColDef( new BrColId(new Guid("a7112fe7-fd7d-47b0-b136-e0f596949df3")), // Account/Group
+                        "Cost Center / Cost Center Group", ColumnType.CT_STRING, 60 ),
+                new ColDef( new BrColId(new Guid("a97950c3-7d11-4931-8c1b-0d683233c12e")), // Opening
+                        "Opening", ColumnType.CT_SAMT ),
+                new ColDef( new BrColId(new Guid("3e96bb1f-3de0-4bc9-a815-7ab446d33705")), // Tot Debit
+                        "Debit", ColumnType.CT_UAMT ),
+                new ColDef( new BrColId(new Guid("cfe5c80f-1023-4fed-a547-1d61127d9209")), // Tot Credit
+                        "Credit", ColumnType.CT_UAMT ),
+                new ColDef( new BrColId(new Guid("91044aa7-4650-4678-b663-4220627ca47f")), // Closing
+                        "Closing", ColumnType.CT_SAMT ),
+            }
+        );
+
+        /// <summary>
+        /// This extra progress step matches the trial-balance computation done in Generate.
+        /// </summary>
+        public static string[] GetAdditionalSteps(LoadedBrowser data)
+        {
+            return new string[] { "Computing Trial Balance" };
+        }
+
+
+        public static void Generate( LoadedBrowser data )
+        {
+            // Both name caches are filled before the computation, and GetName below reads from
+            // them.
+            csGroups.CacheList();
+            csDefs.CacheList();
+
+            // The trial balance has to be computed first, because GetCSTrialBalanceList reads its
+            // results.
+            csDefs.ComputeTrialBalance( data.prms.dr , data.prog );
+
+            List<csTbInfo> list = csGroups.GetCSTrialBalanceList();
+
+            data.Init(new LoadedBrInitParams
+            {
+                colDef = cols     
+            });
+
+            data.title = "Select Cost Center";
+
+            foreach( csTbInfo tbinfo in list )
+            {
+                data.BeginRec();
+
+                data.BeginLine();
+
+                data.SetCell( 0, tbinfo.id );
+                data.SetCell( 1, tbinfo.isGrp );
+                // The cell flags carry the indent level in the top 8 bits and use bit value 2 for
+                // groups; for example a group at indent 1 gives 0x01000002.
+                data.SetCell( 2, tbinfo.isGrp ? csGroups.GetName(tbinfo.id) : csDefs.GetName(tbinfo.id) , (uint)((tbinfo.indent << 24) | (tbinfo.isGrp ? 2 : 0)) );
+
+                // Flag 10 sets group rows apart from center rows.
+                data.SetCell( 3, tbinfo.op , (uint)(tbinfo.isGrp ? 10 : 0) );
+                data.SetCell( 4, tbinfo.dr , (uint)(tbinfo.isGrp ? 10 : 0) );
+                data.SetCell( 5, tbinfo.cr , (uint)(tbinfo.isGrp ? 10 : 0) );
+
+                // Closing is opening plus debit minus credit; for example 100 + 50 - 30 gives 120.
+                data.SetCell( 6, tbinfo.op + tbinfo.dr - tbinfo.cr
+                    , (uint)(tbinfo.isGrp ? 10 : 0) );
+
+                data.EndLine();
+
+                data.EndRec();
+            }
+        }
+
+        public static brDrillInAction DrillIn( LoadedBrowser data )
+        {
+            brDrillInAction act;
+
+            object oId;
+            Guid id;
+            uint reccntr,auxReccntr;
+            // Reads the group flag from column 1 of the current row, and decides which browser to
+            // open on that basis.
+            bool isGrp = (bool)( data.GetAbsCellData( data.curRow , 1 , out reccntr , out auxReccntr ) );
+
+            if( isGrp )
+            {
+                // get currently selected field's actual guid value, given clicked was in group
+
+                act = new brDrillInAction( data);
+                oId       = data.GetSelectedLineId( out reccntr , out auxReccntr ); 
+                
+                // If the selected id is null or empty, the action is returned with its type unset.
+                if( oId != null && ( id = (Guid)oId ) != Guid.Empty )
+                {
+                    act.type         = brDrillInActionType.browser;
+                    act.brParams.id      = "tbcsgrp";
+                    act.brParams.csGrpId     = id;
+                }
+            }
+            else
+            {
+                act = new brDrillInAction( data);
+                oId       = data.GetSelectedLineId( out reccntr , out auxReccntr ); 
+                
+                if( oId != null && ( id = (Guid)oId ) != Guid.Empty )
+                {
+                    act.type         = brDrillInActionType.browser;
+                    act.brParams.id      = "tbcs";
+                    act.brParams.csId     = id;
+                }
+            }
+
+            return act;
+        }
+    }
+}

@@ -1,0 +1,65 @@
+using System;
+using GARTEVEX.Core.Common;
+using GARTEVEX.Core.Browsers;
+using GARTEVEX.Core.ObjList;
+using GARTEVEX.Core.OLHelper;
+
+namespace Gartevex.Core.Browsers.Logic
+{
+    /// <summary>
+    /// Plain register for voucher type 26, using the shared register options.
+    /// </summary>
+    internal static class astret_reg
+    {
+        public static String menuTitle;
+        public static String accessId;
+        public static int version;
+        public static BroserOptDef[] options;
+
+        public static void Generate(LoadedBrowser data)
+        {
+            RegisterHelper.GenerateReg(data, 26);
+        }
+
+        static astret_reg()
+        {
+            options = RegisterHelper.options;
+            RegisterHelper.InitReg(26, out menuTitle, out version, out accessId);
+        }
+
+        public static brDrillInAction DrillIn(LoadedBrowser data)
+        {
+            return vouListHelper.DrillIn(data);
+        }
+        
+        public static brPreviewObject GetPreview(LoadedBrowser data)
+        {
+            return vouListHelper.GetPreview(data);
+        }
+    }
+
+    /// <summary>
+    /// Monthly summary for voucher type 26.
+    /// </summary>
+    internal static class astret_ms
+    {
+        public static String menuTitle;
+        public static int version;
+        public static String accessName;
+
+        static astret_ms()
+        {
+            RegisterHelper.InitMs(26, out version, out accessName);
+        }
+        
+        public static void Generate(LoadedBrowser data)
+        {
+            RegisterHelper.GenerateMonthlySummery(26, data);
+        }
+
+        public static brDrillInAction DrillIn(LoadedBrowser data)
+        {
+            return RegisterHelper.DrillInMonthlySummery(26, data);
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using GARTEVEX.Core.Common;
+using GARTEVEX.Core.Browsers;
+using GARTEVEX.Core.OLHelper;
+using GARTEVEX.Core.ObjList;
+using GARTEVEX.Core.ObjList.DocTypes;
+using GARTEVEX.Core.ObjList.LowLevel;
+using System.Data.SqlServerCe;
+using GARTEVEX.Core.ObjList.Printing;
+using GARTEVEX.Core.ObjList.ViewGroup.Views;
+
+namespace Gartevex.Core.Browsers.Logic
+{
+    /// <summary>
+    /// Outstanding outgoing delivery challans under the sale kind; drill-in and preview come from
+    /// the shared helpers.
+    /// </summary>
+    static class osdDcout
+    {
+        public static int version = 0;
+
+        public static void Generate(LoadedBrowser data)
+        {
+            osdHelper.GenerateData(data, VouKind.sale, (int)OldSaleVouType.DeliveryChallanOut);
+        }
+
+        public static brDrillInAction DrillIn(LoadedBrowser data)
+        {
+            return vouListHelper.DrillIn(data);
+        }
+
+        public static brPreviewObject GetPreview(LoadedBrowser data)
+        {
+            return osdHelper.GetPreview(data);
+        }
+    }
+}

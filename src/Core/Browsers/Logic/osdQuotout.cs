@@ -1,0 +1,36 @@
+using GARTEVEX.Core.Common;
+using GARTEVEX.Core.Browsers;
+using GARTEVEX.Core.OLHelper;
+using GARTEVEX.Core.ObjList;
+using GARTEVEX.Core.ObjList.DocTypes;
+using GARTEVEX.Core.ObjList.LowLevel;
+using System.Data.SqlServerCe;
+using GARTEVEX.Core.ObjList.Printing;
+using GARTEVEX.Core.ObjList.ViewGroup.Views;
+
+namespace Gartevex.Core.Browsers.Logic
+{
+    /// <summary>
+    /// Outstanding outgoing quotations, from sale vouchers; drill-in goes to the shared voucher
+    /// list helper.
+    /// </summary>
+    static class osdQuotout
+    {
+        public static int version = 0;
+
+        public static void Generate(LoadedBrowser data)
+        {
+            osdHelper.GenerateData(data, VouKind.sale, (int)OldSaleVouType.QuotationOut);
+        }
+
+        public static brDrillInAction DrillIn(LoadedBrowser data)
+        {
+            return vouListHelper.DrillIn(data);
+        }
+
+        public static brPreviewObject GetPreview(LoadedBrowser data)
+        {
+            return osdHelper.GetPreview(data);
+        }
+    }
+}

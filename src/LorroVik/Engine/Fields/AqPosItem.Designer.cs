@@ -1,0 +1,99 @@
+namespace Gartevex.LorroVik.Engine.Fields
+{
+    partial class AqPosItem
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.textbox = new Gartevex.LorroVik.Engine.Controls.acTextBox();
+            this.cmdDetails = new Gartevex.LorroVik.Engine.Controls.acButton();
+            this.cmdDropList = new Gartevex.LorroVik.Engine.Controls.acButton();
+            this.panControl.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // panControl
+            // 
+            this.panControl.Controls.Add(this.cmdDetails);
+            this.panControl.Controls.Add(this.cmdDropList);
+            this.panControl.Controls.Add(this.textbox);
+            this.panControl.Size = new System.Drawing.Size(224, 23);
+            // 
+            // textbox
+            // 
+            this.textbox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.textbox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.textbox.Location = new System.Drawing.Point(0, 0);
+            this.textbox.Name = "textbox";
+            this.textbox.Size = new System.Drawing.Size(182, 20);
+            this.textbox.TabIndex = 2;
+            this.textbox.TextChanged += new System.EventHandler(this.textbox_TextChanged);
+            this.textbox.Leave += new System.EventHandler(this.textbox_Leave);
+            this.textbox.Enter += new System.EventHandler(this.textbox_Enter);
+            // 
+            // cmdDetails
+            // 
+            this.cmdDetails.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.cmdDetails.aqStrID = null;
+            this.cmdDetails.BackColor = System.Drawing.Color.Lavender;
+            this.cmdDetails.FlatAppearance.BorderSize = 0;
+            this.cmdDetails.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.cmdDetails.Image = global::Gartevex.Properties.Resources.iDetails;
+            this.cmdDetails.Location = new System.Drawing.Point(204, 0);
+            this.cmdDetails.Name = "cmdDetails";
+            this.cmdDetails.Size = new System.Drawing.Size(20, 20);
+            this.cmdDetails.TabIndex = 3;
+            this.cmdDetails.TabStop = false;
+            this.cmdDetails.Text = "<NULL>";
+            this.cmdDetails.UseVisualStyleBackColor = true;
+            this.cmdDetails.Click += new System.EventHandler(this.cmdDetails_Click);
+            // 
+            // cmdDropList
+            // 
+            this.cmdDropList.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.cmdDropList.aqStrID = null;
+            this.cmdDropList.BackColor = System.Drawing.Color.Lavender;
+            this.cmdDropList.FlatAppearance.BorderSize = 0;
+            this.cmdDropList.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.cmdDropList.Image = global::Gartevex.Properties.Resources.iDown;
+            this.cmdDropList.Location = new System.Drawing.Point(182, 0);
+            this.cmdDropList.Name = "cmdDropList";
+            this.cmdDropList.Size = new System.Drawing.Size(20, 20);
+            this.cmdDropList.TabIndex = 4;
+            this.cmdDropList.TabStop = false;
+            this.cmdDropList.Text = "<NULL>";
+            this.cmdDropList.UseVisualStyleBackColor = true;
+            this.cmdDropList.Click += new System.EventHandler(this.cmdDropList_Click);
+            // 
+            // AqPosItem
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.Name = "AqPosItem";
+            this.Size = new System.Drawing.Size(286, 24);
+            this.Load += new System.EventHandler(this.AqPosItem_Load);
+            this.panControl.ResumeLayout(false);
+            this.panControl.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private Gartevex.LorroVik.Engine.Controls.acButton cmdDetails;
+        private Gartevex.LorroVik.Engine.Controls.acButton cmdDropList;
+        private Gartevex.LorroVik.Engine.Controls.acTextBox textbox;
+    }
+}

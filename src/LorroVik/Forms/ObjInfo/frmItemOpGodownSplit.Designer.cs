@@ -1,0 +1,67 @@
+namespace Gartevex.LorroVik.Forms.ObjInfo {
+    partial class frmItemOpGodownSplit {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing) {
+            if (disposing && (components != null)) {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent() {
+            this.grid = new Gartevex.LorroVik.Engine.Controls.acEditGrid.acEditGrid();
+            this.panExHelp.SuspendLayout();
+            this.panCtrls.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // panExHelp
+            // 
+            this.panExHelp.Location = new System.Drawing.Point(0, 39);
+            this.panExHelp.Size = new System.Drawing.Size(541, 396);
+            // 
+            // panCtrls
+            // 
+            this.panCtrls.Controls.Add(this.grid);
+            this.panCtrls.Location = new System.Drawing.Point(4, 4);
+            this.panCtrls.Size = new System.Drawing.Size(446, 388);
+            // 
+            // panButtons
+            // 
+            this.panButtons.Location = new System.Drawing.Point(454, 4);
+            this.panButtons.Size = new System.Drawing.Size(83, 388);
+            // 
+            // grid
+            // 
+            this.grid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+                        | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.grid.aqEGType = Gartevex.LorroVik.Engine.Controls.acEditGrid.EGridType.edit;
+            this.grid.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.grid.Location = new System.Drawing.Point(8, 8);
+            this.grid.Name = "grid";
+            this.grid.Size = new System.Drawing.Size(432, 373);
+            this.grid.TabIndex = 1006;
+            this.grid.aqSetData += new Gartevex.LorroVik.Engine.Fields.CanSetEDData(this.grid_aqSetData);
+            // 
+            // frmItemOpGodownSplit
+            // 
+            this.aqButtons = "b_ok|b_cancel";
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.ClientSize = new System.Drawing.Size(541, 435);
+            this.ControlBox = false;
+            this.Name = "frmItemOpGodownSplit";
+            this.Load += new System.EventHandler(this.frmItemOpGodownSplit_Load);
+            this.panExHelp.ResumeLayout(false);
+            this.panCtrls.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+
+        private Gartevex.LorroVik.Engine.Controls.acEditGrid.acEditGrid grid;
+    }
+}

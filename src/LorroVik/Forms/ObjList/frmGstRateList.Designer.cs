@@ -1,0 +1,72 @@
+namespace Gartevex.LorroVik.Forms.ObjList
+{
+    partial class frmGstRateList
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.lstRates = new Gartevex.LorroVik.Engine.Controls.acEditGrid.acEditGrid();
+            this.panExHelp.SuspendLayout();
+            this.panCtrls.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // panExHelp
+            // 
+            this.panExHelp.Location = new System.Drawing.Point(0, 39);
+            this.panExHelp.Size = new System.Drawing.Size(453, 335);
+            // 
+            // panCtrls
+            // 
+            this.panCtrls.Controls.Add(this.lstRates);
+            this.panCtrls.Location = new System.Drawing.Point(4, 4);
+            this.panCtrls.Size = new System.Drawing.Size(358, 327);
+            // 
+            // panButtons
+            // 
+            this.panButtons.Location = new System.Drawing.Point(366, 4);
+            this.panButtons.Size = new System.Drawing.Size(83, 264);
+            // 
+            // panAnch
+            // 
+            this.panAnch.Location = new System.Drawing.Point(366, 272);
+            this.panAnch.Size = new System.Drawing.Size(83, 59);
+            // 
+            // lstRates
+            // 
+            this.lstRates.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.lstRates.aqCusPaintWidht = 0;
+            this.lstRates.aqEGType = Gartevex.LorroVik.Engine.Controls.acEditGrid.EGridType.edit;
+            this.lstRates.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lstRates.Location = new System.Drawing.Point(10, 9);
+            this.lstRates.Name = "lstRates";
+            this.lstRates.Size = new System.Drawing.Size(340, 308);
+            this.lstRates.TabIndex = 13;
+            // 
+            // frmGstRateList
+            // 
+            this.aqButtons = "b_close||b_add|b_del";
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(453, 374);
+            this.ControlBox = false;
+            this.Name = "frmGstRateList";
+            this.panExHelp.ResumeLayout(false);
+            this.panCtrls.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+
+        private Gartevex.LorroVik.Engine.Controls.acEditGrid.acEditGrid lstRates;
+    }
+}

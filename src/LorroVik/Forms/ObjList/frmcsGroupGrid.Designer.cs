@@ -1,0 +1,25 @@
+namespace Gartevex.LorroVik.Forms.ObjList
+{
+    partial class frmcsGroupGrid
+    {
+        private System.ComponentModel.IContainer components;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+                components.Dispose();
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.Name = "frmcsGroupGrid";
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Gartevex.LorroVik.PanelControls
+{
+    /// <summary>
+    /// The voucher is identified only by its Guid.
+    /// </summary>
+    public delegate void VoucherSelected(Guid vouid);
+}

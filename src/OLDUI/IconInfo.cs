@@ -1,0 +1,22 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Gartevex.OLDUI
+{
+    /// <summary>
+    /// Field order and Pack = 4 must stay as they are, so marshalling matches the native ICONINFO
+    /// layout.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 4)]
+    public struct IconInfo
+    {
+        /// <summary>
+        /// By default, bool marshals as a 4-byte Win32 BOOL.
+        /// </summary>
+        public bool fIcon;
+        public int xHotspot;
+        public int yHotspot;
+        public IntPtr hbmMask;
+        public IntPtr hbmColor;
+    }
+}

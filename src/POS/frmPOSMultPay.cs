@@ -1,0 +1,141 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Data.Common;
+using System.Windows.Forms;
+
+using Gartevex.Core.Common;
+using Gartevex.RDative.IEngnTypes;
+using Gartevex.RDative.RDb;
+using Gartevex.Core.XUtil.XParse.AST;
+using Gartevex.Core.ObjList;
+using GARTEVEX.Core.Ext;
+
+using Gartevex.LorroVik.Engine.Containers;
+using Gartevex.LorroVik.Engine.Controls.acDateTimePicker;
+using Gartevex.LorroVik.Engine.Forms;
+using Gartevex.LorroVik.Engine.Panels;
+using Gartevex.LorroVik.Engine.Tabs;
+using Gartevex.LorroVik.Engine.Controls.acSearch;
+using Gartevex.LorroVik.Engine.Controls.acEditGrid;
+using Gartevex.LorroVik.Engine.Controls.acFilterGrid;
+using Gartevex.LorroVik.Engine.Fields;
+using Gartevex.Core.OLHelper;
+
+namespace Gartevex.POS
+{
+    /// <summary>
+    /// Split-payment dialog with one row per payment method: the default method first, then the
+    /// alternatives in their settings order.
+    /// </summary>
+    public class frmPOSMultPay : af
+    {
+        public List<VouPayments> payments;
+        private decimal totalAmount;
+        public frmPOSMultPay(List<VouPayments> payments, decimal totalAmount)
+        {
+            int index = 0;
+            this.payments = payments;
+            InitializeComponent();
+
+            // The default row is numbered 1 and gets true as its flag. The alternative rows are
+            // numbered from 2 on, and TabIndex counts from 0 in the same order.
+            var dPmt = new ucPosPymtSplit(CompSettingManager.settings.posDefPayment, true, GetAmount(CompSettingManager.settings.posDefPayment), 1);
+            dPmt.TabIndex = index++;
+            panPymt.Controls.Add(dPmt);
+
+            int i = 2;
+            foreach (var p in CompSettingManager.settings.posAltPayments)
+            {
+                var pmt = new ucPosPymtSplit(p, false, GetAmount(p), i++);
+                pmt.TabIndex = index++;
+                panPymt.Controls.Add(pmt);
+            }
+
+
+            
+        }
+
+        /// <summary>
+        /// Returns the amount of the first entry in payments whose pymt == method. A method with no
+        /// entry shows 0.
+        /// </summary>
+        private decimal GetAmount(posPaymentMethod method)
+        {
+            foreach (var v in payments)
+            {
+                if (method == v.pymt)
+                {
+                    return v.amount;
+                }
+            }
+            return 0;
+        }
+
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.panPymt = new Gartevex.LorroVik.Engine.Panels.pVertStack();
+            this.panExHelp.SuspendLayout();
+            this.panCtrls.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // panExHelp
+            // 
+            this.panExHelp.Location = new System.Drawing.Point(0, 39);
+            this.panExHelp.Size = new System.Drawing.Size(497, 422);
+            // 
+            // panCtrls
+            // 
+            this.panCtrls.Controls.Add(this.panPymt);
+            this.panCtrls.Location = new System.Drawing.Point(4, 4);
+            this.panCtrls.Size = new System.Drawing.Size(402, 414);
+            // 
+            // panButtons
+            // 
+            this.panButtons.Location = new System.Drawing.Point(410, 4);
+            this.panButtons.Size = new System.Drawing.Size(83, 351);
+            // 
+            // panAnch
+            // 
+            this.panAnch.Location = new System.Drawing.Point(410, 359);
+            this.panAnch.Size = new System.Drawing.Size(83, 59);
+            // 
+            // panPymt
+            // 
+            this.panPymt.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom
+                | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            this.panPymt.AutoScroll = true;
+            this.panPymt.BackColor = System.Drawing.Color.Transparent;
+            this.panPymt.Location = new System.Drawing.Point(7, 53);
+            this.panPymt.Name = "panPymt";
+            this.panPymt.Size = new System.Drawing.Size(387, 355);
+            this.panPymt.TabIndex = 0;
+            // 
+            // frmPOSMultPay
+            // 
+            this.aqButtons = "b_ok|b_cancel";
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(497, 461);
+            this.ControlBox = false;
+            this.Name = "frmPOSMultPay";
+            this.panExHelp.ResumeLayout(false);
+            this.panCtrls.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+
+        private Gartevex.LorroVik.Engine.Panels.pVertStack panPymt;
+
+    }
+}
