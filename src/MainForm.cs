@@ -19,7 +19,6 @@ using Gartevex.LorroVik.Forms.Comp;
 using Gartevex.LorroVik.Forms.Cnf;
 using Gartevex.POS;
 using Gartevex.LorroVik.Forms.VouEdit;
-using Gartevex.ObjData;
 using Gartevex.LorroVik.Forms.Lic;
 using Gartevex.Core.Common;
 using Gartevex.Core.UIProvider;

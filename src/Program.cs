@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using GARTEVEX.Core.ObjList;
-using GARTEVEX.Printing;
-using GARTEVEX.Core.DBHelper;
 using GARTEVEX.Core.OLHelper;
 using GARTEVEX.Core.Common;
 using Gartevex.Core.UIProvider;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Gartevex.Core;
 using Gartevex.Core.GST;
 using GARTEVEX.Core.ObjList;
-using GARTEVEX.Core.Common.DbMdl.Engine;
 
 namespace Gartevex.BelsaRen
 {

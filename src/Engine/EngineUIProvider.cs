@@ -16,18 +16,10 @@ namespace Gartevex.Engine
     using Gartevex.LorroVik.Forms.ForceBal;
     using Gartevex.LorroVik.Forms.ObjList;
     using Gartevex.LorroVik.Forms.Other;
-    using Gartevex.LorroVik.Forms.Rep;
     using Gartevex.LorroVik.Forms.User;
     using Gartevex.LorroVik.Forms.VouEdit;
-    using Gartevex.LorroVik.Forms.Conflict;
-    using Gartevex.LorroVik.Forms.CombList;
-    using Gartevex.LorroVik.Forms.Math;
-    using Gartevex.Controls;
     using Gartevex.Core.Common;
-    using Gartevex.Core.DialogProvider;
-    using Gartevex.Core.IOProvider;
     using Gartevex.Core.UIProvider;
-    using Gartevex.ObjData;
     using System;
     using System.Linq;
     using System.Text;

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 using GARTEVEX.Core.Common;
-using GARTEVEX.Core.Data;
 
 namespace Gartevex.Internal
 {

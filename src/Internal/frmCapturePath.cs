@@ -2,10 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using GARTEVEX.Core.CaptureSys;
-using GARTEVEX.Core.Data;
 using GARTEVEX.Core.Common;
-using AqControlsLib;
 using Gartevex.LorroVik.Engine.Forms;
 using Gartevex.LorroVik.Engine.Fields;
 

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using Gartevex.LorroVik.Engine.Fields;
 using Gartevex.LorroVik.Engine.Forms;
-using Gartevex.LorroVik.Engine.Images;
 using Gartevex.LorroVik.Engine.Common;
 using Gartevex.LorroVik.Engine.Controls;
 using Gartevex.Core.OLHelper;

@@ -6,22 +6,13 @@ using System.Data.Common;
 using System.Windows.Forms;
 
 using Gartevex.Core.Common;
-using Gartevex.RDative.IEngnTypes;
-using Gartevex.RDative.RDb;
-using Gartevex.Core.XUtil.XParse.AST;
 using Gartevex.Core.ObjList;
-using GARTEVEX.Core.Ext;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.ObjList;
 
-using Gartevex.LorroVik.Engine.Containers;
-using Gartevex.LorroVik.Engine.Controls.acDateTimePicker;
 using Gartevex.LorroVik.Engine.Forms;
 using Gartevex.LorroVik.Engine.Panels;
-using Gartevex.LorroVik.Engine.Tabs;
-using Gartevex.LorroVik.Engine.Controls.acSearch;
 using Gartevex.LorroVik.Engine.Controls.acEditGrid;
-using Gartevex.LorroVik.Engine.Controls.acFilterGrid;
 using Gartevex.LorroVik.Engine.Fields;
 using Gartevex.Core.OLHelper;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using XL;
 
 using GARTEVEX.Core;
 using GARTEVEX.Core.Common;

@@ -1,6 +1,5 @@
 using System;
 using GARTEVEX.Core.Common;
-using GARTEVEX.Core.Types;
 using GARTEVEX.Core.ObjList;
 
 namespace GARTEVEX.Core.Browsers

@@ -9,7 +9,6 @@ using GARTEVEX.Core.OLHelper;
 using Gartevex.Core.OLHelper;
 
 using GARTEVEX.Core.ObjList;
-using GARTEVEX.Core.AqScript;
 
 namespace Gartevex.Core.Common
 {

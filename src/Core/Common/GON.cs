@@ -1,9 +1,7 @@
 using System.Data.SqlTypes;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Gartevex.Logic.Finance;
 using Gartevex.LorroVik.Engine;
-using Gartevex.ERM;
 namespace Gartevex.Core.Common
 {
 	public static class GON

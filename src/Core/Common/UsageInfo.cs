@@ -1,5 +1,4 @@
 using GARTEVEX.Core.OLHelper;
-using GARTEVEX.Core.OLAPProcess;
 using System;
 using System.Collections.Generic;
 using System.Text;

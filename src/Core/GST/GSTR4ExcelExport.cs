@@ -2,9 +2,6 @@ using System;
 using System.IO;
 
 using GARTEVEX.Core.Common;
-using GARTEVEX.Core.GST;
-using GARTEVEX.Core.Import.MS_Excel;
-using GARTEVEX.Core.Import.MS_Excel.Xml;
 using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.OLHelper;
 using Gartevex.BelsaRen;

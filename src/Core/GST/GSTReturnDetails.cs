@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.Common;
-using GARTEVEX.Core.Data;
 using GARTEVEX.Core.OLHelper;
 using System.ComponentModel;
 using System.Data.SqlClient;

@@ -2,9 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using GARTEVEX.Core;
-using Gartevex.LorroVik.Engine.Datura;
 using Gartevex.LorroVik.Engine.Controls;
-using Gartevex.LorroVik.Component;
 using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.Common;
 using Gartevex.LorroVik.Engine.Forms;
@@ -12,15 +10,9 @@ using GARTEVEX;
 using Gartevex.BelsaRen;
 using Microsoft.Win32;
 using GARTEVEX.Core.Database;
-using GARTEVEX.Core.Inventory;
-using GARTEVEX.Core.ObjList.Catalogs;
-using GARTEVEX.Core.ObjList.Collections;
-using GARTEVEX.Core.FormsRenderer;
 using System.Collections.Generic;
-using GARTEVEX.Core.GST;
 using Gartevex.LorroVik.Forms.Browser;
 using GARTEVEX.Core.Browsers;
-using Gartevex.LorroVik.DocProc;
 
 namespace Gartevex.Core.GST {
     /// <summary>

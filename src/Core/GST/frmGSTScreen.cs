@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using GARTEVEX;
-using GARTEVEX.GensisServices;
 using GARTEVEX.Core;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.Browsers;

@@ -4,13 +4,11 @@ using System.ComponentModel;
 using System.Data.Common;
 using System.Data.SqlClient;
 using System.IO;
-using GARTEVEX.Core.AqScript;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.Database;
 using GARTEVEX.Core.ObjList;
 using Gartevex.LorroVik.Engine.Common;
 using GARTEVEX.Core.OLHelper;
-using Gartevex.LorroVik.Engine.Db;
 using Gartevex.LorroVik.Forms.Comp;
 using Gartevex.Core.Common;
 

@@ -7,7 +7,6 @@ using GARTEVEX.Core.ObjList;
 using Gartevex.Core.GST;
 using GARTEVEX.Core.Common;
 using Gartevex.Core.OLHelper;
-using GARTEVEX.Core.AQTools;
 using Gartevex.LorroVik.Forms.VouEdit;
 using System.Windows.Forms;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using GARTEVEX.Core.OLHelper;
 using GARTEVEX.Core.ObjList;
-using GARTEVEX.Misc;
 using GARTEVEX.Core.Common;
 using Gartevex.Core.Common;
 

@@ -4,15 +4,10 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Linq;
 using Gartevex.LorroVik.Engine.Common;
-using Gartevex.LorroVik.ObjLists;
-using Gartevex.Core.Collections;
 using Gartevex.Core.Common;
 using Gartevex.Core.OLHelper;
 using Gartevex.Core.UIProvider;
-using GARTEVEX.Core.Accounting;
-using GARTEVEX.Core.Collections;
 using GARTEVEX.Core.Common;
-using GARTEVEX.Core.Controls;
 using GARTEVEX.Core.Database;
 using GARTEVEX.Core.ObjList;
 

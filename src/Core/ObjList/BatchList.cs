@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
-using GARTEVEX.Core.ObjLoader;
 using GARTEVEX.Core.Database;
 
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.OLHelper;
-using GARTEVEX.Core.OLEngine;
 
 namespace GARTEVEX.Core.ObjList
 {

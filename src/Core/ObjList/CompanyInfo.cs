@@ -4,11 +4,7 @@ namespace GARTEVEX.Core.ObjList {
 	using System.Security.Cryptography;
 
 	using GARTEVEX.Core;
-	using GARTEVEX.Core.Forms;
 	using GARTEVEX.Core.Database;
-	using GARTEVEX.Core.Registry2;
-	using GARTEVEX.Core.Xml;
-	using GARTEVEX.Backup;
 
 	/// <summary>
 	/// Plain field bag for one company record; every field is public and has no validation, so

@@ -8,11 +8,7 @@ namespace GARTEVEX.Core.ObjList {
 	using GARTEVEX.Core.Browsers.Printing;
 	using GARTEVEX.Core.Common;
 	using GARTEVEX.Core.Database;
-	using GARTEVEX.Core.Registry2;
-	using GARTEVEX.Core.Xml;
 	using GARTEVEX.Core;
-	using GARTEVEX.Core.Forms;
-	using GARTEVEX.Backup;
 
 	public class ConfigList {
 

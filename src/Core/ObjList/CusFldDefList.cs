@@ -5,7 +5,6 @@ using GARTEVEX.Core.Common;
 using System.Collections;
 using GARTEVEX.Core.OLHelper;
 using System.Windows.Forms;
-using GARTEVEX.Core.Accounting;
 using System.Data.Common;
 using GARTEVEX.Core.Browsers;
 

@@ -4,7 +4,6 @@ using System.Text;
 using GARTEVEX.Core.Database;
 using System.Collections;
 using GARTEVEX.Core.Common;
-using GARTEVEX.Core.Validation;
 using GARTEVEX.Core.ObjList;
 using System.Reflection;
 using System.CodeDom.Compiler;

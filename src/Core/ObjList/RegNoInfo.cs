@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.Database;
-using GARTEVEX.Core.Error;
-using GARTEVEX.Core.Misc;
 using Microsoft.Win32;
 using System.Data.Common;
 

@@ -4,10 +4,7 @@ using System.Data.Common;
 using System.Windows.Forms;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.Database;
-using GARTEVEX.Core.Error;
-using GARTEVEX.Core.Misc;
 using Microsoft.Win32;
-using GARTEVEX.Core.ObjView;
 
 namespace GARTEVEX.Core.ObjList {
     /// <summary>

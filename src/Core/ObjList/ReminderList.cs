@@ -4,8 +4,6 @@ using GARTEVEX.Core.Database;
 using GARTEVEX.Core.Common;
 using System.Data.Common;
 using System.Windows.Forms;
-using GARTEVEX.Forms;
-using xllib;
 using GARTEVEX.Core.OLHelper;
 
 namespace GARTEVEX.Core.ObjList

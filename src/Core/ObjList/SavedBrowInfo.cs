@@ -1,11 +1,6 @@
 using System;
 using GARTEVEX.Core.Database;
 using GARTEVEX.Core.Common;
-using GARTEVEX.UI.Browsers;
-using GARTEVEX.UI.Objs;
-using GARTEVEX.Core.Validation;
-using GARTEVEX.UI.Common;
-using GARTEVEX.UI.Data;
 using GARTEVEX.Core.Browsers;
 
 namespace GARTEVEX.Core.ObjList

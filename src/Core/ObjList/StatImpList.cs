@@ -5,7 +5,6 @@ using System.Collections;
 
 using GARTEVEX.Core.Database;
 using GARTEVEX.Core.Common;
-using GARTEVEX.Forms.WaitForm;
 
 namespace GARTEVEX.Core.ObjList
 {

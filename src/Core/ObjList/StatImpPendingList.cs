@@ -4,7 +4,6 @@ using System.Data.Common;
 
 using GARTEVEX.Core.Database;
 using GARTEVEX.Core.Common;
-using GARTEVEX.Forms.WaitForm;
 
 namespace GARTEVEX.Core.ObjList
 {

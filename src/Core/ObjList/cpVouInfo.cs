@@ -1,5 +1,4 @@
 using GARTEVEX.Core.Common;
-using GARTEVEX.Core.FieldHelper;
 using System;
 
 namespace GARTEVEX.Core.ObjList

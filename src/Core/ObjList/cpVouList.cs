@@ -1,6 +1,5 @@
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.Database;
-using GARTEVEX.Core.FieldHelper;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using GARTEVEX.Core.Database;
 using System.Data.Common;
 using GARTEVEX.Core.Common;
-using GARTEVEX.Core.FieldHelper;
 using GARTEVEX.Core.OLHelper;
 
 namespace GARTEVEX.Core.ObjList

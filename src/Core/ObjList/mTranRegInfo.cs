@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Data.Common;
 
 using GARTEVEX.Core.Database;
-using GARTEVEX.DBLoader;
 
 namespace GARTEVEX.Core.ObjList
 {

@@ -4,7 +4,6 @@ using System.Data.Common;
 using System.Collections.Generic;
 
 using GARTEVEX.Core.Database;
-using GARTEVEX.DBLoader;
 
 namespace GARTEVEX.Core.ObjList
 {

@@ -9,9 +9,6 @@ using Gartevex.OLDUI;
 using Gartevex.LorroVik.Engine.Panels;
 using Gartevex.UI.other;
 using GARTEVEX.Core.Common;
-using Gartevex.LorroVik.LE;
-using GARTEVEX.Core.Settings;
-using GARTEVEX.Core.Environment;
 
 namespace Gartevex.LorroVik.PanelControls
 {

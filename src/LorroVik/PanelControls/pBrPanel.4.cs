@@ -4,13 +4,10 @@ using System.Windows.Forms;
 using System.Drawing;
 using GARTEVEX.Core.Browsers;
 using GARTEVEX.Core.OLHelper;
-using Gartevex.TallyFile;
 using Gartevex.Core.OLHelper;
 using GARTEVEX.Core.ObjList;
-using Gartevex.Controls.Other;
 using Gartevex.UI.other;
 using Gartevex.LorroVik.Forms.Browser;
-using Gartevex.ObjData;
 using GARTEVEX.Core.Common;
 
 namespace Gartevex.LorroVik.PanelControls

@@ -7,36 +7,25 @@ namespace Gartevex.LorroVik.PanelControls {
 
     using Gartevex.LorroVik.Engine.Controls;
     using Gartevex.LorroVik.Engine.Common;
-    using Gartevex.LorroVik.Engine.Printing;
     using Gartevex.LorroVik.Engine.Forms;
     using Gartevex.LorroVik.Engine.Panels;
 
-    using Gartevex.LorroVik.Forms.Common;
-    using Gartevex.LorroVik.Forms.CashFlow;
-    using Gartevex.LorroVik.Forms.Main;
     using Gartevex.LorroVik.Forms.AdjDetails;
     using Gartevex.LorroVik.Forms.ObjList;
-    using Gartevex.LorroVik.Forms.Export;
     using Gartevex.LorroVik.Forms.VouEdit;
-    using Gartevex.LorroVik.Forms.Charts;
-    using Gartevex.LorroVik.Forms.ChQPrinting;
     using Gartevex.LorroVik.Forms.Browser;
     using Gartevex.LorroVik.Forms.Browser.Printing;
-    using Gartevex.LorroVik.Forms.Reports;
     using Gartevex.LorroVik.Forms.Reminder;
-    using Gartevex.LorroVik.Forms.OBS;
     using Gartevex.LorroVik.Forms.Other;
     using Gartevex.LorroVik.Forms.BarCode;
 
     using Gartevex.LorroVik.PanelControls;
 
-    using xlLib.SpreadSheet;
 
     using System;
     using System.Windows.Forms;
     using System.Collections.Generic;
     using System.IO;
-    using Gartevex.LorroVik.Controls;
     using System.ComponentModel;
 
     public partial class pBrPanel : ap {

@@ -1,4 +1,3 @@
-using GARTEVEX.Printing;
 using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.OLHelper;
 

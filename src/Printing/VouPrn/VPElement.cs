@@ -1,9 +1,7 @@
 using System;
 using System.Linq;
-using AQAPI;
 using GARTEVEX;
 using GARTEVEX.Core.Browsers.Printing;
-using GARTEVEX.Account;
 using Gartevex.Browsers.Printing;
 
 namespace Gartevex.Printing.VouPrn

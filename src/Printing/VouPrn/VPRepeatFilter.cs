@@ -1,7 +1,5 @@
 using System;
-using AQAPI;
 using GARTEVEX;
-using GARTEVEX.Account;
 using GARTEVEX.Core.ObjList;
 
 namespace Gartevex.Printing.VouPrn

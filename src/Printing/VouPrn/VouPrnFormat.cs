@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System;
 using System.Drawing;
 using Gartevex.Browsers.Printing;
-using Gartevex.Engine.Collections;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.Browsers.Printing;
 

@@ -12,7 +12,6 @@ using Gartevex.Core.Common;
 using Gartevex.Core.Browsers.Printing;
 using Gartevex.Core.OLHelper;
 using Gartevex.Printing.VouPrn;
-using Gartevex.UI.BaloonHelpFiles_Gartevex;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.Browsers.Printing;
 using GARTEVEX.Core.ObjList;

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using GARTEVEX.Core.Common;
-using GARTEVEX.Core.CustomFields;
 using GARTEVEX.Core.OLHelper;
 using GARTEVEX.Core.ObjList;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using GARTEVEX.Core.Browsers;
 using GARTEVEX.Core.Common;
-using Gartevex.Core.Common.Control;
 using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.OLHelper;
 using Gartevex.Core.Common;

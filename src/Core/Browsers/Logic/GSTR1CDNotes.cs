@@ -2,14 +2,10 @@ using System;
 using System.Data.SqlServerCe;
 using System.Collections.Generic;
 using System.ComponentModel.Design.Serialization;
-using Antlr3.ST;
 
 using GARTEVEX.Core.Browsers;
 using GARTEVEX.Core.ObjList;
-using GARTEVEX.App.UI.Common;
-using GARTEVEX.Core.Browsers.Logic;
 using GARTEVEX.Core.Common;
-using GARTEVEX.App.UI;
 using GARTEVEX.Core.OLHelper;
 using Gartevex.Core.Common;
 using CT = GARTEVEX.Core.Common.ColumnType;

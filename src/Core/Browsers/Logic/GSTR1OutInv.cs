@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using GARTEVEX.Core.Browsers;
 using GARTEVEX.Core.Common;
-using Gartevex.Core.Common.Control;
 using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.OLHelper;
 using Gartevex.Core.Common;

@@ -1,15 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using xlsql;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.Browsers;
-using GARTEVEX.Core.Managers;
 using GARTEVEX.Core.ObjList;
-using GARTEVEX.Core.Reports;
-using GARTEVEX.XL;
-using GARTEVEX.Core.Progs;
-using GARTEVEX.Core.Controls;
 
 
 namespace Gartevex.Core.Browsers.Logic

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using GARTEVEX.Core.Browsers;
-using GARTEVEX.Core.ObjList.OLManager;
 using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.Common;
-using GARTEVEX.Core.Common.Ext;
 
 namespace Gartevex.Core.Browsers.Logic
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using GARTEVEX.Core.Browsers;
-using GARTEVEX.Core.ObjList.OLManager;
 using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.Common;
 

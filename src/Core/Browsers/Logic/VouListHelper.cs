@@ -4,7 +4,6 @@ using GARTEVEX.Core.Browsers;
 using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.OLHelper;
-using GARTEVEX.Controls;
 
 namespace Gartevex.Core.Browsers.Logic
 {

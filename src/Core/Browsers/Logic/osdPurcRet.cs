@@ -2,11 +2,7 @@ using GARTEVEX.Core.Common;
 using GARTEVEX.Core.Browsers;
 using GARTEVEX.Core.OLHelper;
 using GARTEVEX.Core.ObjList;
-using GARTEVEX.Core.ObjList.DocTypes;
-using GARTEVEX.Core.ObjList.LowLevel;
 using System.Data.SqlServerCe;
-using GARTEVEX.Core.ObjList.Printing;
-using GARTEVEX.Core.ObjList.ViewGroup.Views;
 
 namespace Gartevex.Core.Browsers.Logic
 {

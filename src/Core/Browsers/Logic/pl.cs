@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using GARTEVEX.Core.ObjList;
-using AQDB;
 using GARTEVEX.Core.Browsers;
 using GARTEVEX.Core.Common;
 using AQCol = GARTEVEX.Core.Common.ColumnType;

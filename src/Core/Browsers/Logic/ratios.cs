@@ -4,14 +4,7 @@ using GARTEVEX.Core.Common;
 using GARTEVEX.Core.Browsers;
 using GARTEVEX.Core.OLHelper;
 using GARTEVEX.Core.ObjList;
-using GARTEVEX.Core.ObjList.DocTypes;
-using GARTEVEX.Core.ObjList.LowLevel;
-using GARTEVEX.Core.ObjList.ObjectTypes;
 using System.Data.SqlServerCe;
-using GARTEVEX.Core.ObjList.ViewGroup.Views;
-using GARTEVEX.Core.ObjList.Printing;
-using GARTEVEX.Core.Mathematics;
-using GARTEVEX.Core.Reminders;
 
 namespace Gartevex.Core.Browsers.Logic
 {

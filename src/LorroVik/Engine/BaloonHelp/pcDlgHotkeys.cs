@@ -1,10 +1,7 @@
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
-using Gartevex.LorroVik.Engine.Helpers;
 using System.Drawing;
-using Gartevex.LorroVik.BalHlp.Core;
 using Gartevex.LorroVik.Engine.BaloonHelp;
-using Gartevex.GARTEVEX.Core.Common;
 
 
 namespace Gartevex.LorroVik.Engine.BaloonHelp

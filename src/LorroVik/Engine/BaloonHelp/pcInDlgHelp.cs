@@ -7,8 +7,6 @@ using System.Xml.Serialization;
 using System.ComponentModel;
 using Gartevex.LorroVik.Engine.Controls;
 using Gartevex.LorroVik.Engine.Common;
-using Gartevex.Logic;
-using Gartevex.Utility.Logging;
 using Gartevex.HTMLRender;
 
 namespace Gartevex.LorroVik.Engine.BaloonHelp {

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System;
 using Gartevex.LorroVik.Engine.Controls;
-using Gartevex.GARTEVEX.Core.Common;
 
 namespace Gartevex.LorroVik.Engine.BaloonHelp
 {

@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using Gartevex.LorroVik.Engine.Common;
-using Gartevex.Logic;
-using Gartevex.Utility.Logging;
 
 namespace Gartevex.LorroVik.Engine.Common {
     /// <summary>

@@ -5,7 +5,6 @@ using System.Drawing.Imaging;
 
 using Gartevex.Core.Common;
 using Gartevex.UI.other;
-using Gartevex.UI.Painter;
 
 namespace Gartevex.LorroVik.Engine.Controls
 {

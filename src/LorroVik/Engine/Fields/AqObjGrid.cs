@@ -8,12 +8,10 @@ using Gartevex;
 
 using Gartevex.UI.other;
 using Gartevex.LorroVik.Forms.Other;
-using Gartevex.UI.code;
 using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.Common;
 using Gartevex.LorroVik.Engine.Controls;
 using Gartevex.Core.Common;
-using GARTEVEX.Core.ObjList.ObjList;
 using Gartevex.LorroVik.Engine.Forms;
 
 namespace Gartevex.LorroVik.Engine.Fields

@@ -8,7 +8,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using GARTEVEX.Core.Common;
-using Gartevex.Controller;
 using Gartevex.Core.Common;
 using GARTEVEX.Core.ObjList;
 using Gartevex.LorroVik.Engine.Forms;

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.ObjList;
-using Gartevex.Controller;
 using Gartevex.LorroVik.Engine.Controls;
 using Gartevex.LorroVik.Engine.Controls.acEditGrid;
 

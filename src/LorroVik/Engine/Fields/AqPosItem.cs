@@ -10,11 +10,9 @@ using Gartevex;
 
 using Gartevex.UI.other;
 using Gartevex.LorroVik.Forms.Other;
-using Gartevex.UI.code;
 using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.Common;
 using Gartevex.LorroVik.Engine.Controls.acEditGrid;
-using GARTEVEX.Core.Common.Miscellaneous;
 using Gartevex.Core.Common;
 using Gartevex.LorroVik.Engine.Forms;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using GARTEVEX.Core.BE;
 using Gartevex.LorroVik.Engine.Controls;
 
 namespace Gartevex.LorroVik.Engine.Fields {

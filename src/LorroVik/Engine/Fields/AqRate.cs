@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Gartevex;
 using Gartevex.UI.other;
 using Gartevex.LorroVik.Forms.Other;
-using Gartevex.UI.code;
 
 using Gartevex.LorroVik.Engine.Controls;
 using GARTEVEX.Core.Common;

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using GARTEVEX.Core.BE;
 using Gartevex.UI.other;
 using Gartevex.LorroVik.Forms.Other;
 using GARTEVEX.Core.Common;

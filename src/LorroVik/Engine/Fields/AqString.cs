@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
-using GARTEVEX.Core.BE;
 using Gartevex.LorroVik.Engine.Controls;
 namespace Gartevex.LorroVik.Engine.Fields {
   /// <summary>

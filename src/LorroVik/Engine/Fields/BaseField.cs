@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Gartevex.Core.Common;
 using Gartevex.UI.other;
 using Gartevex.LorroVik.Engine.Common;
-using Gartevex.Common.Settings.MSLib;
 
 namespace Gartevex.LorroVik.Engine.Fields
 {

@@ -8,9 +8,7 @@ using Gartevex.Core.Common;
 using Gartevex.LorroVik.Engine.Fields;
 using Gartevex.LorroVik.Engine.Controls.acEditGrid;
 using Gartevex.LorroVik.Forms.Accept;
-using Gartevex.LorroVik.Forms.Calculator;
 using Gartevex.LorroVik.Engine.Common;
-using Gartevex.LorroVik.Engine.Interfaces;
 using Gartevex.LorroVik.Engine.Controls;
 
 namespace Gartevex.LorroVik.Engine.Forms

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.OLHelper;
-using GARTEVEX.Core.AqScript;
 
 using Gartevex.LorroVik.Engine.Controls;
 using Gartevex.LorroVik.Engine.Fields;

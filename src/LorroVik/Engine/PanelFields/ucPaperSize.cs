@@ -7,9 +7,6 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 
 
-using xl.core.io;
-using xl.core.types;
-using xl.data;
 
 
 using GARTEVEX.Core.Common;

@@ -4,7 +4,6 @@ using Gartevex.LorroVik.Engine.Common;
 using Gartevex.LorroVik.Engine.Fields;
 using Gartevex.LorroVik.Engine.Panels;
 using GARTEVEX.Core.Common;
-using xllib.LorroVik.Functions;
 
 namespace Gartevex.LorroVik.Engine.Panels
 {

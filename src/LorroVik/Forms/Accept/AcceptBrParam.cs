@@ -1,19 +1,13 @@
 using System;
 using System.Windows.Forms;
 
-using xl.core.types;
 
 using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.Common;
 
 using Gartevex.LorroVik.Forms;
 using Gartevex.LorroVik.Forms.ObjList;
-using Gartevex.LorroVik.Forms.Maint;
-using Gartevex.LorroVik.Forms.FormContainer;
-using Gartevex.LorroVik.Forms.Settings;
-using Gartevex.LorroVik.Forms.Reports;
 using Gartevex.LorroVik.Engine.Forms;
-using Gartevex.LorroVik.Engine.Fields.Criteria;
 using Gartevex.LorroVik.Engine.PanelFields;
 
 namespace Gartevex.LorroVik.Forms.Accept

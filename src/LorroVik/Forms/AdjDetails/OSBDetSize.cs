@@ -7,7 +7,6 @@ using Gartevex.LorroVik.Engine.Panels;
 using Gartevex.LorroVik.Engine.Controls;
 using Gartevex.UI.other;
 using System.Windows.Forms;
-using Gartevex.AqRp.Engine;
 using Gartevex.LorroVik.Engine;
 
 namespace Gartevex.LorroVik.Forms.AdjDetails

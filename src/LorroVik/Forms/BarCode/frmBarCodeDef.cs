@@ -16,12 +16,9 @@ using GARTEVEX.Core.ObjList;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using Gartevex.LorroVik.Engine.Fields;
-using Gartevex.LorroVik.Engine.Selectors;
 using Gartevex.LorroVik.Engine.Panels;
 using Gartevex.LorroVik.Engine.PanelFields;
 using Gartevex.LorroVik.Engine.Controls;
-using ExtendableClasses;
-using GARTEVEX.Core.Browsers.Util;
 
 
 namespace Gartevex.LorroVik.Forms.BarCode

@@ -7,16 +7,12 @@ using GARTEVEX.Core;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.Browsers;
 using GARTEVEX.Core.OLHelper;
-using GARTEVEX.Core.OLHelper.SettingsManaging;
 
 using Gartevex.LorroVik.Engine;
 using Gartevex.LorroVik.Engine.Forms;
-using Gartevex.LorroVik.Engine.Dialogs;
 
 using GARTEVEX;
-using GARTEVEX.Core.OLHelper.AccountangHelper;
 using Gartevex.LorroVik.Engine.Fields;
-using Gartevex.LorroVik.Engine.Factory;
 
 using Gartevex.LorroVik.Engine.Controls;
 

@@ -4,15 +4,10 @@ using System.Text;
 using System.Windows.Forms;
 using GARTEVEX.Core.Browsers;
 using GARTEVEX.Core.Common;
-using GARTEVEX.Core.Logic;
-using Gartevex.AqLogic;
 using Gartevex.LorroVik.Engine.Common;
 using Gartevex.LorroVik.Engine.Fields;
 using Gartevex.LorroVik.Engine.Forms;
-using Gartevex.LorroVik.Engine.Menus;
-using Gartevex.LorroVik.Forms.Wizard;
 using Gartevex.LorroVik.PanelControls;
-using Gartevex.LorroVik.Engine.Gadgets;
 
 namespace Gartevex.LorroVik.Forms.Browser
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Gartevex.LorroVik.Engine.Forms;
 using GARTEVEX.Core.ObjList;
-using Gartevex.Core.Objects;
 using GARTEVEX.Core.Common;
 using Gartevex.Engine;
 using Gartevex.Core;

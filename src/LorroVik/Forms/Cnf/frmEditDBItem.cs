@@ -1,19 +1,15 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Gartevex.Logic.Constants;
 using Gartevex.Core.Common;
 using Gartevex.Core.OLHelper;
 using Gartevex.LorroVik.Engine.Forms;
 using Gartevex.LorroVik.Engine.Fields;
-using Gartevex.Core.Common.AqWorkState;
 using GARTEVEX.Core.OLHelper;
 using GARTEVEX.Core.Common;
 using Gartevex.UI.other;
 using Gartevex.LorroVik.Engine.Common;
-using Gartevex.Core.GAData;
 using Gartevex.OLDUI;
-using GARTEVEX.Core.GAData;
 
 namespace Gartevex.LorroVik.Forms.Cnf {
     public partial class frmEditDBItem : af {

@@ -1,11 +1,8 @@
 using System;
 using System.Windows.Forms;
-using Gartevex.Logic.Constants;
 using Gartevex.Core.Common;
 using Gartevex.Core.OLHelper;
 using Gartevex.LorroVik.Engine.Forms;
-using Gartevex.Core.Common.AqWorkState;
-using Gartevex.Core.DataAccess;
 using Gartevex.UI.other;
 using Gartevex.LorroVik.Engine.Common;
 using Gartevex.LorroVik.Engine;

@@ -4,7 +4,6 @@ using GARTEVEX.Core;
 using GARTEVEX.Core.Common;
 using Gartevex.LorroVik.Engine.Fields;
 using Gartevex.LorroVik.Engine.Controls.acEditGrid;
-using GARTEVEX.Core.Engine;
 using GARTEVEX.Core.OLHelper;
 namespace Gartevex.LorroVik.Forms.Comp
 {

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using Gartevex.LorroVik.Engine.Controls;
 using Gartevex.LorroVik.Engine.PanelFields;
 using Gartevex.LorroVik.Engine.Forms;
-using Gartevex.LorroVik.Dialogs;
-using Gartevex.LorroVik.Library;
 using Gartevex.Core.Common;
 using System.Data.SqlServerCe;
 using GARTEVEX.Core.Common;

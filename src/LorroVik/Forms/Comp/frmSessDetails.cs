@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Gartevex.LorroVik.Engine.Forms;
 using Gartevex.LorroVik.Engine.Common;
 
-using GARTEVEX.Core.Pref;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.OLHelper;

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using GARTEVEX.Core.Const;
 using Gartevex.LorroVik.Engine.Forms;
 using GARTEVEX.Core.Common;
 using Gartevex.LorroVik.Engine.Fields;

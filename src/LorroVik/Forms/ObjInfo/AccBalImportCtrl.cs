@@ -3,14 +3,11 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using GARTEVEX.Core.ObjList;
-using GARTEVEX.Core.ObjItem;
 using GARTEVEX.Core.Common;
 
 using Gartevex.Core.Common;
-using Gartevex.Core.ObjItem;
 using Gartevex.LorroVik.Engine.Common;
 using Gartevex.LorroVik.Engine.Forms;
-using Gartevex.LorroVik.Forms.Controls;
 
 namespace Gartevex.LorroVik.Forms.ObjInfo
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using Gartevex.Core.Common;
-using Gartevex.LorroVik.Engine.Extensions;
 namespace Gartevex.LorroVik.Forms.ObjInfo
 {
     /// <summary>

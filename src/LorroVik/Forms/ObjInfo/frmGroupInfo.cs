@@ -1,6 +1,5 @@
 using System;
 using GARTEVEX.Core.ObjList;
-using GARTEVEX.Core.Data;
 using Gartevex.Core.Common;
 using System.Windows.Forms;
 using Gartevex.LorroVik.Engine;

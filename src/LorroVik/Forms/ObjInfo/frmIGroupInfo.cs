@@ -1,5 +1,4 @@
 using System;
-using GARTEVEX.Core.Data;
 using GARTEVEX.Core.ObjList;
 using Gartevex.Core.Common;
 using System.Windows.Forms;

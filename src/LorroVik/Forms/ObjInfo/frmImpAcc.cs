@@ -4,7 +4,6 @@ using Gartevex.LorroVik.Engine;
 using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.Common;
 using Gartevex.Core.Common;
-using GARTEVEX.Core.Data;
 using Gartevex.LorroVik.Engine.Fields;
 using Gartevex.LorroVik.Engine.Controls.acEditGrid;
 using Gartevex.LorroVik.Engine.Forms;

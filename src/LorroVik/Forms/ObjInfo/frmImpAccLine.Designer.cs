@@ -1,5 +1,4 @@
 using System;
-using Gartevex.LorroVik.Forms.Controls;
 
 namespace Gartevex.LorroVik.Forms.ObjInfo
 {

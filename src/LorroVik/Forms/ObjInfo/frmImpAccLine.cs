@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using Gartevex.Core.Common;
-using Gartevex.Core.ObjItem;
 
 using Gartevex.LorroVik.Engine.Common;
 using Gartevex.LorroVik.Engine.Forms;

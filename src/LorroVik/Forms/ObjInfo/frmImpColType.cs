@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using GARTEVEX.App.Forms;
 using GARTEVEX.Core;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.ObjList;

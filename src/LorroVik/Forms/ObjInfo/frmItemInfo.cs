@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using GARTEVEX.Core.ObjList;
 using Gartevex.LorroVik.Engine.Forms;
 using Gartevex.LorroVik.Engine.Common;
-using Gartevex.LorroVik.Engine.Misc;
 using GARTEVEX.Core.Common;
 using Gartevex.Core.OLHelper;
 using Gartevex.LorroVik.Engine.Fields;

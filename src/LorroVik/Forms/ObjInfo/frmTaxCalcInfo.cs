@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Gartevex.LorroVik.Engine.Common;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.ObjList;
-using GARTEVEX.Core.SmLang;
 using Gartevex.LorroVik.Forms.SpTax;
 
 namespace Gartevex.LorroVik.Forms.ObjInfo

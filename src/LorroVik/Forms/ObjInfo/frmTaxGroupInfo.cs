@@ -6,8 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 
 
-using Gartevex.UIControls;
-using Gartevex.MsgFormUtil;
 using Gartevex.LorroVik.Engine.Forms;
 
 using Gartevex.LorroVik.Forms.ObjInfo;

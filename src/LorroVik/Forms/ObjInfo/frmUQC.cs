@@ -8,7 +8,6 @@ using Gartevex.LorroVik.Engine.Controls;
 using Gartevex.LorroVik.Engine.Controls.acEditGrid;
 using Gartevex.LorroVik.Engine.Fields;
 using Gartevex.LorroVik.Engine.Forms;
-using Gartevex.LorroVik.Engine.Interfaces;
 
 
 namespace Gartevex.LorroVik.Forms.ObjInfo

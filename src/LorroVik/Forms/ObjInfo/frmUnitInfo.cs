@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Gartevex.LorroVik.Engine.Common;
-using Gartevex.Core.AqConfig;
 using Gartevex.Core.Common;
 using Gartevex.Core.OLHelper;
 using GARTEVEX.Core.ObjList;

@@ -6,10 +6,8 @@ using System.Drawing;
 using Gartevex.LorroVik.Engine.Common;
 using Gartevex.LorroVik.Engine.Fields;
 using Gartevex.LorroVik.Engine.Controls;
-using Gartevex.LorroVik.Engine.Code;
 using Gartevex.Core;
 
-using GARTEVEX.Core.DColl;
 using GARTEVEX.Core.ObjList;
 
 namespace Gartevex.LorroVik.Forms.ObjInfo {

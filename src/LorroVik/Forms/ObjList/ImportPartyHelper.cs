@@ -6,9 +6,7 @@ using Gartevex.LorroVik.Forms.ObjInfo;
 using Gartevex.Core.Common;
 using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.Common;
-using GARTEVEX.Core.ObjList.AccountShortcuts;
 using Gartevex.LorroVik.Engine.Common;
-using Gartevex.LorroVik.Engine.Extensions;
 namespace Gartevex.LorroVik.Forms.ObjList
 {
     /// <summary>

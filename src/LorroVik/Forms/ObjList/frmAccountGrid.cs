@@ -9,7 +9,6 @@ using GARTEVEX.Core.OLHelper;
 using Gartevex.Core.Common;
 using Gartevex.Core.OLHelper;
 using Gartevex.Engine;
-using Gartevex.LorroVik.Engine.Render;
 using Gartevex.LorroVik.Engine.Forms;
 using Gartevex.LorroVik.Engine.Fields;
 using Gartevex.LorroVik.Engine.Common;

@@ -7,8 +7,6 @@ using GARTEVEX.Core.Common;
 using Gartevex.LorroVik.Engine.Forms;
 using Gartevex.LorroVik.Engine.Common;
 using Gartevex.LorroVik.Forms.Accept;
-using Gartevex.LorroVik.Forms.Misc;
-using Gartevex.LorroVik.Misc;
 using Gartevex.LorroVik.Forms.Script;
 using AqScript = GARTEVEX.Core.AqScript;
 

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using GARTEVEX.Core.ObjList;
 using Gartevex.LorroVik.Engine.Common;
 using GARTEVEX.Core.Common;
-using Gartevex.LorroVik.Engine.XmlObjaqUI;
-using GARTEVEX.Core.XmlObjDB;
 using Gartevex.LorroVik.Forms.SpTax;
 
 namespace Gartevex.LorroVik.Forms.ObjList

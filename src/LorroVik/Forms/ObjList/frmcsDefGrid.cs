@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.ObjList;
 
-using Gartevex.LorroVik.Engine.Render;
 using Gartevex.LorroVik.Engine.Forms;
 using Gartevex.LorroVik.Engine.Fields;
 using Gartevex.LorroVik.Engine.Common;

@@ -6,7 +6,6 @@ using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.OLHelper;
 
 using Gartevex.LorroVik;
-using Gartevex.LorroVik.Engine.Render;
 using Gartevex.LorroVik.Engine.Forms;
 using Gartevex.LorroVik.Engine.Fields;
 using Gartevex.LorroVik.Engine.Common;

@@ -12,7 +12,6 @@ using Gartevex.LorroVik.Engine.Forms;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.ObjList;
 using Gartevex.LorroVik.Engine.Common;
-using GARTEVEX.Core.Controls;
 
 using GARTEVEX.Core.OLHelper;
 using Gartevex.Core.OLHelper;

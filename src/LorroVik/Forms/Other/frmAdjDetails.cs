@@ -8,7 +8,6 @@ using GARTEVEX.Core.OLHelper;
 using Gartevex.LorroVik.PanelControls;
 using GARTEVEX.Core.Database;
 using Gartevex.LorroVik.Forms.VouEdit;
-using Gartevex.LorroVik.Forms.Preview;
 namespace Gartevex.LorroVik.Forms.Other {
 	public partial class frmAdjDetails : af {
 		/// <summary>

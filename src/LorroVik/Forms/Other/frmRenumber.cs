@@ -15,7 +15,6 @@ using Gartevex.LorroVik.Engine.Forms;
 using GARTEVEX.Core.Database;
 using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.OLHelper;
-using Gartevex.LorroVik.Engine.Reports;
 using Gartevex.LorroVik.Engine.Controls.acEditGrid;
 
 namespace Gartevex.LorroVik.Forms.Other

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Gartevex.Engine;
 using GARTEVEX.Core.OLHelper;
-using WinHelper;
 using GARTEVEX.Core.Common;
 
 

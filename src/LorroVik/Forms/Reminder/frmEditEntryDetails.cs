@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Gartevex.LorroVik.Engine.Forms;
 using Gartevex.LorroVik.Engine.Fields;
-using Gartevex.LorroVik.Engine.Vid;
 
 using GARTEVEX.Core.OLHelper;
 using GARTEVEX.Core.ObjList;

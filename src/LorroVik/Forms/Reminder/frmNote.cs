@@ -6,10 +6,8 @@ using GARTEVEX.Core.Common;
 using GARTEVEX.Core.OLHelper;
 using GARTEVEX.Core.ObjList;
 
-using Gartevex.LorroVik.Engine.Messages;
 using Gartevex.LorroVik.Engine.Forms;
 using Gartevex.LorroVik.Engine.Fields;
-using Gartevex.LorroVik.Engine.Vid;
 namespace Gartevex.LorroVik.Forms.Reminder
 {
     public partial class frmNote : af

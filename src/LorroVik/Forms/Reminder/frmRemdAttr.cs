@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using Gartevex.LorroVik.Engine.Forms;
 using Gartevex.LorroVik.Engine.Fields;
-using Gartevex.LorroVik.Engine.Vid;
 using GARTEVEX.Core.OLHelper;
 using GARTEVEX.Core.ObjList;
 

@@ -3,13 +3,9 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using Gartevex.Core.Common;
-using xl;
-using Gartevex.LorroVik.Default.Forms;
 using Gartevex.LorroVik.Engine.Forms;
 using GARTEVEX.Core.OLHelper;
-using GARTEVEX.Module.Voucher.Core;
 using GARTEVEX.Core.ObjList;
-using GARTEVEX.Core.GlobalCfg;
 using GARTEVEX.Core.Common;
 using Gartevex.LorroVik.Engine.Fields;
 

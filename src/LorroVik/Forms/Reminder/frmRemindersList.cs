@@ -5,15 +5,11 @@ using System.Windows.Forms;
 using GARTEVEX.Core;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.ObjList;
-using GARTEVEX.Core.ObjList.Vouchers;
 using GARTEVEX.Core.OLHelper;
 using Gartevex.LorroVik.Engine.Common;
 using Gartevex.LorroVik.Engine.Forms;
-using Gartevex.LorroVik.Forms.ObjList.Vouchers;
 using Gartevex.LorroVik.Forms.ObjList;
 using Gartevex.LorroVik.Engine.Controls.acEditGrid;
-using Gartevex.LorroVik.Forms.ObjList.Edit;
-using Gartevex.LorroVik.Forms.StartCenter;
 
 namespace Gartevex.LorroVik.Forms.Reminder
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using AQEngine;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.Database;
 using GARTEVEX.Core.ObjList;

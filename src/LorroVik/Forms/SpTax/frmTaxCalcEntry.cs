@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Gartevex.LorroVik.Engine.Forms;
 using Gartevex.LorroVik.Engine.Common;
-using Gartevex.LorroVik.Engine.Drawing;
 using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.Common;
 

@@ -1,9 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using AQEngine;
 using GARTEVEX.Core.Common;
-using GARTEVEX.Core.DataManager;
 using GARTEVEX.Core.Database;
 using GARTEVEX.Core.ObjList;
 

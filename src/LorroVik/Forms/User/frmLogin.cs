@@ -8,10 +8,8 @@ using GARTEVEX.Core.OLHelper;
 
 using Gartevex.LorroVik.Engine.Controls.acEditGrid;
 using Gartevex.LorroVik.Engine.Fields;
-using Gartevex.LorroVik.Engine.Fields.Types;
 
 using Gartevex.LorroVik.Engine.PanelFields;
-using Gartevex.LorroVik.Engine.Controls.acEditGrid.CellDef;
 
 namespace Gartevex.LorroVik.Forms.User
 {

@@ -2,14 +2,12 @@ using System;
 using System.Windows.Forms;
 using Gartevex.LorroVik.Engine.Controls.acEditGrid;
 using Gartevex.LorroVik.Engine.Fields;
-using Gartevex.LorroVik.Engine.Fields.Types;
 
 using Gartevex.LorroVik.Engine.Forms;
 using GARTEVEX.Core.OLHelper;
 using Gartevex.LorroVik.Engine;
 
 using Gartevex.LorroVik.Engine.PanelFields;
-using Gartevex.LorroVik.Engine.Controls.acEditGrid.CellDef;
 using Gartevex.Core.Common;
 using System.ComponentModel.Design;
 using Gartevex.Engine;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Gartevex.LorroVik.Engine.Controls.acEditGrid;
 using Gartevex.LorroVik.Engine.Fields;
-using Gartevex.LorroVik.Engine.Fields.Types;
 
 using GARTEVEX.Core.Common;
 using Gartevex.LorroVik.Engine.Forms;
@@ -10,7 +9,6 @@ using GARTEVEX.Core.OLHelper;
 using Gartevex.LorroVik.Engine;
 
 using Gartevex.LorroVik.Engine.PanelFields;
-using Gartevex.LorroVik.Engine.Controls.acEditGrid.CellDef;
 using GARTEVEX.Core.ObjList;
 
 namespace Gartevex.LorroVik.Forms.User

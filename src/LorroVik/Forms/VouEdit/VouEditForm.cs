@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Gartevex.LorroVik.Average;
 using Gartevex.LorroVik.Engine.BaloonHelp;
 using Gartevex.LorroVik.Engine.Common;
 using Gartevex.LorroVik.Engine.Controls;

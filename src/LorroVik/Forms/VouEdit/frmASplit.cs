@@ -7,9 +7,6 @@ using GARTEVEX.Core.Common;
 using System.Drawing;
 using System.Windows.Forms;
 using Gartevex.Core.OLHelper;
-using Gartevex.LorroVik.Forms.Addition;
-using Gartevex.LorroVik.Forms.VouEntry;
-using Gartevex.LorroVik.Forms.Report.Ledger;
 
 namespace Gartevex.LorroVik.Forms.VouEdit
 {

@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using AQEngine;
 using GARTEVEX.Core.Common;
-using GARTEVEX.Core.DataManager;
 using GARTEVEX.Core.Database;
 using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.OLHelper;
-using GARTEVEX.Core.SysCode;
 
 
 namespace Gartevex.LorroVik.Forms.VouEdit

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Gartevex.LorroVik.Engine.Forms;
 using Gartevex.LorroVik.Engine.Controls.acEditGrid;
 using Gartevex.Engine;
-using Gartevex.ObjData;
 using Gartevex.Core.Common;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.OLHelper;

@@ -3,7 +3,6 @@ namespace Gartevex.LorroVik.Forms.VouEdit
     using Gartevex.LorroVik.Engine.Forms;
     using Gartevex.LorroVik.Engine.Fields;
     using GARTEVEX.Core.Common;
-    using GARTEVEX.Core.Global;
     using GARTEVEX.Core.ObjList;
     using GARTEVEX.Core.OLHelper;
     using System;

@@ -1,16 +1,10 @@
 using System;
 using System.Collections.Generic;
 using Gartevex.LorroVik.Engine.Common;
-using Gartevex.LorroVik.Engine.Data;
 using Gartevex.LorroVik.Engine.Forms;
 using Gartevex.LorroVik.Engine.Fields;
-using Gartevex.LorroVik.Engine.Controls.acLabel;
-using Gartevex.Common;
-using Gartevex.DataSource;
 using GARTEVEX.Core.Common;
-using GARTEVEX.Core.Common.Objects;
 using GARTEVEX.Core.OLHelper;
-using GARTEVEX.Core.Computation;
 
 namespace Gartevex.LorroVik.Forms.VouEdit
 {

@@ -1,16 +1,11 @@
 using System;
 using System.Windows.Forms;
-using Gartevex.Logic;
-using Gartevex.DAL;
-using Gartevex.Logic.Printing;
-using Gartevex.DBObject;
 using Gartevex.LorroVik.Engine.Controls;
 using Gartevex.LorroVik.Engine.Fields;
 using Gartevex.LorroVik.Engine.Forms;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.ObjList;
 using Gartevex.LorroVik.Engine.Common;
-using Gartevex.LorroVik.Engine.Links;
 using Gartevex.Core.OLHelper;
 
 namespace Gartevex.LorroVik.Forms.VouEdit

@@ -7,15 +7,10 @@ using System.Windows.Forms;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.ObjList;
 using Gartevex.LorroVik.Engine.Common;
-using Gartevex.LorroVik.Engine.FormHelper;
 using GARTEVEX.Core.OLHelper;
 using Gartevex.LorroVik.Engine.Controls.acEditGrid;
-using GARTEVEX.Core.AqScript;
-using GARTEVEX.Core.VouImport;
-using Gartevex.LorroVik.Forms.PresetForms;
 using Gartevex.LorroVik.Engine.Controls;
 using Gartevex.Core.OLHelper;
-using Gartevex.Core.VouCal;
 using Gartevex.LorroVik.Forms.Other;
 
 namespace Gartevex.LorroVik.Forms.VouEdit

@@ -11,7 +11,6 @@ using Gartevex.LorroVik.Engine.Forms;
 using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.OLHelper;
 using Gartevex.Core.OLHelper;
-using GARTEVEX.Forms.VouEdit;
 
 
 namespace Gartevex.LorroVik.Forms.VouEdit

@@ -3,7 +3,6 @@ using Gartevex.LorroVik.Engine.Forms;
 using Gartevex.LorroVik.Engine.Fields;
 using Gartevex.LorroVik.Engine.Controls;
 using GARTEVEX.Core.ObjList;
-using GARTEVEX.Core.SqlImp;
 using Gartevex.LorroVik.Engine.Common;
 using GARTEVEX.Core.Common;
 

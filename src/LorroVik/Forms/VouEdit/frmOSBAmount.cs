@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.ObjList;
-using GARTEVEX.Core.SqlImp;
 using Gartevex.Core.Common;
 using Gartevex.LorroVik.Engine.Forms;
 using Gartevex.LorroVik.Engine.Controls;

@@ -2,13 +2,11 @@ using System;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.OLHelper;
-using GARTEVEX.Core.Log;
 using Gartevex.Core.OLHelper;
 using Gartevex.LorroVik.Engine.Common;
 using Gartevex.LorroVik.Engine.Forms;
 using Gartevex.LorroVik.Engine.Controls;
 using Gartevex.LorroVik.Engine.Fields;
-using Gartevex.LorroVik.Engine.Dialogs;
 using System.Windows.Forms;
 using System.Collections.Generic;
 

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.OLHelper;
-using GARTEVEX.Core.Utils;
-using GARTEVEX.Core.Log;
 using Gartevex.LorroVik.Engine.Forms;
 using GARTEVEX.Core.ObjList;
 using Gartevex.LorroVik.Engine.Controls.acEditGrid;

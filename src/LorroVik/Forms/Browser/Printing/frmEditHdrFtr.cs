@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Gartevex.Engine.AQVars;
 using GARTEVEX.Core.Common;
-using Gartevex.Sys.Configuration;
 using Gartevex.LorroVik.Engine.Forms;
 using GARTEVEX.Core.Browsers.Printing;
 using Gartevex.Browsers.Printing;

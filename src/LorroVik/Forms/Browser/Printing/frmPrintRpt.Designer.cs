@@ -11,12 +11,9 @@ using Gartevex.Browsers.Printing;
 using GARTEVEX.Core.Browsers;
 using GARTEVEX.Core.Browsers.Printing;
 using GARTEVEX.Core.Common;
-using Gartevex.LorroVik.Resource;
 using Gartevex.Printing.Other;
-using Gartevex.Printing.Windows.PDFCreator;
 using Font = GARTEVEX.Core.Browsers.Printing.AqFont;
 using Gartevex.Properties;
-using GARTEVEX.Core.Data.ObjectModel;
 using Gartevex.LorroVik.Engine.Panels;
 
 

@@ -6,16 +6,13 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using Gartevex.LorroVik.Engine;
 using Gartevex.LorroVik.Engine.Common;
-using Gartevex.LorroVik.Resource;
 using Gartevex.Browsers.Printing;
 using Gartevex.Printing.Other;
 using GARTEVEX.Core.Browsers;
 using GARTEVEX.Core.Browsers.Printing;
 using GARTEVEX.Core.Common;
-using Gartevex.Printing.Windows.PDFCreator;
 using Gartevex.LorroVik.Engine.Forms;
 using Gartevex.Properties;
-using GARTEVEX.Core.Data.ObjectModel;
 using Gartevex.LorroVik.Engine.Panels;
 using Font = GARTEVEX.Core.Browsers.Printing.AqFont;
 
