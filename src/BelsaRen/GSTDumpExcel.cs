@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using OfficeOpenXml;
 using Gartevex.Core.GST;
 using Gartevex.Core.Common;
 using GARTEVEX.Core.ObjList;

@@ -5,6 +5,7 @@ using GARTEVEX.Core.OLHelper;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using OfficeOpenXml;
 
 namespace Gartevex.BelsaRen
 {

@@ -188,7 +188,7 @@ namespace Gartevex.Engine
             {
                 ver = GetVersionFromFolder(Path.GetFileName(folder));
 
-                if (ver <= Gartevex.GARTEVEX.Core.Common.aqVersion.FullVersion)
+                if (ver <= GARTEVEX.Core.Common.aqVersion.FullVersion)
                 {
                     Directory.Delete(folder, true);
                 }

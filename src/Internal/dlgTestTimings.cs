@@ -3,8 +3,6 @@ using System.Windows.Forms;
 
 
 using GARTEVEX.Core.Common ;
-using GARTEVEX.Core.Validator ;
-using GARTEVEX.Core.Types ;
 using GARTEVEX.Core.Database ;
 using GARTEVEX.Core.OLHelper ;
 using GARTEVEX.Core.ObjList ;

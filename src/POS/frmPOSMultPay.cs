@@ -12,6 +12,7 @@ using Gartevex.LorroVik.Engine.Panels;
 using Gartevex.LorroVik.Engine.Controls.acEditGrid;
 using Gartevex.LorroVik.Engine.Fields;
 using Gartevex.Core.OLHelper;
+using GARTEVEX.Core.Common;
 
 namespace Gartevex.POS
 {
@@ -27,6 +28,7 @@ namespace Gartevex.POS
         {
             int index = 0;
             this.payments = payments;
+            this.totalAmount = totalAmount;
             InitializeComponent();
 
             // The default row is numbered 1 and gets true as its flag. The alternative rows are
@@ -45,6 +47,41 @@ namespace Gartevex.POS
 
 
             
+        }
+
+        /// <summary>
+        /// The amounts must add up to the bill total.
+        /// </summary>
+        public override bool CanAcceptData()
+        {
+            decimal total = 0;
+            foreach (Control c in panPymt.Controls)
+            {
+                ucPosPymtSplit row = c as ucPosPymtSplit;
+                if (row == null) continue;
+                if (row.HasError) return false;
+                total += row.Amount;
+            }
+            if (total != totalAmount)
+            {
+                Gartevex.LorroVik.Engine.Common.MsgBox.Show("e_str", "Payments add up to " + total.aAmt() + ", the bill is " + totalAmount.aAmt() + ".");
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// payments is refilled with the methods that take a part of the bill, in row order.
+        /// </summary>
+        public override void ReadData()
+        {
+            payments.Clear();
+            foreach (Control c in panPymt.Controls)
+            {
+                ucPosPymtSplit row = c as ucPosPymtSplit;
+                if (row != null && row.Amount != 0)
+                    payments.Add(new VouPayments { pymt = row.pymt, amount = row.Amount });
+            }
         }
 
         /// <summary>

@@ -485,6 +485,7 @@ namespace GARTEVEX.Core.Browsers
 			}
 			// The evaluator is created after every column index has been set, so that it can
 			// resolve computed column references.
+			this.compCols.cols = this.cols;
 			this.compColEval = new CompColEvaluator(this);
 		}
 

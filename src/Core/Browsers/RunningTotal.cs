@@ -61,6 +61,15 @@ namespace GARTEVEX.Core.Browsers
         public const int date_month = 8;
         public const int date_year = 9;
         public const int voutype = 10;
+        /// <summary>
+        /// The names the fold readers use for the string choices.
+        /// </summary>
+        public const int FT_U1CHAR = str_char1;
+        public const int FT_U2CHAR = str_char2;
+        public const int FT_U3CHAR = str_char3;
+        public const int FT_U4CHAR = str_char4;
+        public const int FT_U5CHAR = str_char5;
+        public const int FT_FULL = str_fullstr;
 
         /// <summary>
         /// Any id not listed here gives "Unknown" rather than throwing.

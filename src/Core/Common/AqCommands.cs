@@ -9,6 +9,7 @@ using GARTEVEX.Core.OLHelper;
 using Gartevex.Core.OLHelper;
 
 using GARTEVEX.Core.ObjList;
+using GARTEVEX.Core.AqScript;
 
 namespace Gartevex.Core.Common
 {

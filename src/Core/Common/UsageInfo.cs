@@ -337,7 +337,7 @@ namespace GARTEVEX.Core.Common
             return yd.seconds.CompareTo(this.seconds);
         }
 
-        public void ser(Core.Serializer sr)
+        public void ser(Serializer sr)
         {
             sr.Begin("YearDetails");
             sr.Add("compid", compid);
@@ -361,7 +361,7 @@ namespace GARTEVEX.Core.Common
             sr.End();
         }
 
-        public static YearDetails dser(Core.DeSerializer dsr)
+        public static YearDetails dser(DeSerializer dsr)
         {
             YearDetails yd = new YearDetails();
             while (dsr.GetNext())
@@ -421,7 +421,7 @@ namespace GARTEVEX.Core.Common
             this.invocations = 0;
         }
 
-        public void ser(Core.Serializer sr)
+        public void ser(Serializer sr)
         {
             sr.Begin("DailyUse");
             sr.Add("date", date);
@@ -430,7 +430,7 @@ namespace GARTEVEX.Core.Common
             sr.End();
         }
 
-        public static DailyUse dser(Core.DeSerializer dsr)
+        public static DailyUse dser(DeSerializer dsr)
         {
             DailyUse du = new DailyUse();
             while (dsr.GetNext())

@@ -78,15 +78,17 @@ namespace Gartevex.Core.GST
         /// </summary>
         private static void WriteEntry(XLFile xl, GstrEntry e)
         {
-            // Credit and debit notes are written with WriteN and the other voucher types with
-            // WriteP, both for the assessable value and for the tax amounts.
-            bool otherType = (e.vouType == const_voutype.iCreditNote || e.vouType == const_voutype.iDebitNote);
+            // Sales and sale returns (outward supplies, kept as credits) are written with WriteN
+            // and the other voucher types with WriteP, both for the assessable value and for the
+            // tax amounts.
+            bool otherType = (e.vouType == const_voutype.sales || e.vouType == const_voutype.saleRet);
 
             xl.WriteDD_MMM_YYYY(e.date);
             xl.Write(const_voutype.GetName(e.vouType));
-            // Notes show the voucher's own number. Other vouchers show the party's voucher number.
-            xl.WriteVouNum((e.vouType == const_voutype.iCreditNote ||
-                            e.vouType == const_voutype.iDebitNote) ? e.vounum : e.partyVounum);
+            // Outward vouchers show their own number. Other vouchers show the party's voucher
+            // number.
+            xl.WriteVouNum((e.vouType == const_voutype.sales ||
+                            e.vouType == const_voutype.saleRet) ? e.vounum : e.partyVounum);
             xl.Write(OLManager.Accounts.GetName(e.party));
             xl.Write(e.partyname);
             xl.Write(e.gstn);
@@ -623,10 +625,10 @@ namespace Gartevex.Core.GST
 
                 // Interstate URD Sale/Composition
                 GSTEntryFilter URDComp = new GSTEntryFilter() {
-                    vouTypes = new HashSet<int>() { const_voutype.iCreditNote, const_voutype.iDebitNote },
-                    PartyTypes = new HashSet<int>() { iePartyType.Unregistered, iePartyType.Composition, iePartyType.Government },
-                    PartyLocatins = new HashSet<int>() { iePartyLocatin.Interstate },
-                    taxability = new HashSet<int>() { ieTaxability.Taxable },
+                    vouTypes = new HashSet<int>() { const_voutype.sales, const_voutype.saleRet },
+                    PartyTypes = new HashSet<int>() { iePartyType.unregistered, iePartyType.composition, iePartyType.Government },
+                    PartyLocatins = new HashSet<int>() { iePartyLocatin.outsideState },
+                    taxability = new HashSet<int>() { ieTaxability.taxable },
                 };
                 // Sorting by state, together with first-seen insertion into data1s, means the
                 // template receives one row per state, in state order.
@@ -648,7 +650,7 @@ namespace Gartevex.Core.GST
                         data1s.Add(entry);
                     }
                     entry = data1Map[a.state];
-                    if (a.PartyType == iePartyType.Unregistered)
+                    if (a.PartyType == iePartyType.unregistered)
                     {
                         entry.UrdAssVal += a.asesAmt;
                         entry.UrdIgst += a.igst;
@@ -659,7 +661,7 @@ namespace Gartevex.Core.GST
                         entry.UrdAssVal += a.asesAmt;
                         entry.UrdIgst += a.igst;
                     }
-                    if (a.PartyType == iePartyType.Composition)
+                    if (a.PartyType == iePartyType.composition)
                     {
                         entry.CompAssVal += a.asesAmt;
                         entry.CompIgst += a.igst;

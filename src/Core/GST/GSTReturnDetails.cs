@@ -512,6 +512,11 @@ namespace Gartevex.Core.GST
         /// Accepts at most 8 keys, since more would overflow the fixed arrays. Unused slots are set
         /// to -1 so that CompareTo stops there. Every key sorts ascending.
         /// </summary>
+        internal void Sort(int col)
+        {
+            Sort(new int[] { col });
+        }
+
         internal void Sort(int[] sortCol)
         {
             GstrEntry.sortCol = new int[8];
@@ -905,6 +910,11 @@ namespace Gartevex.Core.GST
     {
         public static int[] sortCol;
         public static bool[] isDescending;
+
+        /// <summary>
+        /// Column id of the state, as CompareTo and GetName read it.
+        /// </summary>
+        public const int stateField = 7;
 
         // dont forget to add the column in GetCopy() if you add column here
         public int vouSr;

@@ -1,12 +1,15 @@
+using GARTEVEX.Core.OLHelper;
+
 namespace Gartevex.Core.GST
 {
     /// <summary>
-    /// Side of a voucher line as the GST returns read aSplitInfo.entryType: C (1) is the value of
-    /// the assessable lines, the ones that carry the supply and its taxes; D (0) is the party line.
+    /// Kind of a voucher line as the GST returns read aSplitInfo.entryType: C is the assessable
+    /// line (EntryType.ASSESABLE), the one that carries the supply and its taxes; D is a plain
+    /// account or party line.
     /// </summary>
     public enum VoucherDrCr
     {
-        D = 0,
-        C = 1
+        D = EntryType.Generic,
+        C = EntryType.ASSESABLE
     }
 }

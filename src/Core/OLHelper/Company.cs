@@ -510,7 +510,7 @@ namespace GARTEVEX.Core.OLHelper
 
                 // Older databases may lack these tables, so crash detection is skipped there
                 // rather than failing.
-                if (DataBase.TableExists("tblopSession") && DataBase.TableExists("tblopTrans"))
+                if (DataBase.TableExists("tblopSession") && DataBase.TableExists("tblopTran"))
                 {
                     CheckPrevBadSession();
                 }
@@ -748,7 +748,7 @@ namespace GARTEVEX.Core.OLHelper
         private static void CheckPrevBadSession()
         {
             if (DataPath.IsSQLCE == false && Company.AmIAlone() == false) return;
-            CLIterator<opTransInfo> t = OLManager.opTrans.GetList("");
+            List<opTransInfo> t = OLManager.opTrans.GetList("");
             if (t.Count > 0)
             {
                 Company.WasAbnormalCloseDitecred = true;

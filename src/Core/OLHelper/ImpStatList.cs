@@ -177,7 +177,7 @@ namespace GARTEVEX.Core.OLHelper
             {
                 if (this.list[row].isIgnored)
                 {
-                    return CellAttribs.CA_DISABLED;
+                    return CellAttrib.ATR_GRYTXT;
                 }
                 else if (isVouMode)
                 {
@@ -187,11 +187,11 @@ namespace GARTEVEX.Core.OLHelper
                 {
                     // Relies on ResetBold having sized isbold to cols. The constructor adds both
                     // lists together, so they match in size before Ditect.
-                    return this.list[row].isbold[col] ? CellAttribs.CA_BOLD : CellAttribs.CA_NORMAL;
+                    return this.list[row].isbold[col] ? CellAttrib.ATR_BOLD : CellAttrib.ATR_NORMAL;
                 }
             }
 
-            return CellAttribs.CA_NORMAL;
+            return CellAttrib.ATR_NORMAL;
         }
         /// <summary>
         /// Rows are keyed by their list index. Keys are not stable across DeleteRow.
@@ -673,30 +673,30 @@ namespace GARTEVEX.Core.OLHelper
                 case 0: //t_date
                     if (this.dDate == DitectionStatus.notfound)
                     {
-                        return CellAttribs.CA_RED_TEXT;
+                        return CellAttrib.ATR_REDTXT;
                     }
                     break;
                 case 2: // t_acc
                     if (this.dAcc == DitectionStatus.notfound)
                     {
-                        return CellAttribs.CA_RED_TEXT;
+                        return CellAttrib.ATR_REDTXT;
                     }
                     break;
                 case 3: // t_side
                     if (this.dSide == DitectionStatus.notfound)
                     {
-                        return CellAttribs.CA_RED_TEXT;
+                        return CellAttrib.ATR_REDTXT;
                     }
                     break;
                 case 4: // t_amt
                     if (this.dAmt == DitectionStatus.notfound)
                     {
-                        return CellAttribs.CA_RED_TEXT;
+                        return CellAttrib.ATR_REDTXT;
                     }
                     break;
             }
 
-            return CellAttribs.CA_NORMAL;
+            return CellAttrib.ATR_NORMAL;
         }
 
         public void SetDate(DateTime val)
@@ -905,7 +905,7 @@ namespace GARTEVEX.Core.OLHelper
             return "";
         }
         public object GetFooterData(int row, int col) { return null; }
-        public int GetCellAttrib(int row, int col) { return CellAttribs.CA_NORMAL; }
+        public int GetCellAttrib(int row, int col) { return CellAttrib.ATR_NORMAL; }
         public int Find(object id) { return (int)id; }
         public object GetKey(int index) { return index; }
         public void Sort(int[] sortCol, bool[] isDescending) { }

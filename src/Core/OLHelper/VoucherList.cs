@@ -510,11 +510,11 @@ namespace GARTEVEX.Core.OLHelper
                 {
                     switch (vou.aSplit[i].aSplit.entryType)
                     {
-                        case (int)ASEntryType.Debit: vou.aSplit[i].aSplit.spOrder = dec++;
+                        case EntryType.Generic: vou.aSplit[i].aSplit.spOrder = dec++;
                                       break;
-                        case (int)ASEntryType.AessesableAmt: vou.aSplit[i].aSplit.spOrder = alt++;
+                        case EntryType.ASSESABLE: vou.aSplit[i].aSplit.spOrder = alt++;
                                       break;
-                        case (int)ASEntryType.NonAcc: vou.aSplit[i].aSplit.spOrder = acc++;
+                        case EntryType.Tax: vou.aSplit[i].aSplit.spOrder = acc++;
                                       break;
                     }
                     // A split whose position changed is saved even if the user did not touch it,
@@ -566,7 +566,7 @@ namespace GARTEVEX.Core.OLHelper
             DataBase.EndTransaction();
             DataBase.CloseTran();
             Company.sessionCounts.vouEdit++;
-            OLManager.SessionDets.Log(SessionOper.edit_vou, vou.hdr.id);
+            OLManager.SessionDets.Log(ieSecAction.EDIT_VOUCHER, vou.hdr.id);
 
             if (!vou.hdr.IsUnposted && !vou.hdr.IsCanceled && Util.IsInCurAccYear(vou.hdr.date))
             {
@@ -646,7 +646,7 @@ namespace GARTEVEX.Core.OLHelper
 
                 RecentVou.Added(vou.hdr.id);
                 Company.sessionCounts.vouAdd++;
-                OLManager.SessionDets.Log(SessionOper.add_vou, vou.hdr.id);
+                OLManager.SessionDets.Log(ieSecAction.ADD_VOUCHER, vou.hdr.id);
             }
         }
 
@@ -771,11 +771,11 @@ namespace GARTEVEX.Core.OLHelper
 
             // A type that posts items on flag and has the flag set has no outstanding document.
             if ((VouDef.def[(int)vou.hdr.type].postItemsOnFlag && vou.hdr.postItems))
-                return OSDStatus.doesNotApply;
+                return OSDStatus.notApplicable;
 
             if (VouDef.def[(int)vou.hdr.type].kind != VouKind.sale &&
                 VouDef.def[(int)vou.hdr.type].kind != VouKind.purc)
-                return OSDStatus.doesNotApply;
+                return OSDStatus.notApplicable;
 
             if (vou.hdr.forceClosed)
                 return OSDStatus.ForceClosed;
@@ -802,7 +802,7 @@ namespace GARTEVEX.Core.OLHelper
             // Both flags still true means no split took part, for example vouchers with no item
             // lines or only pull-closed ones.
             if (allSplitsAdjusted && noSplitAdjusted)
-                return OSDStatus.doesNotApply;
+                return OSDStatus.notApplicable;
             if (!allSplitsAdjusted && !noSplitAdjusted)
                 return OSDStatus.partiallyAdjusted;
             if (!allSplitsAdjusted)
@@ -814,7 +814,7 @@ namespace GARTEVEX.Core.OLHelper
         static OSDStatus GetOSDStatusForSplit(VoucherInfo vou, int index)
         {
             if (vou.aSplit[index].aSplit.item == Guid.Empty || vou.aSplit[index].aSplit.pullClosed)
-                return OSDStatus.doesNotApply;
+                return OSDStatus.notApplicable;
             // A split counts as fully adjusted only at exact equality. Over-adjustment reads as
             // partial.
             if (vou.aSplit[index].aSplit.qty == vou.aSplit[index].aSplit.adjQty)
@@ -1067,7 +1067,7 @@ namespace GARTEVEX.Core.OLHelper
                         EngineEvents.VouCountChanged();
                     }
                     Company.sessionCounts.vouDel++;
-                    OLManager.SessionDets.Log(SessionOper.del_vou, vou.hdr.id);
+                    OLManager.SessionDets.Log(ieSecAction.DELETE_VOUCHER, vou.hdr.id);
                     if(lockBeforeDelete)
                         OLManager.objLocks.UnlockObject(id);
                     return true;

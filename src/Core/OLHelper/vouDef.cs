@@ -9,6 +9,7 @@ namespace GARTEVEX.Core.OLHelper
     public static class VouDef
     {
         public static vouTypeDef[] def = null;
+        public const int reminderTypeId = ReminderInfo.AttachedTo.voucher;
         public static Guid contra_vnumSer_id = new Guid("40c52d54-bf73-4ba8-ad27-99ab5d8f5ab1");
         public static Guid journal_vnumSer_id = new Guid("18b106de-520a-4335-9854-85b21f8ecf92");
         public static Guid payment_vnumSer_id = new Guid("d1195cf3-1b54-4323-83e8-8c2975426e51");

@@ -2464,7 +2464,7 @@ namespace GARTEVEX.Core.ObjList
 				if(VouDef.def[vcc.hdr.type].postAcc)
 				{
 					vcc.ReadASplits();
-					if(VouDef.def[vcc.hdr.type].kind == VouCategory.Accounts)
+					if(VouDef.def[vcc.hdr.type].kind == VouKind.acc)
 					{
 						amtForMySim = 0;
 						simSplitForMe = 0;

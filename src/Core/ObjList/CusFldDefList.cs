@@ -815,7 +815,7 @@ namespace GARTEVEX.Core.ObjList
 
         public void Enable(SelectionCriteria sc)
         {
-            if (sc.type == CriteriaTypes.allrecords)
+            if (sc.type == scType.all)
             {
                 EnableAll(sc.ShowInactive);
                 return;

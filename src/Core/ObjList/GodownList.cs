@@ -836,7 +836,7 @@ namespace GARTEVEX.Core.ObjList
         {
             switch (sc.type)
             {
-                case SCType.ALL: EnableAll(sc.ShowInactive); break;
+                case scType.all: EnableAll(sc.ShowInactive); break;
             }
         }
 

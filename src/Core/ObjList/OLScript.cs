@@ -810,7 +810,7 @@ namespace GARTEVEX.Core.ObjList
             info = obj as scriptInfo;
             int retval = 0;
             
-            for (int i = 0; retval == 0 && i < GridExtender.MAXSORT; i++)
+            for (int i = 0; retval == 0 && i < GridColumn.nMaxCols; i++)
             {
                 if (sortCol[i] == -1) // special case, no more sortCols
                     break;

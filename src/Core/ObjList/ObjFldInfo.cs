@@ -13,14 +13,14 @@ namespace GARTEVEX.Core.ObjList
         public string objtype;
         public bool IsMandetory;
         /// <summary>
-        /// Every value is stored as given, with no checks on len, type or objtype.
+        /// Every value is stored as given, with no checks on len, fldType or objtype.
         /// </summary>
-        public ObjFldInfo(string name, string title, int len, ObjFldType type, string objtype,bool IsMandetory)
+        public ObjFldInfo(string name, string title, int len = 0, ObjFldType fldType = ObjFldType.str, string objtype = "", bool IsMandetory = false)
         {
             this.name = name;
             this.title = title;
             this.len = len;
-            this.type = type;
+            this.type = fldType;
             this.objtype = objtype;
             this.IsMandetory = IsMandetory;
         }

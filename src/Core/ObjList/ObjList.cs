@@ -908,7 +908,7 @@ new ObjFldInfo("nonGst", "ct_comments", 0, ObjFldType.flag, "", false),
 
         public void Enable(SelectionCriteria sc)
         {
-            if (sc.type == scType.AllObj)
+            if (sc.type == scType.all)
             {
                 EnableAll(sc.ShowInactive);
                 return;

@@ -41,7 +41,7 @@ namespace GARTEVEX.Core.ObjList
             ProdProcInfo info = obj as ProdProcInfo;
 
             retVal = 0;
-            for (i = 0; retVal == 0 && i < GridColumn.MaxSortCol; ++i)
+            for (i = 0; retVal == 0 && i < GridColumn.nMaxCols; ++i)
             {
                 if (sortCol[i] == -1)
                 {

@@ -1018,7 +1018,7 @@ namespace GARTEVEX.Core.ObjList
 
         public void Enable(SelectionCriteria sc)
         {
-            if (sc.type == SelectionType.GAll)
+            if (sc.type == scType.all)
             {
                 EnableAll(sc.ShowInactive);
                 return;

@@ -539,7 +539,7 @@ namespace GARTEVEX.Core.ObjList {
 
 		public void Enable(SelectionCriteria sc) {
             switch (sc.type) {
-				case SelectionCriteria.SelType.all:
+				case scType.all:
                     EnableAll(sc.ShowInactive);
 					break;
 			}

@@ -11,6 +11,19 @@ namespace GARTEVEX.Core.ObjList
     /// </summary>
     public class ReminderInfo: IComparable
     {
+        // Values of status: open is 0.
+        public const int Completed = 1;
+        public const int Closed = 2;
+
+        // Values of atchtype.
+        public static class AttachedTo
+        {
+            public const int none = 0;
+            public const int account = 1;
+            public const int voucher = 2;
+            public const int item = 3;
+        }
+
         public void SetDefaults()
         {
             deleted = false;

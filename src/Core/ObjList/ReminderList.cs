@@ -15,6 +15,11 @@ namespace GARTEVEX.Core.ObjList
     /// </summary>
     public class ReminderList: IGridData
     {
+        public int ObjectTypeVoucher
+        {
+            get { return ReminderInfo.AttachedTo.voucher; }
+        }
+
         /// <summary>
         /// Reads forward until it finds a row to return, skipping soft-deleted rows unless
         /// includeDeleted is set. Returns null once the reader runs out, and leaves the reader
@@ -497,12 +502,12 @@ info.closedon = (DateTime)rs[15];
         }
 
         /// <summary>
-        /// Only the None criteria type changes the visible list; any other type leaves it as it
+        /// Only the all criteria type changes the visible list; any other type leaves it as it
         /// was.
         /// </summary>
         public void Enable(SelectionCriteria sc)
         {
-            if (sc.type == SelectCriteriaType.None)
+            if (sc.type == scType.all)
                 EnableAll(sc.ShowInactive);
         }
 

@@ -15,6 +15,26 @@ namespace GARTEVEX.Core.ObjList
         public Guid assignedto;
         public int type;
 
+        // What a reminder is attached to (ReminderInfo.atchtype).
+        public const int None = ReminderInfo.AttachedTo.none;
+        public const int Account = ReminderInfo.AttachedTo.account;
+        public const int Voucher = ReminderInfo.AttachedTo.voucher;
+        public const int Item = ReminderInfo.AttachedTo.item;
+
+        // The entry types (type) the reminder actions record.
+        public const int Comment = RemindrEntryType.RPLY;
+        public const int Assignment = RemindrEntryType.ASSIGN_USER;
+        public const int Details = RemindrEntryType.ASSIGN_USER_FOR_FEEDBACK;
+        public const int Complete = RemindrEntryType.CLOSE_ONLY;
+        public const int CompleteClose = RemindrEntryType.CLOSE;
+        public const int Close = RemindrEntryType.CLOSE_COMPLETED;
+        public const int Incomplete = RemindrEntryType.INCOMPLETE;
+
+        public static class ActionType
+        {
+            public const int ADD = RemindrEntryType.CREATE;
+        }
+
         // called when creating a new item
         public void SetDefaults()
         {

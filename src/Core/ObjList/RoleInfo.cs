@@ -37,7 +37,7 @@ namespace GARTEVEX.Core.ObjList {
                             int rank = sc.GetRank(info.name);
                             return rank.CompareTo(sc.GetRank(this.name));
                         }
-                    case (int)SortCol.SORT_INACT:
+                    case OLManager.hidden_col_inactive:
                         return info.inactive.CompareTo(inactive);
                     case 0:
                         return info.name.CompareTo(this.name);
@@ -51,7 +51,7 @@ namespace GARTEVEX.Core.ObjList {
                             int rank = sc.GetRank(this.name);
                             return rank.CompareTo(sc.GetRank(info.name));
                         }
-                    case (int)SortCol.SORT_INACT:
+                    case OLManager.hidden_col_inactive:
                         return this.inactive.CompareTo(info.inactive);
                     case 0:
                            return this.name.CompareTo(info.name);

@@ -514,7 +514,7 @@ namespace GARTEVEX.Core.ObjList {
         }
 
         public void Enable(SelectionCriteria sc) {
-            if (sc.type == SelectionCriteria.SelectionCriteriaType.SELECT_ALL)
+            if (sc.type == scType.all)
                 EnableAll(sc.ShowInactive);
         }
 

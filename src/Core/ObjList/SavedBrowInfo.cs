@@ -10,7 +10,7 @@ namespace GARTEVEX.Core.ObjList
     {
         /// <summary>
         /// Sort keys shared by every instance and set before a sort; an entry of -1 ends the list
-        /// early, otherwise up to GridExtender.MAXSORT keys are tried in order.
+        /// early, otherwise up to GridColumn.nMaxCols keys are tried in order.
         /// </summary>
         public static int[] sortCol;
         public static bool[] isDescending;
@@ -67,7 +67,7 @@ namespace GARTEVEX.Core.ObjList
             info = obj as SavedBrowInfo;
             int retval = 0;
 
-            for (int i = 0; retval == 0 && i < GridExtender.MAXSORT; i++)
+            for (int i = 0; retval == 0 && i < GridColumn.nMaxCols; i++)
             {
                 if (sortCol[i] == -1) // special case, no more sortCols
                     break;

@@ -124,6 +124,15 @@ namespace GARTEVEX.Core.ObjList
             return visibleList;
         }
 
+        // Sort column ids: the grid's columns in order, and the hidden ones OLManager names.
+        public const int C_BESTMATCH = OLManager.search_rank;
+        public const int C_ACTIVE = OLManager.hidden_col_inactive;
+        public const int C_NAME = 0;
+        public const int C_CATEGORY = 1;
+        public const int C_CREATEDBY = 2;
+        public const int C_PUBLIC = 3;
+        public const int C_BASEDON = 4;
+
         public static List<GridColumn> cols = new List<GridColumn>
         {
             new GridColumn() {Title="ct_name",

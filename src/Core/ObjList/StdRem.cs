@@ -722,7 +722,7 @@ namespace GARTEVEX.Core.ObjList
 
 		public void Enable(SelectionCriteria sc)
         {
-            if (sc.type == SCType.SC_ALL) {
+            if (sc.type == scType.all) {
                 this.EnableAll(sc.ShowInactive);
             }
         }

@@ -714,7 +714,7 @@ namespace GARTEVEX.Core.ObjList {
 		}
 
 		public void Enable(SelectionCriteria sc) {
-			if (sc.type == SC_Type.ALL) EnableAll (sc.ShowInactive);
+			if (sc.type == scType.all) EnableAll (sc.ShowInactive);
 		}
 
 		public string GetRoleUsedList(Guid roleId) {

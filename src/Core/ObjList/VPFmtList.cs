@@ -535,7 +535,7 @@ namespace GARTEVEX.Core.ObjList {
         }
 
         public void Enable(SelectionCriteria sc) {
-            if (sc.type == SelectionType.SIMPLE) EnableAll(sc.ShowInactive);
+            if (sc.type == scType.all) EnableAll(sc.ShowInactive);
             return;
         }
 

@@ -108,7 +108,7 @@ namespace GARTEVEX.Core.ObjList
 
         public void Enable(SelectionCriteria sc)
         {
-            if (sc.type == SelectionCriteriaType.ALL)
+            if (sc.type == scType.all)
             {
                 EnableAll(sc.ShowInactive);
             }
@@ -849,8 +849,8 @@ namespace GARTEVEX.Core.ObjList
             }
 
             return attrib
-                | ((visibleList[row].deleted ? GridCellAttrib.Deleted 
-                    : visibleList[row].inactive ? GridCellAttrib.Inactive: 0));
+                | ((visibleList[row].deleted ? CellAttrib.ATR_DELETED 
+                    : visibleList[row].inactive ? CellAttrib.ATR_GRYTXT: 0));
         }
 
         #endregion Public Methods

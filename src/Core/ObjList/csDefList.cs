@@ -1327,7 +1327,7 @@ namespace GARTEVEX.Core.ObjList
             // The sort keys are tried in order, and the first one that gives a non-zero result
             // decides. A -1 in sortCol ends the list early, so sortCol must hold either -1 or
             // MAX_SORT_COLS entries, and isDescending must be at least as long.
-            for (int i = 0; ret == 0 && i < Define.MAX_SORT_COLS; i++)
+            for (int i = 0; ret == 0 && i < GridColumn.nMaxCols; i++)
             {
                 if (sortCol[i] == -1)
                 {

@@ -53,6 +53,16 @@ namespace GARTEVEX.Core.ObjList
 
 		#region Grid support overrides
 		// A list of columns and corrosponing property for the grid control support
+		// Sort column ids: the grid's columns in order, and the hidden ones OLManager names.
+		public enum enumCols
+		{
+			SearchRank = OLManager.search_rank,
+			IsInUse = OLManager.hidden_col_inactive,
+			Name = 0,
+			Descr = 1,
+			VouType = 2
+		}
+
 		public static List<GridColumn> cols = new List<GridColumn>
 		{
 			new GridColumn { Title = "ct_name",	type = ColumnType.CT_STRING,		Width = 140, StringLength = 60 },
@@ -798,7 +808,7 @@ namespace GARTEVEX.Core.ObjList
 		/// </summary>
 		public CusVouDet(int vouType)
 		{
-			if(VouDef.def[vouType].kind == VouKind.norm)
+			if(VouDef.def[vouType].kind == VouKind.acc)
 			{
 				cvdAcc = new CusVouDetAcc();
 				cvdInv = null;

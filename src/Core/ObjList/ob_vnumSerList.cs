@@ -975,12 +975,12 @@ namespace GARTEVEX.Core.ObjList
 		    {
 			    switch (colId)
 			    {
-				    case GridColumn.SORT_RANK:
+				    case OLManager.search_rank:
 					    if(sc == null || sc.IsEmpty) return 0;
 					    int rank1 = sc.GetRank(info.name);
 					    int rank2 = sc.GetRank(name);
 					    return rank1.CompareTo(rank2);
-				    case GridColumn.SORT_ACTIVE:
+				    case OLManager.hidden_col_inactive:
 					    return info.inactive.CompareTo(this.inactive);
 				    case 0:
 					    return info.name.CompareTo(this.name);
@@ -998,12 +998,12 @@ namespace GARTEVEX.Core.ObjList
 		    {
 			    switch (colId)
 			    {
-				    case GridColumn.SORT_RANK:
+				    case OLManager.search_rank:
 					    if (sc == null || sc.IsEmpty) return 0;
 					    int rank1 = sc.GetRank(this.name);
 					    int rank2 = sc.GetRank(info.name);
 					    return rank1.CompareTo(rank2);
-				    case GridColumn.SORT_ACTIVE:
+				    case OLManager.hidden_col_inactive:
 					    return this.inactive.CompareTo(info.inactive);
 				    case 0:
 					    return this.name.CompareTo(info.name);

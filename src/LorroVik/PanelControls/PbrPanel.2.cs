@@ -27,7 +27,7 @@ namespace Gartevex.LorroVik.PanelControls
 		{
 			cmdRebuildReq.Visible = Company.WasAbnormalCloseDitecred;
 			cmdDRangeWholeYear.Tag = dateRange.WholeYear();
-			if (el == null) // Not embedded. Called as a separate Browser Window...
+			if (LastTabClosed == null) // Not embedded. Called as a separate Browser Window...
 			{
 				toolStripOne.Visible = false;
 			}
@@ -324,10 +324,10 @@ namespace Gartevex.LorroVik.PanelControls
 			}
 			else
 			{
-				// The el callback runs once no tabs remain, which lets the host react to an empty
+				// The LastTabClosed event runs once no tabs remain, which lets the host react to an empty
 				// panel.
-				if (el != null)
-					el.Invoke();
+				if (LastTabClosed != null)
+					LastTabClosed.Invoke();
 			}
 		}
 
@@ -349,8 +349,8 @@ namespace Gartevex.LorroVik.PanelControls
 			}
 			while (brTabs.Count > 0)
 				brTabs.RemoveAt(0);
-			if (el != null)
-				el.Invoke();
+			if (LastTabClosed != null)
+				LastTabClosed.Invoke();
 		}
 
 		void dateRangeChange(object sender, EventArgs e)
@@ -682,11 +682,11 @@ namespace Gartevex.LorroVik.PanelControls
 					bool mvft, mvnt;
 					bool hasEditedVoucher;
 
-					// When an em handler is set, voucher editing is passed to it and the list is
+					// When a voucherSelected handler is set, voucher editing is passed to it and the list is
 					// not refreshed here.
-					if (em != null)
+					if (voucherSelected != null)
 					{
-						em(da.id);
+						voucherSelected(da.id);
 						return;
 					}
 

@@ -34,8 +34,10 @@ namespace Gartevex.LorroVik.Engine.Fields
         /// <summary>
         /// Converts a point from one window's client coordinates to another's.
         /// </summary>
-        [DllImport("user32.dll", CharSet = CharSet.Auto, ExactSpelling = true)]
-        public static extern int MapWindowPoints(IntPtr hWndFrom, IntPtr hWndTo, [In, Out] ref Point pt, int cPoints);
+        public static int MapWindowPoints(IntPtr hWndFrom, IntPtr hWndTo, ref Point pt, int cPoints)
+        {
+            return Gartevex.LorroVik.Engine.Common.UITools.MapWindowPoints(hWndFrom, hWndTo, ref pt, cPoints);
+        }
 
         protected List<LccDef> lcc;
         private string dataSource;

@@ -736,11 +736,11 @@ namespace Gartevex.LorroVik.Engine.Fields
         }
 
         /// <summary>
-        /// Converts a point between two windows' client coordinates. Point matches the Win32 POINT
-        /// layout of two ints.
+        /// Converts a point between two windows' client coordinates.
         /// </summary>
-        [DllImport("user32.dll")]
-        public static extern int MapWindowPoints(IntPtr hWndFrom, IntPtr hWndTo,
-            [In, Out] ref Point pt, int cPoints);
+        public static int MapWindowPoints(IntPtr hWndFrom, IntPtr hWndTo, ref Point pt, int cPoints)
+        {
+            return Gartevex.LorroVik.Engine.Common.UITools.MapWindowPoints(hWndFrom, hWndTo, ref pt, cPoints);
+        }
     }
 }

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.OLHelper;
+using GARTEVEX.Core.AqScript;
 
 using Gartevex.LorroVik.Engine.Controls;
 using Gartevex.LorroVik.Engine.Fields;
@@ -1523,14 +1524,39 @@ namespace Gartevex.LorroVik.Engine.Forms
 
         }
 
+        /// <summary>
+        /// Moves the form with the mouse as if its caption were dragged: Windows does it on a caption
+        /// hit; where user32 is missing (Mono on Linux) the form follows the cursor until the button
+        /// is released.
+        /// </summary>
+        private void DragByCaption()
+        {
+            try
+            {
+                ReleaseCapture();
+                SendMessage(this.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
+            }
+            catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
+            {
+                System.Drawing.Point start = Cursor.Position;
+                System.Drawing.Point loc = Location;
+                while (Control.MouseButtons == MouseButtons.Left)
+                {
+                    System.Drawing.Point cur = Cursor.Position;
+                    Location = new System.Drawing.Point(loc.X + cur.X - start.X, loc.Y + cur.Y - start.Y);
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
+            }
+        }
+
         private void panTitle_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
                 // Releasing capture and sending a caption hit makes Windows move the form as if
                 // its caption were dragged. This lets the drawn title area drag a dialog.
-                ReleaseCapture();
-                SendMessage(this.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
+                DragByCaption();
             }
         }
 
@@ -1538,8 +1564,7 @@ namespace Gartevex.LorroVik.Engine.Forms
         {
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
-                ReleaseCapture();
-                SendMessage(this.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
+                DragByCaption();
             }
         }
 
@@ -1585,8 +1610,7 @@ namespace Gartevex.LorroVik.Engine.Forms
         {
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
-                ReleaseCapture();
-                SendMessage(this.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
+                DragByCaption();
             }
         }
 

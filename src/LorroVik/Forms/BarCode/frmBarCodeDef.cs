@@ -264,9 +264,9 @@ namespace Gartevex.LorroVik.Forms.BarCode
 			holdUpdatePreview = true;
 
 			QList encodings = new QList();
-			encodings.Add("Interleaved 2 of 5", BarCodeGen.TYPE.Interleaved2of5);
-			encodings.Add("CODE39", BarCodeGen.TYPE.CODE39);
-			encodings.Add("CODE128", BarCodeGen.TYPE.CODE128);
+			encodings.Add("Interleaved 2 of 5", Engine.BarCodeGen.TYPE.Interleaved2of5);
+			encodings.Add("CODE39", Engine.BarCodeGen.TYPE.CODE39);
+			encodings.Add("CODE128", Engine.BarCodeGen.TYPE.CODE128);
 			fldEncoding.DataSource = encodings;
 			fldEncoding.FillList();
 

@@ -76,7 +76,7 @@ namespace Gartevex.LorroVik.Forms.Comp
                         break;
                     // The selected entry itself is passed, so changes made by the dialog land in
                     // the list without being added again.
-                    frmLutBondDet datEdit = new frmLutBondDet(lutBondDet[selectedNdx], lutBondDet, -selectedNdx);
+                    frmLutBondDet datEdit = new frmLutBondDet(lutBondDet[selectedNdx], lutBondDet, selectedNdx);
                     if (datEdit.ShowDialog() != DialogResult.OK)
                         break;
                     FillList();
@@ -86,7 +86,7 @@ namespace Gartevex.LorroVik.Forms.Comp
                     int selectedNdx1 = lstRates.GetSelectedInt();
                     if (selectedNdx1 == -1)
                         break;
-                    if (MsgBox.Show("n_del_lut_bond") != DialogResult.None) 
+                    if (MsgBox.Show("n_del_lut_bond") != Gartevex.Core.UIProvider.MessageResponce.yes) 
                         break;
                     // The list is refilled so row indexes match the list again after the removal.
                     lutBondDet.RemoveAt(selectedNdx1);

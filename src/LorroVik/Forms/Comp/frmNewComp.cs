@@ -114,7 +114,7 @@ namespace Gartevex.LorroVik.Forms.Comp
                     // if the user answers Yes.
                     if (msg != "")
                     {
-                        if (MsgBox.Show(msg) != DialogResult.Yes)
+                        if (MsgBox.Show(msg) != Gartevex.Core.UIProvider.MessageResponce.yes)
                             return false;
                     }
                        

@@ -75,7 +75,7 @@ namespace Gartevex.LorroVik.Forms.Comp
                     {
                         // After the break, i equals sel, so the message names the date of the
                         // entry being replaced.
-                        if (MsgBox.Show("n_change_gst_rate", Util.DateToStringDisp(gstRegDet[i].startDate)) != DialogResult.None)
+                        if (MsgBox.Show("n_change_gst_rate", Util.DateToStringDisp(gstRegDet[i].startDate)) != Gartevex.Core.UIProvider.MessageResponce.yes)
                             break;
 
                         // The old entry for that date is removed before the new one is added, so
@@ -92,7 +92,7 @@ namespace Gartevex.LorroVik.Forms.Comp
                     int selectedNdx = lstRates.GetSelectedInt();
                     if (selectedNdx == -1)
                         break;
-                    if (MsgBox.Show("n_del_gst_rate", Util.DateToStringDisp(gstRegDet[selectedNdx].startDate)) != DialogResult.None) 
+                    if (MsgBox.Show("n_del_gst_rate", Util.DateToStringDisp(gstRegDet[selectedNdx].startDate)) != Gartevex.Core.UIProvider.MessageResponce.yes) 
                         break;
                     gstRegDet.RemoveAt(selectedNdx);
                     FillList();

@@ -89,7 +89,7 @@ namespace Gartevex.LorroVik.Forms.ForceBal
         /// </summary>
         protected override bool CanCancel()
         {
-            if (!data.isModified || (MsgBox.Show("y_cancel") == MsgBoxResult.Yes))
+            if (!data.isModified || (MsgBox.Show("y_cancel") == Gartevex.Core.UIProvider.MessageResponce.yes))
                 return true;
             return false;
         }
@@ -149,8 +149,7 @@ namespace Gartevex.LorroVik.Forms.ForceBal
             if (lcc == null)
                 lcc = new List<LccDef>();
 
-            frmGridCols f = new frmGridCols(new List<int> { (int)CusPanMiscAllowed.addToGrid }, lcc,
-                (int)CusPanSelectType.columnSelect);
+            frmGridCols f = new frmGridCols(new List<int> { LccType.ItemCusField }, lcc, 0);
             if (f.ShowDialog() == DialogResult.OK)
             {
                 grid.Init(data, lcc);

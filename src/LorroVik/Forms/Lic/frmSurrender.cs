@@ -5,7 +5,6 @@ using Gartevex.LorroVik.Engine.Common;
 using Gartevex.LorroVik.Engine.Forms;
 using Gartevex.LorroVik.Engine.Controls;
 
-using XL=Gartevex.LorroVik.Engine.Common.XL;
 using GARTEVEX.Core.Common;
 using LorroVikEngine=Gartevex.LorroVik.Engine;
 

@@ -158,11 +158,11 @@ namespace Gartevex.LorroVik.Forms.ObjInfo
                 // Ignored rows are checked first, so they are shown read-only rather than red.
                 if (list[row].isIgnored)
                 {
-                    return (int)GCAttrib.GA_READONLY;
+                    return Gartevex.LorroVik.Engine.Controls.acEditGrid.EGCellAttributes.DISABLED;
                 }
                 if (list[row].HasError)
                 {
-                    return (int)GCAttrib.GA_REDTXT;
+                    return Gartevex.LorroVik.Engine.Controls.acEditGrid.EGCellAttributes.ERROR;
                 }
             }
             return 0;

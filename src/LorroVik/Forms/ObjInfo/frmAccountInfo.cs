@@ -13,6 +13,7 @@ using GARTEVEX.Core.Database;
 using GARTEVEX.Core.OLHelper;
 using Gartevex.Core.OLHelper;
 using Gartevex.Core.Common;
+using GARTEVEX.Core.Common;
 
 namespace Gartevex.LorroVik.Forms.ObjInfo
 {
@@ -145,10 +146,10 @@ namespace Gartevex.LorroVik.Forms.ObjInfo
             fldDeprPercYear.Set(acc.deprpercYear);
             fldDeprPercHalfYear.Set(acc.deprpercHalfYear);
 
-            fldCusFld.SetContext(new CFContextId(ObjectType.Account, acc.parent, -1),
+            fldCusFld.SetContext(new CFContextId(ieCFCotextType.group, acc.parent, -1),
                 CusData.data, null);
 
-            fldRmdNote.Initialize(ObjectType.Account, acc.id, acc.note);
+            fldRmdNote.Initialize(ReminderInfo.AttachedTo.account, acc.id, acc.note);
 
             // Internal accounts keep their name and opening balance.
             if (OLManager.Accounts.IsInternal(acc.id))
@@ -349,7 +350,7 @@ namespace Gartevex.LorroVik.Forms.ObjInfo
         private void fldParent_aqValueChangedByUser()
         {
             fldCusFld.ReadValues();
-            fldCusFld.SetContext(new CFContextId(ObjectType.Account, fldParent.Get(), -1),
+            fldCusFld.SetContext(new CFContextId(ieCFCotextType.group, fldParent.Get(), -1),
                 CusData.data, null);
             EnaDis();
         }

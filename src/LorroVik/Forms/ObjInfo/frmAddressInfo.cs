@@ -172,7 +172,7 @@ namespace Gartevex.LorroVik.Forms.ObjInfo
 				if (!Util.ValidateGSTN(fldGSTN.Get(), fldState.GetName(), out errStr))
 				{
 					// If the check fails with an empty errStr, the save still goes ahead.
-					if (errStr != "" && MsgBox.Show(errStr) != DialogResult.None)
+					if (errStr != "" && MsgBox.Show(errStr) != Gartevex.Core.UIProvider.MessageResponce.yes)
 					{
 						return false;
 					}

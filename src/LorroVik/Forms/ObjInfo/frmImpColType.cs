@@ -230,7 +230,7 @@ namespace Gartevex.LorroVik.Forms.ObjInfo
 							// One confirmation covers every other column holding the same field.
 							// Cancelling returns before any mapping is reset.
 							if (!yesall) {
-								if (MsgBox.Show("y_impcol_cfreuse", (char)('A' + i), OLManager.CusFldDefs.GetName(cfid), (char)('A' + col)) != AqMsgResult.ID_OK) {
+								if (MsgBox.Show("y_impcol_cfreuse", (char)('A' + i), OLManager.CusFldDefs.GetName(cfid), (char)('A' + col)) != Gartevex.Core.UIProvider.MessageResponce.yes) {
 									return false;
 								}
 								yesall = true;
@@ -247,7 +247,7 @@ namespace Gartevex.LorroVik.Forms.ObjInfo
 						if (i != col
 							&& helper.map[i].type == (impColType)fldtp) {
 							if (!yesall) {
-								if (MsgBox.Show("y_impcol_fldreuse", (char)('A' + i), StrTable.GetString(impColTypeName[(impColType)fldtp]), (char)('A' + col)) != AqMsgResult.ID_OK) {
+								if (MsgBox.Show("y_impcol_fldreuse", (char)('A' + i), StrTable.GetString(impColTypeName[(impColType)fldtp]), (char)('A' + col)) != Gartevex.Core.UIProvider.MessageResponce.yes) {
 									return false;
 								}
 								yesall = true;

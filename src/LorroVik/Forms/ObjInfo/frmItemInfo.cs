@@ -335,7 +335,7 @@ namespace Gartevex.LorroVik.Forms.ObjInfo
             // then cancelling the UQC dialog stops the save.
             if (CompSettingManager.settings.IsIndiaGST == true && item.uqc == "")
             {
-                if (MsgBox.Show("y_no_uqc") == MsgRes.YES)
+                if (MsgBox.Show("y_no_uqc") == Gartevex.Core.UIProvider.MessageResponce.yes)
                 {
                     if(EditUQC()==false)
                     {

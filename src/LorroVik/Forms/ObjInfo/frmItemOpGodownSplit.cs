@@ -40,7 +40,7 @@ namespace Gartevex.LorroVik.Forms.ObjInfo {
         }
 
         protected override bool CanCancel() {
-            return (MsgBox.Show("y_cancel") == MsgBoxResult.Yes);
+            return (MsgBox.Show("y_cancel") == Gartevex.Core.UIProvider.MessageResponce.yes);
         }
 
         public override void ReadData() {

@@ -92,7 +92,7 @@ namespace Gartevex.LorroVik.Forms.ObjList
                         if (map[i].type == impColType.opbal) break;
                     if (i == map.Count)
                     {
-                        if (MsgBox.Show("n_imp_opbal_zero") != Goahead.YES)
+                        if (MsgBox.Show("n_imp_opbal_zero") != Gartevex.Core.UIProvider.MessageResponce.yes)
                             return false;
                         else
                             AsssumeOpBalZero = true;
@@ -126,7 +126,7 @@ namespace Gartevex.LorroVik.Forms.ObjList
                         cfType[map[i].id] = cfDef.type;
 
                         foreach (CFContextId cId in uList)
-                            if (cId.type == CFContextType.accounts)
+                            if (cId.type == ieCFCotextType.group)
                             {
                                 cfGrp[map[i].id].Add(cId.groupId);
                                 tmpLst.Add(OLManager.Groups.GetName(cId.groupId));

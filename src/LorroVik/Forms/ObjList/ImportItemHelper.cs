@@ -198,7 +198,7 @@ namespace Gartevex.LorroVik.Forms.ObjList
 					{
 						// Any answer other than OK aborts. OK is remembered so the question is not
 						// asked again.
-						if(MsgBox.Show("n_imp_opbal_zero") != MRESULT.OK)
+						if(MsgBox.Show("n_imp_opbal_zero") != Gartevex.Core.UIProvider.MessageResponce.yes)
 							return false;
 
 						AsssumeOpBalZero = true;
@@ -216,7 +216,7 @@ namespace Gartevex.LorroVik.Forms.ObjList
 
 					if(i == this.map.Count)
 					{
-						if(MsgBox.Show("n_imp_opval_zero") != MRESULT.OK)
+						if(MsgBox.Show("n_imp_opval_zero") != Gartevex.Core.UIProvider.MessageResponce.yes)
 							return false;
 
 						AsssumeOpValZero = true;

@@ -89,7 +89,7 @@ namespace Gartevex.LorroVik.Forms.ObjList
                             if(CompSettingManager.settings.IsIndiaGST)
                                 OLManager.gstRatess.ApplyRateList(ai.id, win.GstRateList);
                             Company.sessionCounts.accAdd++;
-                            OLManager.SessionDets.Log(SessionActivity.ACC_ADD, ai.id);
+                            OLManager.SessionDets.Log(ieSecAction.ADD_ACCOUNT, ai.id);
                             EngineEvents.AccCountChanged();
                             // Custom fields, addresses, cost-split definitions and the reminder
                             // cached by the dialog are saved only after the account is added.
@@ -188,7 +188,7 @@ namespace Gartevex.LorroVik.Forms.ObjList
         {
             EngineEvents.AccCountChanged();
             Company.sessionCounts.accDel++;
-            OLManager.SessionDets.Log(SessionActivity.ACC_DEL, id);
+            OLManager.SessionDets.Log(ieSecAction.DELETE_ACCOUNT, id);
         }
 
         public override void SelectionChanged()

@@ -87,7 +87,7 @@ namespace Gartevex.LorroVik.Forms.ObjList
                             f.units.Save();
                             OLManager.plHeaders.SetDefaultPrices(item.id, f.salePrice, f.purcPrice);
                             Company.sessionCounts.itemAdd++;
-                            OLManager.SessionDets.Log(SessionItems.Item, item.id);
+                            OLManager.SessionDets.Log(ieSecAction.ADD_ITEM, item.id);
 
                             //Add the reminder
                             if (f.remind != null)
@@ -191,7 +191,7 @@ namespace Gartevex.LorroVik.Forms.ObjList
         public override void EntryDeleted(Guid id)
         {
             Company.sessionCounts.itemDel++;
-            OLManager.SessionDets.Log(SessionItems.Item, id);
+            OLManager.SessionDets.Log(ieSecAction.DELETE_ITEM, id);
         }
 
         /// <summary>

@@ -85,7 +85,7 @@ namespace Gartevex.LorroVik.Forms.ObjList
                     if (!objList.CanDelete(id, true)) break;
                     info = (scriptInfo)objList.gcGet(id);
                     if (MsgBox.Show("y_delcnf", Core.Common.StrTable.GetString("on_" + objList.ObjName.ToLower()).ToLower(),
-                            info.name)  != DialogResult.Yes)
+                            info.name)  != Gartevex.Core.UIProvider.MessageResponce.yes)
                         break;
                     // Handlers are unregistered before the row is deleted, so none stay bound to a
                     // script that is no longer listed.

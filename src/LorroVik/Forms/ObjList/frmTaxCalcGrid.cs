@@ -6,6 +6,7 @@ using GARTEVEX.Core.OLHelper;
 using Gartevex.LorroVik.Engine.Common;
 using Gartevex.LorroVik.Engine.Forms;
 using Gartevex.LorroVik.Forms.ObjInfo;
+using Gartevex.LorroVik.Forms.Accept;
 using Gartevex.LorroVik.Forms.SpTax;
 
 namespace Gartevex.LorroVik.Forms.ObjList
@@ -37,9 +38,9 @@ namespace Gartevex.LorroVik.Forms.ObjList
                         stID = sc.saletype;
                     else
                     {
-                        frmSelectSPType frm2 = new frmSelectSPType(sc);
+                        frmAcceptSType frm2 = new frmAcceptSType(Guid.Empty, sc);
                         if (frm2.ShowDialog() == DialogResult.OK)
-                            stID = frm2.result_spType;
+                            stID = frm2.result_stype;
                     }
                     // If the picker was cancelled, stID stays empty and nothing is added.
                     if (stID == System.Guid.Empty)

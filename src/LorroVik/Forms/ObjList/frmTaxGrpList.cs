@@ -88,7 +88,7 @@ namespace Gartevex.LorroVik.Forms.ObjList
                             {
                                 // Declining leaves the list unchanged and does not add the new
                                 // group.
-                                if (MsgBox.Show("n_change_tax_group", Util.DateToStringDisp(taxGroupList[i].startdate)) != DialogResult.Yes)
+                                if (MsgBox.Show("n_change_tax_group", Util.DateToStringDisp(taxGroupList[i].startdate)) != Gartevex.Core.UIProvider.MessageResponce.yes)
                                     return;
                                 taxGroupList.RemoveAt(i);
                             }
@@ -107,7 +107,7 @@ namespace Gartevex.LorroVik.Forms.ObjList
                         if (i1 != -1)
                         {
                             if (MsgBox.Show("n_del_gst_rate",
-                                            Util.DateToStringDisp(taxGroupList[i1].startdate)) != DialogResult.Yes)
+                                            Util.DateToStringDisp(taxGroupList[i1].startdate)) != Gartevex.Core.UIProvider.MessageResponce.yes)
                                 return;
                             taxGroupList.RemoveAt(i1);
                             FillList();

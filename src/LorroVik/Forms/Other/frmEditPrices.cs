@@ -94,7 +94,7 @@ namespace Gartevex.LorroVik.Forms.Other
 
         protected override bool CanCancel()
         {
-            return MsgBox.Show("y_cancel") == DialogResult.Yes;
+            return MsgBox.Show("y_cancel") == Gartevex.Core.UIProvider.MessageResponce.yes;
         }
 
         public override void ReadData()

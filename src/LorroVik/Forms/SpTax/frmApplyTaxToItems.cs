@@ -27,9 +27,9 @@ namespace Gartevex.LorroVik.Forms.SpTax
             this.startDate = startDate;
             InitializeComponent();
             lcc = new List<LccDef>();
-            lcc.Add(new LccDef { type = (int)LCCType.basic_cost, date = startDate });
-            lcc.Add(new LccDef { type = (int)LCCType.mrp, date = startDate });
-            lcc.Add(new LccDef { type = (int)LCCType.rrp, date = startDate });
+            lcc.Add(new LccDef { type = LccType.prevTaxCalc, date = startDate });
+            lcc.Add(new LccDef { type = LccType.asonTaxCalc, date = startDate });
+            lcc.Add(new LccDef { type = LccType.prevTaxDate, date = startDate });
         }
 
         private void FillList()
@@ -57,12 +57,12 @@ namespace Gartevex.LorroVik.Forms.SpTax
             List<LccDef> showCols = new List<LccDef>();
             List<LccDef> nCols = new List<LccDef>();
 
-            // The first nonCufFldCols entries of lcc are the fixed cost columns, so only the
+            // The first nonCufFldCols entries of lcc are the fixed tax columns, so only the
             // entries after them are offered for editing.
             for (int i = nonCufFldCols; i < lcc.Count; i++)
                 showCols.Add(lcc[i]);
 
-            frmGridCols d = new frmGridCols(new List<int> { (int)FldIDs.code }, showCols, 0);
+            frmGridCols d = new frmGridCols(new List<int> { LccType.ItemCusField }, showCols, 0);
             if (d.ShowDialog() == DialogResult.OK)
             {
                 // The three fixed columns are always put back first, in their original order,

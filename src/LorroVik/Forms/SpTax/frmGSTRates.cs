@@ -84,8 +84,8 @@ namespace Gartevex.LorroVik.Forms.SpTax
 		private void fldTaxability_aqValueChanged()
 		{
 			// At most one panel shows. Other taxability values hide both.
-			this.panTaxRates.Visible=this.fldTaxability.GetInt()==(int)ieTaxability.Taxable;
-			this.panTaxGroup.Visible=this.fldTaxability.GetInt()==(int)ieTaxability.TaxableGroup;
+			this.panTaxRates.Visible=this.fldTaxability.GetInt()==(int)ieTaxability.taxable;
+			this.panTaxGroup.Visible=this.fldTaxability.GetInt()==(int)ieTaxability.nongst;
 		}
 
 		private void fldHasTaxGrp_aqValueChanged()

@@ -458,7 +458,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
 
             RefreshDialogTitle();
 
-            fldCusFld.SetContext(new GARTEVEX.Core.ObjList.CFContextId(GARTEVEX.Core.ObjList.CFEntityType.Voucher, Guid.Empty, vou.hdr.type), vou.cusData.data,
+            fldCusFld.SetContext(new GARTEVEX.Core.ObjList.CFContextId(ieCFCotextType.voucher, Guid.Empty, vou.hdr.type), vou.cusData.data,
                 cvDef == null ? null : cvDef.GetVouCFHidden());
             fldRmdNote.Initialize( 2, vou.hdr.id, vou.hdr.note);
 

@@ -64,7 +64,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
                 index = list.GetSelectedInt();
                 if (index == -1) return;
                 // Any answer other than Yes keeps the rule.
-                if ((DlgRes)MsgBox.Show("y_del_adrule") != DlgRes.Yes) return; //DELETE CONFIRM
+                if (MsgBox.Show("y_del_adrule") != Gartevex.Core.UIProvider.MessageResponce.yes) return; //DELETE CONFIRM
                 adRules.list.RemoveAt(index);
                 // After RemoveAt, index points at the following rule, or equals Count when the
                 // last was removed.

@@ -368,7 +368,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
             // the account or the allocations are cleared.
             if (split.osbSplit.osbSplit.Count > 0)
             {
-                if (MsgBox.Show("y_osb_party_change") != DialogResult.None)
+                if (MsgBox.Show("y_osb_party_change") != Gartevex.Core.UIProvider.MessageResponce.yes)
                 {
                     fldAccount.Set(split.aSplit.acc);
                 }

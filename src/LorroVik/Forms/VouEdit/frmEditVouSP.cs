@@ -12,6 +12,7 @@ using Gartevex.LorroVik.Engine.Controls.acEditGrid;
 using Gartevex.LorroVik.Engine.Controls;
 using Gartevex.Core.OLHelper;
 using Gartevex.LorroVik.Forms.Other;
+using GARTEVEX.Core.AqScript;
 
 namespace Gartevex.LorroVik.Forms.VouEdit
 {
@@ -231,7 +232,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
                         i1.aSplit.godown = isplit.aSplit.godown;
                         i1.aSplit.acc = isplit.aSplit.acc;
                         i1.aSplit.adjQty = 0;
-                        i1.aSplit.entryType = (int)ASplitType.Item;
+                        i1.aSplit.entryType = (int)SplitType.prt;
                         i1.aSplit.item = isplit.aSplit.item;
                         i1.aSplit.qty = isplit.aSplit.qty - isplit.aSplit.adjQty;
                         i1.aSplit.mrp = isplit.aSplit.mrp;
@@ -258,7 +259,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
                         // Will have to check for decimal point rounding issues
                         foreach (CashedASplitInfo taxI in pullInfo.srcVou.aSplit)
                         {
-                            if (taxI.aSplit.entryType != (int)ASplitType.Tax)
+                            if (taxI.aSplit.entryType != (int)SplitType.tax)
                                 continue;
                             if (taxI.aSplit.parent != isplit.aSplit.id)
                                 continue;
@@ -267,7 +268,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
                             i2.aSplit.SetDefaults();
                             i2.aSplit.id = Guid.NewGuid();
                             i2.aSplit.acc = taxI.aSplit.acc;
-                            i2.aSplit.entryType = (int)ASplitType.Tax;
+                            i2.aSplit.entryType = (int)SplitType.tax;
                             i2.aSplit.parent = i1.aSplit.id;
                             i2.aSplit.rate = taxI.aSplit.rate;
                             // Each tax line of the source item is scaled by the same quantity
@@ -318,7 +319,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
                         i1.aSplit.SetDefaults();
                         i1.aSplit.id = Guid.NewGuid();
                         i1.aSplit.acc = f.result_acc;
-                        i1.aSplit.entryType = (int)ASplitType.AccEntry;
+                        i1.aSplit.entryType = (int)SplitType.act;
 
                         vou.hdr.postItems = f.result_post_items;
                         vou.hdr.spType = f.result_spType;
@@ -418,7 +419,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
                                         i1.aSplit.godown = orgV.aSplit[j].aSplit.godown;
                                         i1.aSplit.acc = orgV.aSplit[j].aSplit.acc;
                                         i1.aSplit.adjQty = 0;
-                                        i1.aSplit.entryType = (int)ASplitType.Item;
+                                        i1.aSplit.entryType = (int)SplitType.prt;
                                         i1.aSplit.item = orgV.aSplit[j].aSplit.item;
                                         i1.aSplit.mrp = orgV.aSplit[j].aSplit.mrp;
                                         i1.aSplit.remark = orgV.aSplit[j].aSplit.remark;
@@ -440,7 +441,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
                                         // Will have to check for decimal point rounding issues
                                         foreach (CashedASplitInfo taxI in orgV.aSplit)
                                         {
-                                            if (taxI.aSplit.entryType != (int)ASplitType.Tax)
+                                            if (taxI.aSplit.entryType != (int)SplitType.tax)
                                                 continue;
                                             if (taxI.aSplit.parent != orgV.aSplit[j].aSplit.id)
                                                 continue;
@@ -449,7 +450,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
                                             i2.aSplit.SetDefaults();
                                             i2.aSplit.id = Guid.NewGuid();
                                             i2.aSplit.acc = taxI.aSplit.acc;
-                                            i2.aSplit.entryType = (int)ASplitType.Tax;
+                                            i2.aSplit.entryType = (int)SplitType.tax;
                                             i2.aSplit.parent = i1.aSplit.id;
                                             i2.aSplit.rate = taxI.aSplit.rate;
                                             // Same proportional tax split as above, using the
@@ -542,7 +543,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
         /// </summary>
         private void PullVouFields(VoucherInfo src, VoucherInfo vou)
         {
-            List<CFContextInfo> cfs = OLManager.CFContexts.GetCFList((int)CFPlace.voucher, Guid.Empty, vou.hdr.type);
+            List<CFContextInfo> cfs = OLManager.CFContexts.GetCFList(ieCFCotextType.voucher, Guid.Empty, vou.hdr.type);
             foreach (CFContextInfo cfi in cfs)
             {
                 if (src.cusData.data.ContainsKey(cfi.cfId))
@@ -566,7 +567,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
         /// </summary>
         private void PullEntryCustomFields(CashedASplitInfo split, CashedASplitInfo srcSplit, int vouType)
         {
-            List<CFContextInfo> cfs = OLManager.CFContexts.GetCFList((int)CFPlace.entry, Guid.Empty, vouType);
+            List<CFContextInfo> cfs = OLManager.CFContexts.GetCFList(ieCFCotextType.ientry, Guid.Empty, vouType);
             foreach (CFContextInfo cfi in cfs)
             {
                 if (srcSplit.cusData.data.ContainsKey(cfi.cfId))
@@ -688,7 +689,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
             iColumns.Add(new GridColumn() { Title = "t_qty", Width = 80, type = ColumnType.CT_UQTY });
             iColumns.Add(new GridColumn() { Title = "t_unit", Width = 80, type = ColumnType.CT_STRING });
             iColumns.Add(new GridColumn() { Title = CompSettingManager.settings.IsIndiaGST ? "t_gst_rates" : "on_taxgroup", Width = 80, type = ColumnType.CT_STRING });
-            if (Options.splitFields.Get(vou, (int)OptionSplitFields.rate) != (int)SplitFieldsUsage.NotApplicable)
+            if (Options.splitFields.Get(vou, const_split_fields.rateamt) != const_split_fields_visibality.hide)
             {
                 iColumns.Add(new GridColumn() { Title = "t_rate", Width = 80, type = ColumnType.CT_UAMT });
                 iColumns.Add(new GridColumn() { Title = "t_amt", Width = 80, type = ColumnType.CT_UAMT });
@@ -700,20 +701,19 @@ namespace Gartevex.LorroVik.Forms.VouEdit
             bool isEItem = false;
             foreach (LccDef lc in lcc)
             {
-                // CFPlace and LccType values share this switch, so the four constants used must
-                // stay distinct, or the switch no longer compiles.
+                // The column kinds offered by iSplitsGrid_EditColumns.
                 switch (lc.type)
                 {
-                    case (int)CFPlace.item:
-                    case (int)CFPlace.entry:
+                    case LccType.SPItemCusField:
+                    case LccType.SPEntryCusField:
                         tcc = GridColumn.GetColumnDefFromCustomField((CusFldDefInfo)OLManager.CusFldDefs.gcGet(lc.id));
                         if (tcc != null)
                             iColumns.Add(tcc);
                         break;
-                    case (int)LccType.Account:
+                    case LccType.SPTaxesAcc:
                         iColumns.Add(new GridColumn() { Title = "@" + OLManager.Accounts.GetName(lc.id), Width = 80, type = ColumnType.CT_UAMT });
                         break;
-                    case (int)LccType.AccGroup:
+                    case LccType.SPTaxesGrp:
                         iColumns.Add(new GridColumn() { Title = "@" + OLManager.Groups.GetName(lc.id), Width = 80, type = ColumnType.CT_UAMT });
                         break;
                 }
@@ -778,7 +778,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
                     iSourceData.AddCell(edInfo.taxCalcDet.splitTaxes[j].GetTaxDetails());
                 }
 
-                if (Options.splitFields.Get(vou, (int)OptionSplitFields.rate) != (int)SplitFieldsUsage.NotApplicable)
+                if (Options.splitFields.Get(vou, const_split_fields.rateamt) != const_split_fields_visibality.hide)
                 {
                     iSourceData.AddCell(vou.aSplit[j].aSplit.rate);
                     if (VouDef.def[vou.hdr.type].isPartyDr)
@@ -819,7 +819,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
                 {
                     switch (lc.type)
                     {
-                        case (int)CFPlace.item:
+                        case LccType.SPItemCusField:
                             if (vou.aSplit[j].aSplit.item == Guid.Empty)
                             {
                                 iSourceData.AddCell(null);
@@ -844,7 +844,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
                                 }
                             }
                             break;
-                        case (int)CFPlace.entry:
+                        case LccType.SPEntryCusField:
                             if (vou.aSplit[j].cusData.data.ContainsKey(lc.id))
                             {
                                 iSourceData.AddCell(GridColumn.GetCellDataFromCustomField(vou.aSplit[j].cusData, lc.id));
@@ -855,7 +855,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
                                 iSourceData.AddCell(null);
                             }
                             break;
-                        case (int)LccType.Account:
+                        case LccType.SPTaxesAcc:
                             if (edInfo.taxCalcDet.splitTaxes[j] != null)
                             {
                                 for (r = 0; r < edInfo.taxCalcDet.splitTaxes[j].taxes.Count; r++)
@@ -879,7 +879,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
                                 iSourceData.AddCell(null);
                             }
                             break;
-                        case (int)LccType.AccGroup:
+                        case LccType.SPTaxesGrp:
                             if (edInfo.taxCalcDet.splitTaxes[j] != null)
                             {
                                 decimal di = 0;
@@ -908,7 +908,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
             iSourceData.AddCell(null);
             iSourceData.AddCell(null);
             iSourceData.AddCell(null);
-            if (Options.splitFields.Get(vou, (int)OptionSplitFields.rate) != (int)SplitFieldsUsage.NotApplicable)
+            if (Options.splitFields.Get(vou, const_split_fields.rateamt) != const_split_fields_visibality.hide)
             {
                 iSourceData.AddCell(null);
                 iSourceData.AddCell(tIamt.abs());
@@ -955,9 +955,9 @@ namespace Gartevex.LorroVik.Forms.VouEdit
                 // error cell.
                 ibn = edInfo.taxes[i].enteredTaxAmt != edInfo.taxes[i].computedTaxAmt;
                 if (VouDef.def[vou.hdr.type].isPartyDr)
-                    sSourceData.AddCell(0 - edInfo.taxes[i].enteredTaxAmt, (1) | ((ibn) ? (int)AqGridCellOptions.HasError : 0));
+                    sSourceData.AddCell(0 - edInfo.taxes[i].enteredTaxAmt, (1) | ((ibn) ? Gartevex.LorroVik.Engine.Controls.acEditGrid.EGCellAttributes.ERROR : 0));
                 else
-                    sSourceData.AddCell(edInfo.taxes[i].enteredTaxAmt, (1) | ((ibn) ? (int)AqGridCellOptions.HasError : 0));
+                    sSourceData.AddCell(edInfo.taxes[i].enteredTaxAmt, (1) | ((ibn) ? Gartevex.LorroVik.Engine.Controls.acEditGrid.EGCellAttributes.ERROR : 0));
 
                 sSourceData.EndRow();
             }
@@ -1016,7 +1016,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
 
             // Rounding is offered only when a method and a rounding account are both configured.
             // It is enabled only when rounding would change the total.
-            if (CompSettingManager.settings.invoiceRoundMethod == (int)RoundingMethod.None || CompSettingManager.settings.roundingAcc == Guid.Empty)
+            if (CompSettingManager.settings.invoiceRoundMethod == const_rounding.none || CompSettingManager.settings.roundingAcc == Guid.Empty)
             {
                 cmdRound.Visible = false;
             }
@@ -1099,7 +1099,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
             si.aSplit.id = Guid.NewGuid();
 
             si.aSplit.godown = prevGodown;
-            si.aSplit.entryType = (int)ASplitType.Item;
+            si.aSplit.entryType = (int)SplitType.prt;
 
             frmISplit f = new frmISplit(vou, edInfo, edInfo.EditedDate, si, -1, true, null, 0, null, cvDef);
             if (f.ShowDialog() == DialogResult.OK)
@@ -1477,7 +1477,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
                 lcc = new List<LccDef>();
 
             Gartevex.LorroVik.Forms.Other.frmGridCols f = new Other.frmGridCols(
-                    new List<int>() {  (int)CFPlace.item, (int)CFPlace.entry, (int)LccType.Account, (int)LccType.AccGroup },
+                    new List<int>() {  LccType.SPItemCusField, LccType.SPEntryCusField, LccType.SPTaxesAcc, LccType.SPTaxesGrp },
                     lcc, vou.hdr.type);
             if (f.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {

@@ -54,7 +54,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
             fldAmount.Set(split.aSplit.Amount < 0 ? 0 - split.aSplit.Amount : split.aSplit.Amount);
             fldQty.Set(split.aSplit.enteredQtyAses < 0 ? 0 - split.aSplit.enteredQtyAses : split.aSplit.enteredQtyAses);
             fldRate.Set(split.aSplit.rate);
-            fldCusFld.SetContext(new CFContextId(CusFld.area.agentSplit, Guid.Empty, vou.hdr.type), split.cusData.data);
+            fldCusFld.SetContext(new CFContextId(ieCFCotextType.ientry, Guid.Empty, vou.hdr.type), split.cusData.data);
             if (cvDef != null && cvDef.cvdInv != null && cvDef.cvdInv.isRestrictItem)
             {
                 fldItem.sc = new SelectionCriteria(scType.igrplist) { igrplist = cvDef.cvdInv.itemRistrict, exAssetItems = true, exExpItems=true };
@@ -74,9 +74,9 @@ namespace Gartevex.LorroVik.Forms.VouEdit
             // posted.
             if (vou.hdr.type != 6 && vou.hdr.type != 4 || !vou.hdr.postItems)
             {
-                if (VouDef.def[vou.hdr.type].OptionalFields.Contains(VoucherLineFields.rate))
+                if (VouDef.def[vou.hdr.type].OptionalFields.Contains(const_split_fields.rateamt))
                 {
-                    int cc = Options.splitFields.Get(vou, VoucherLineFields.rate);
+                    int cc = Options.splitFields.Get(vou, const_split_fields.rateamt);
                     // A setting of 2 hides rate and amount. GetPrice and ComputeDiscount then
                     // return early, and ReadData keeps the loaded rate and amount.
                     if (cc == 2)

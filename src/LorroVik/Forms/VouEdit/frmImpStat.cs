@@ -421,7 +421,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
                     var isFirst = false;
 
                     fldDate.Error = "";
-                    if (entry.dDate == DateDetitectLevel.none)
+                    if (entry.dDate == DitectionStatus.notfound)
                     {
                         fldDate.Clear();
                         fldDate.Error = "sdfdsfs";
@@ -437,7 +437,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
                     }
 
                     fldAcc.Error = "";
-                    if (entry.dAcc == DateDetitectLevel.none)
+                    if (entry.dAcc == DitectionStatus.notfound)
                     {
                         fldAcc.Clear();
                         fldAcc.Error = "sdfdsfs";
@@ -456,7 +456,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
                     }
 
                     fldSide.Error = "";
-                    if (entry.dSide == DateDetitectLevel.none)
+                    if (entry.dSide == DitectionStatus.notfound)
                     {
                         fldSide.Clear();
                         fldSide.Error = "sdfdsfs";
@@ -475,7 +475,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
                     }
 
                     fldAmt.Error = "";
-                    if (entry.dAmt == DateDetitectLevel.none)
+                    if (entry.dAmt == DitectionStatus.notfound)
                     {
                         fldAmt.Clear();
                         fldAmt.Error = "sdfdsfs";

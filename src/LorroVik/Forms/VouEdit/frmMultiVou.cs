@@ -43,10 +43,10 @@ namespace Gartevex.LorroVik.Forms.VouEdit
         {
             QList vt = new QList();
 
-            // Index 0 is never offered, and only Normal voucher kinds are listed.
+            // Index 0 is never offered, and only accounting voucher kinds are listed.
             for (int i = 1; i < VouDef.def.Length; i++)
             {
-                if (VouDef.def[i].kind == VouDef.VouKind.Normal) vt.Add(const_voutype.GetName(i), i);
+                if (VouDef.def[i].kind == VouKind.acc) vt.Add(const_voutype.GetName(i), i);
             }
 
             fldVouType.DataSource = vt;
@@ -610,7 +610,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
         {
             if (entries != null && entries.Count > 0)
             {
-                if (MsgBox.Show("n_close_mult_vou") != DialogResult.Yes) return false;
+                if (MsgBox.Show("n_close_mult_vou") != Gartevex.Core.UIProvider.MessageResponce.yes) return false;
             }
             return true;
         }
@@ -656,7 +656,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
         private void cmdDel_Click(object sender, EventArgs e)
         {
             int row = lstVou.GetSelectedInt();
-            if (row != -1 && MsgBox.Show("n_delvou") == DialogResult.Yes)
+            if (row != -1 && MsgBox.Show("n_delvou") == Gartevex.Core.UIProvider.MessageResponce.yes)
             {
                 // The row index equals the list index because FillList sorted the list before
                 // building the grid.

@@ -191,7 +191,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
             }
             else if (isOtherSide && adjAmt.gt(osAmt))
             {
-                if (MsgBox.Show("y_osb_sideflip", osAmt.aAmt(), adjAmt.aAmt()) == DialogResult.No)
+                if (MsgBox.Show("y_osb_sideflip", osAmt.aAmt(), adjAmt.aAmt()) == Gartevex.Core.UIProvider.MessageResponce.no)
                 {
                     fldAmt.Focus();
                     return;

@@ -171,12 +171,12 @@ namespace Gartevex.LorroVik.Forms.VouEdit
             // Save the custom values under the current context before switching, because the side
             // decides which context applies.
             fldCusFld.ReadValues();
-            fldCusFld.SetContext(fldSide.Get() == 1 ? new CFContextId(CFContextType.aSplitCon, Guid.Empty, vou.hdr.type) : new CFContextId(CFContextType.aSplitDr, Guid.Empty, vou.hdr.type), split.cusData.data, null);
+            fldCusFld.SetContext(fldSide.Get() == 1 ? new CFContextId(ieCFCotextType.crEntry, Guid.Empty, vou.hdr.type) : new CFContextId(ieCFCotextType.drEntry, Guid.Empty, vou.hdr.type), split.cusData.data, null);
         }
 
         private void frmProdSplit_Load(object sender, EventArgs e)
         {
-            fldCusFld.SetContext(fldSide.Get() == 1 ? new CFContextId(CFContextType.aSplitCon, Guid.Empty, vou.hdr.type) : new CFContextId(CFContextType.aSplitDr, Guid.Empty, vou.hdr.type), split.cusData.data, null);
+            fldCusFld.SetContext(fldSide.Get() == 1 ? new CFContextId(ieCFCotextType.crEntry, Guid.Empty, vou.hdr.type) : new CFContextId(ieCFCotextType.drEntry, Guid.Empty, vou.hdr.type), split.cusData.data, null);
             fldItemList.sc = new SelectionCriteria(scType.all)
             {
                 exAssetItems = true,
@@ -212,7 +212,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
                 decimal newBal = godownBalance + split.aSplit.qty;
                 if (newBal < 0)
                 {
-                    if (MsgBox.Show("y_neg_item_bal", giinfo.name, OLManager.Godowns.GetName(split.aSplit.godown), godownBalance.sQty(), giinfo.prUnit, split.aSplit.qty.uQty()) != MsgBoxResult.Yes)
+                    if (MsgBox.Show("y_neg_item_bal", giinfo.name, OLManager.Godowns.GetName(split.aSplit.godown), godownBalance.sQty(), giinfo.prUnit, split.aSplit.qty.uQty()) != Gartevex.Core.UIProvider.MessageResponce.yes)
                     {
                         return false;
                     }

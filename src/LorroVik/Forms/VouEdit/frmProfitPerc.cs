@@ -201,13 +201,13 @@ namespace Gartevex.LorroVik.Forms.VouEdit
                                 decimal profitAmount = amount - purchaseAmount;
                                 if (profitAmount < 0)
                                 {
-                                    dg.AddCell(profitAmount, ColorCells.e_negative);
+                                    dg.AddCell(profitAmount, EGCellAttributes.ERROR);
                                     // A zero sale amount leaves margin empty instead of dividing
                                     // by zero.
-                                    dg.AddCell(amount != 0 ? (object)(profitAmount / amount * 100) : null, ColorCells.e_negative);
+                                    dg.AddCell(amount != 0 ? (object)(profitAmount / amount * 100) : null, EGCellAttributes.ERROR);
                                     // A zero purchase amount leaves markup empty for the same
                                     // reason.
-                                    dg.AddCell(purchaseAmount != 0 ? (object)(profitAmount / purchaseAmount * 100) : null, ColorCells.e_negative);
+                                    dg.AddCell(purchaseAmount != 0 ? (object)(profitAmount / purchaseAmount * 100) : null, EGCellAttributes.ERROR);
                                 }
                                 else
                                 {

@@ -163,7 +163,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
                     // The check blocks saving only when it gives a non-empty message and the box
                     // returns anything but None. A failure with an empty message lets the dialog
                     // close.
-                    if (MsgBox.Show(errormsg) != System.Windows.Forms.DialogResult.None)
+                    if (MsgBox.Show(errormsg) != Gartevex.Core.UIProvider.MessageResponce.yes)
                         return false;
                 }
             }

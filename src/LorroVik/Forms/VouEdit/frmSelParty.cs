@@ -141,7 +141,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit {
             // Validation problems here are only warnings. The dialog closes only if the user
             // answers yes.
             geVouHeader res = ValidateVou.ValidateHeader(result_spType, result_acc, result_billto);
-            if (res == geVouHeader.allOk) {
+            if (res == geVouHeader.none) {
                 return true;
             }
             switch (res) {
@@ -206,7 +206,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit {
                 result_post_items = false;
             }
             result_billto = fldBillTo.GetGuid();
-            result_shipto = fldBillTo.GetGuid();
+            result_shipto = fldShipTo.GetGuid();
 
             // result_partyType stays at 2 unless the account exists, is under sundry creditors or
             // debtors, and is not ECom.

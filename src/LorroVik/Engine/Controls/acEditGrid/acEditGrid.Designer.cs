@@ -22,7 +22,7 @@ namespace Gartevex.LorroVik.Engine.Controls.acEditGrid
             this.hScrollBar = new System.Windows.Forms.HScrollBar();
             this.vScrollBar = new System.Windows.Forms.VScrollBar();
             this.panList = new System.Windows.Forms.Panel();
-            this.PanRows = new Gartevex.LorroVik.Engine.PanelFields.pfWheelPanel();
+            this.PanRows = new Gartevex.LorroVik.Engine.Panels.pWheelPanel();
             this.ipe = new ucInPlaceEdit();
             this.ToolBar = new System.Windows.Forms.ToolStrip();
             this.lblFind = new System.Windows.Forms.ToolStripLabel();
@@ -342,7 +342,7 @@ namespace Gartevex.LorroVik.Engine.Controls.acEditGrid
         private ucInPlaceEdit ipe;
         private System.Windows.Forms.HScrollBar hScrollBar;
         private System.Windows.Forms.VScrollBar vScrollBar;
-        private Gartevex.LorroVik.Engine.PanelFields.pfWheelPanel PanRows;
+        private Gartevex.LorroVik.Engine.Panels.pWheelPanel PanRows;
         private System.Windows.Forms.Panel panList;
         private System.Windows.Forms.ToolStrip ToolBar;
         private System.Windows.Forms.ToolStripLabel lblFind;

@@ -2792,17 +2792,17 @@ namespace Gartevex.LorroVik.Engine.Controls.acEditGrid
                 // Other types get no name cell.
                 switch (lcc[i].type)
                 {
-                    case LccType.CT_CF_AMOUNT:
-                    case LccType.CT_CF_DATE:
-                    case LccType.CT_CF_RATE:
-                    case LccType.CT_CF_STRING:
-                    case LccType.CT_CF_QTY:
+                    case LccType.AccCusField:
+                    case LccType.ItemCusField:
+                    case LccType.BatchCusField:
+                    case LccType.SPItemCusField:
+                    case LccType.SPEntryCusField:
                         ed.AddCell(OLManager.CusFldDefs.GetName(lcc[i].id));
                         break;
-                    case LccType.CT_ACCOUNT:
+                    case LccType.SPTaxesAcc:
                         ed.AddCell(OLManager.Accounts.GetName(lcc[i].id));
                         break;
-                    case LccType.CT_GROUP:
+                    case LccType.SPTaxesGrp:
                         ed.AddCell(OLManager.Groups.GetName(lcc[i].id));
                         break;
                 }

@@ -1,0 +1,10 @@
+namespace GARTEVEX.Core.Browsers
+{
+    public enum brPreviewObjectType
+    {
+        none = 0,
+        voucher,
+        taxcalc,
+        reminder
+    }
+}

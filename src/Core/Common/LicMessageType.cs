@@ -1,0 +1,9 @@
+namespace GARTEVEX.Core.Common
+{
+    public enum LicMessageType
+    {
+        none,
+        warning,
+        error,
+    }
+}

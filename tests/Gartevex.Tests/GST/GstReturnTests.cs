@@ -1,0 +1,142 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using GARTEVEX.Core.ObjList;
+using Gartevex.BelsaRen;
+using Gartevex.Core.GST;
+using Gartevex.Core.GST.GSTR2A;
+using Gartevex.LorroVik.Engine.Common;
+using OfficeOpenXml;
+using Xunit;
+
+namespace Gartevex.Tests.GST
+{
+    // The GST screen and the return exports rest on the return entries (GstrEntry): the statements
+    // split them by the return's filters and group them by state or HSN.
+    public class GstReturnTests
+    {
+        static GstrEntry Sale(string state, int partyType, int location, string hsn, decimal igstRate, decimal ases, decimal igst)
+        {
+            return new GstrEntry
+            {
+                vouType = 6, state = state, PartyType = partyType, PartyLocatin = location, hsn = hsn,
+                vounum = "S" + ases, asesAmt = ases, igst = igst, qty = 1,
+                rates = new gstRatesInfo { igst = igstRate, cgst = igstRate / 2, sgst = igstRate / 2, taxability = 0, ratePercent = 100 },
+            };
+        }
+
+        static GSTEntryList Leaf(GSTStatment st, string title)
+        {
+            foreach (object o in st.data)
+                if (o is GSTEntryList && ((GSTEntryList)o).title == title)
+                    return (GSTEntryList)o;
+            return null;
+        }
+
+        [Fact]
+        public void Gstr3BListsInterstateSalesToUnregisteredPartiesBySate()
+        {
+            GstrEntry urdOut = Sale("Kerala", iePartyType.unregistered, iePartyLocatin.outsideState, "1001", 18, -1000, -180);
+            GstrEntry urdOut2 = Sale("Goa", iePartyType.unregistered, iePartyLocatin.outsideState, "1001", 18, -500, -90);
+            GstrEntry urdLocal = Sale("Maharashtra", iePartyType.unregistered, iePartyLocatin.local, "1001", 18, -300, 0);
+            GstrEntry regOut = Sale("Kerala", iePartyType.registered, iePartyLocatin.outsideState, "1001", 18, -700, -126);
+            DrillinListData.GSTDetails = new GSTReturnDetails();
+            DrillinListData.GSTDetails.data.AddRange(new[] { urdOut, urdOut2, urdLocal, regOut });
+
+            GSTStatment g3b = DrillinListData.GetGstr3B();
+            GSTEntryList urd = Leaf(g3b, "3.2 Interstate supplies made to Unregistered Persons");
+            Assert.Equal(new[] { urdOut, urdOut2 }, urd.data);
+            Assert.Equal(4, Leaf(g3b, "3.1 (a) Outward taxable supplies (other than zero rated, nil rated and exempted)").data.Count);
+
+            // Grouping the leaf on the state column gives one row per state with its totals.
+            GSTStatment byState = new GSTStatment(urd.data, GstrEntry.stateField);
+            Assert.Equal(2, byState.GetVisibleCount());
+            Assert.Equal("Goa", byState.GetCellData(0, 0));
+            Assert.Equal(-90M, byState.GetCellData(0, 2));
+            Assert.Equal("Kerala", byState.GetCellData(1, 0));
+            Assert.Equal(-1000M, byState.GetCellData(1, 1));
+        }
+
+        [Fact]
+        public void HsnSummaryAddsUpLinesOfOneCodeAndRate()
+        {
+            DrillinListData.GSTDetails = new GSTReturnDetails();
+            DrillinListData.GSTDetails.data.AddRange(new[]
+            {
+                Sale("Goa", 1, 1, "1001", 18, -1000, -180),
+                Sale("Goa", 1, 1, "2002", 5, -200, -10),
+                Sale("Goa", 1, 1, "1001", 18, -500, -90),
+                Sale("Goa", 1, 1, "1001", 12, -100, -12),
+            });
+            GSTFilter sales = new GSTFilter(new[] { new GSTFilterConfition { vouTypes = new HashSet<int> { 6 } } }, new GSTFilterConfition[0]);
+
+            GSTHSNSummary hsn = new GSTHSNSummary("Outward Supply (Sale)", true, sales);
+
+            Assert.Equal(3, hsn.GetVisibleCount());
+            Assert.Equal("1001", hsn.GetCellData(0, 0));
+            Assert.Equal(-100M, hsn.GetCellData(0, 3));
+            Assert.Equal("1001", hsn.GetCellData(1, 0));
+            Assert.Equal(2M, hsn.GetCellData(1, 2));
+            Assert.Equal(-1500M, hsn.GetCellData(1, 3));
+            Assert.Equal(-270M, hsn.GetCellData(1, 4));
+            Assert.Equal("2002", hsn.GetCellData(2, 0));
+        }
+
+        [Fact]
+        public void DetailSheetTotalsSumItsEntryRowsWhenReadBack()
+        {
+            XLFile xl = new XLFile();
+            xl.exl = new ExcelPackage();
+            xl.AddWorkSheet("3.2", "Interstate supplies");
+            xl.Titles("State\tTaxable Value");
+            xl.NL();
+            ExcelWorksheet ws = xl.exl.Workbook.Worksheets["3.2"];
+            ws.Cells[4, 2].Value = 1000M;
+            ws.Cells[5, 2].Value = 500M;
+            xl.NL();
+            xl.NL();
+            xl.Total(Ccln.none);
+            xl.Total(Ccln.amt);
+
+            MemoryStream ms = new MemoryStream();
+            xl.exl.SaveAs(ms);
+            ms.Position = 0;
+            using (ExcelPackage back = new ExcelPackage(ms))
+            {
+                ExcelWorksheet s = back.Workbook.Worksheets["3.2"];
+                Assert.Equal("Interstate supplies", s.Cells[1, 1].Value);
+                Assert.Equal("Taxable Value", s.Cells[3, 2].Value);
+                Assert.Equal("", s.Cells[6, 1].Formula);
+                s.Calculate();
+                Assert.Equal(1500.0, Convert.ToDouble(s.Cells[6, 2].Value));
+            }
+        }
+
+        [Fact]
+        public void Gstr2AInvoicesPairWithBooksOnGstinAndInvoiceNumber()
+        {
+            JsonValue file = JsonValue.Parse(@"{""fp"":""042018"",""b2b"":[{""ctin"":""27AAAAA0000A1Z5"",""inv"":[
+                {""inum"":""INV-007"",""idt"":""05-04-2018"",""val"":1180,""rchrg"":""N"",""itms"":[{""itm_det"":{""iamt"":180}}]},
+                {""inum"":""A-9"",""idt"":""06-04-2018"",""val"":590,""rchrg"":""N"",""itms"":[{""itm_det"":{""iamt"":90}}]},
+                {""inum"":""X-1"",""idt"":""07-04-2018"",""val"":100,""rchrg"":""N"",""itms"":[]}]}]}");
+            GARTEVEX.Core.Common.dateRange dr;
+            List<ReconInv> g2 = frmGSTR2A.Get2AInvoices(new List<JsonValue> { file }, out dr);
+            Assert.Equal(new DateTime(2018, 4, 1), dr.From);
+            Assert.Equal(new DateTime(2018, 4, 30), dr.To);
+
+            ReconInv b1 = new ReconInv { id = Guid.NewGuid(), gstin = "27aaaaa0000a1z5", vNum = "7", date = new DateTime(2018, 4, 5), partyAmount = -1180, igst = 180 };
+            ReconInv b2 = new ReconInv { id = Guid.NewGuid(), gstin = "27AAAAA0000A1Z5", vNum = "A-9", date = new DateTime(2018, 4, 6), partyAmount = 590, igst = 80 };
+            ReconInv b3 = new ReconInv { id = Guid.NewGuid(), gstin = "29BBBBB0000B1Z5", vNum = "X-1", date = new DateTime(2018, 4, 7), partyAmount = 100 };
+            frmGSTR2A.Match(new List<ReconInv> { b1, b2, b3 }, g2);
+
+            // Paired on digits alone, so the pair is a mismatch though every amount agrees.
+            Assert.Equal(g2[0].id, b1.matchedTo);
+            Assert.True(b1.HasMismatch);
+            Assert.Equal(g2[1].id, b2.matchedTo);
+            Assert.True(g2[1].HasMismatch);
+            // Another supplier's invoice of the same number stays unmatched.
+            Assert.Equal(Guid.Empty, b3.matchedTo);
+            Assert.Equal(Guid.Empty, g2[2].matchedTo);
+        }
+    }
+}

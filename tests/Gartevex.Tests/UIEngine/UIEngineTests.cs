@@ -1,0 +1,166 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using GARTEVEX.Core.Common;
+using Gartevex.LorroVik.Engine.Common;
+using Gartevex.LorroVik.Engine.Controls.acTabs;
+using Gartevex.LorroVik.Engine.Fields;
+using Gartevex.UI.other;
+using Xunit;
+
+namespace Gartevex.Tests.UIEngine
+{
+    public class SkinTests
+    {
+        // A skin's own colour wins over the template's, also inside entries derived from it.
+        [Fact]
+        public void SkinOverridesReachDerivedEntries()
+        {
+            string tmpl = "c btn [100.100.100]\nsb btn_n btn;l%50\np btn_border 2 | btn;r%50\n";
+            UIColors c = new UIColors(tmpl, new UIColors("c btn [200.0.0]\n", null));
+            Assert.Equal(Color.FromArgb(200, 0, 0).ToArgb(), c.GetColor("btn").ToArgb());
+            Assert.Equal(Color.FromArgb(100, 0, 0).ToArgb(), c.GetSolidBrush("btn_n").Color.ToArgb());
+            Pen p = c.GetPen("btn_border");
+            Assert.Equal(2f, p.Width);
+            Assert.Equal(Color.FromArgb(100, 0, 0).ToArgb(), p.Color.ToArgb());
+            Assert.True(c.colors.ContainsKey("btn"));
+            Assert.Equal(Color.Black.ToArgb(), c.GetColor("no_such").ToArgb());
+        }
+
+        [Fact]
+        public void SkinDefinitionSplitsIntoTemplatesAndSkins()
+        {
+            aqSkinDef d = new aqSkinDef("; comment\n> t\nc a [1.2.3]\n>> Blue, t\nc a [4.5.6]\n>> Red, t\n");
+            Assert.Equal(2, d.skins.Count);
+            Assert.Equal("t", d.skins[1].tmpl);
+            Assert.Equal("Red", d.GetQIList().GetName(1));
+            UIColors blue = new UIColors(d.tmpl[d.skins[0].tmpl], new UIColors(d.skins[0].def, null));
+            UIColors red = new UIColors(d.tmpl[d.skins[1].tmpl], new UIColors(d.skins[1].def, null));
+            Assert.Equal(Color.FromArgb(4, 5, 6).ToArgb(), blue.GetColor("a").ToArgb());
+            Assert.Equal(Color.FromArgb(1, 2, 3).ToArgb(), red.GetColor("a").ToArgb());
+        }
+    }
+
+    public class MsgBoxTests
+    {
+        // The id's prefix makes the kind of message and its default answer.
+        [Fact]
+        public void PrefixPicksKindAndDefaultButton()
+        {
+            System.Collections.Generic.List<MsgButton> b;
+            Assert.Equal(msgtype.error, MsgBox.GetKind("e_dup", out b));
+            Assert.Single(b);
+            Assert.Equal(msgtype.question, MsgBox.GetKind("y_exit", out b));
+            Assert.True(b.Find(x => x.isDefault).resp == MsgResponce.yes);
+            Assert.Equal(msgtype.question, MsgBox.GetKind("n_delvou", out b));
+            Assert.True(b.Find(x => x.isDefault).resp == MsgResponce.no);
+            Assert.Equal(msgtype.info, MsgBox.GetKind("i_restored", out b));
+        }
+
+        [Fact]
+        public void TextTakesTheValues()
+        {
+            Assert.Equal("abc", MsgBox.GetText("e_str", new object[] { "abc" }));
+            Assert.Equal("{0}", MsgBox.GetText("e_str", new object[0]));
+        }
+    }
+
+    public class FieldTests
+    {
+        static AqQComboBox Combo()
+        {
+            AqQComboBox f = new AqQComboBox();
+            f.DataSource = new QList("a|b|c");
+            f.FillList();
+            f.SetDefaultValue();
+            f.InitComplete();
+            return f;
+        }
+
+        // The value is the chosen item's id; an enum matches its number; an unknown name is no
+        // choice, which a required field rejects.
+        [Fact]
+        public void ComboValueAndValidation()
+        {
+            AqQComboBox f = Combo();
+            Assert.True(f.FldIsBlank());
+            f.Set(DayOfWeek.Monday);
+            Assert.Equal("b", f.GetName());
+            f.SetName("c");
+            Assert.Equal(2, f.GetInt());
+            f.SetName("zz");
+            Assert.Equal(-1, f.GetInt());
+            f.IsFieldRequired = true;
+            f.ForceFieldRead();
+            f.ValidateAndReadValue();
+            Assert.NotEqual("", f.Error);
+        }
+
+        [Fact]
+        public void ComboUserChoiceIsReadAndReported()
+        {
+            AqQComboBox f = Combo();
+            int byUser = 0;
+            f.aqValueChangedByUser += () => byUser++;
+            f.Set(0);
+            Assert.Equal(0, byUser);
+            f.GetControl().SelectedIndex = 2;
+            Assert.Equal(1, byUser);
+            Assert.Equal(2, f.GetInt());
+        }
+
+        // A burst of fast keys ended by Return is a scan; hand typing is not.
+        [Fact]
+        public void BarcodeScanIsAFastBurst()
+        {
+            AcBarcode f = new AcBarcode();
+            DateTime t = new DateTime(2024, 1, 1);
+            for (int i = 0; i < 5; i++) f.KeyTyped(t.AddMilliseconds(i * 10));
+            Assert.True(f.EndsScan(t.AddMilliseconds(50)));
+            Assert.False(f.EndsScan(t.AddMilliseconds(500)));
+            for (int i = 0; i < 5; i++) f.KeyTyped(t.AddSeconds(10 + i));
+            Assert.False(f.EndsScan(t.AddSeconds(14).AddMilliseconds(10)));
+        }
+    }
+
+    public class LayoutTests
+    {
+        // A container stands for its inner edge, a sibling for its facing edge; a free side
+        // keeps the size.
+        [Fact]
+        public void PlaceControlBetweenReferences()
+        {
+            Panel box = new Panel { Size = new Size(200, 100) };
+            Panel top = new Panel { Bounds = new Rectangle(0, 0, 200, 20) };
+            Panel c = new Panel();
+            Button b = new Button { Size = new Size(50, 20) };
+            box.Controls.Add(top);
+            box.Controls.Add(c);
+            box.Controls.Add(b);
+            UITools.PlaceControl(c, box, top, box, box, 5);
+            Assert.Equal(new Rectangle(5, 25, 190, 70), c.Bounds);
+            Assert.Equal(AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right, c.Anchor);
+            UITools.PlaceControl(b, null, box, box, null, 4);
+            Assert.Equal(new Rectangle(146, 4, 50, 20), b.Bounds);
+        }
+
+        [Fact]
+        public void TabChangeCanBeRefused()
+        {
+            acTabControl tabs = new acTabControl();
+            acTabPage p0 = new acTabPage(), p1 = new acTabPage();
+            tabs.Controls.Add(p0);
+            tabs.Controls.Add(p1);
+            int changed = 0;
+            bool refuse = true;
+            tabs.TabChanged += (s, e) => changed++;
+            tabs.TabChanging += (s, e) => e.Cancel = refuse;
+            tabs.SelectedTab = p1;
+            Assert.Same(p0, tabs.SelectedTab);
+            refuse = false;
+            tabs.SelectedIndex = 1;
+            Assert.Same(p1, tabs.SelectedTab);
+            Assert.Equal(1, changed);
+        }
+    }
+}
