@@ -6,7 +6,6 @@ using System.Data.Common;
 using System.Windows.Forms;
 
 using Gartevex.Core.Common;
-using Gartevex.Core.ObjList;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.ObjList;
 

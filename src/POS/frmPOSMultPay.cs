@@ -5,7 +5,6 @@ using System.Data.Common;
 using System.Windows.Forms;
 
 using Gartevex.Core.Common;
-using Gartevex.Core.ObjList;
 
 using Gartevex.LorroVik.Engine.Forms;
 using Gartevex.LorroVik.Engine.Panels;

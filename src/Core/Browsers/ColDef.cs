@@ -2,7 +2,8 @@ namespace GARTEVEX.Core.Browsers
 {
     /// <summary>
     /// Definition of one report column as a report lays it out. len is the number of characters
-    /// of a string column (-1 when the type has a fixed size).
+    /// of a string column; for other types a given len is the width shown, in characters (-1:
+    /// the type's own width).
     /// </summary>
     public class ColDef
     {
@@ -52,6 +53,16 @@ namespace GARTEVEX.Core.Browsers
         {
         }
 
+        public ColDef(BrColId id, string title, ColumnType type, ColCFSrcDef cfSource)
+            : this(id, title, type, -1, columnFlags.None, cfSource, AttrSrcType.none)
+        {
+        }
+
+        public ColDef(BrColId id, string title, ColumnType type, ColCFSrcDef cfSource, AttrSrcType attrSrcType)
+            : this(id, title, type, -1, columnFlags.None, cfSource, attrSrcType)
+        {
+        }
+
         public ColDef(BrColId id, string title, ColumnType type, columnFlags flags, ColCFSrcDef cfSource, AttrSrcType attrSrcType)
             : this(id, title, type, -1, flags, cfSource, attrSrcType)
         {
@@ -73,7 +84,7 @@ namespace GARTEVEX.Core.Browsers
             this.cfSource = cfSource;
             this.attrSrcType = attrSrcType;
             this.numDecPoints = 2;
-            this.defCharWidth = -1;
+            this.defCharWidth = (type != ColumnType.CT_STRING && len > 0) ? len : -1;
         }
     }
 }

@@ -94,6 +94,7 @@ namespace GARTEVEX.Core.Browsers
                 sr.Add("flags", (int)this.colCnf[i].flags);
                 sr.Add("order", this.colCnf[i].order);
                 sr.Add("width", this.colCnf[i].pixWidth);
+                sr.Add("prnWidth", this.colCnf[i].prnWidth);
                 sr.End();
             }
             sr.Begin("rpt");
@@ -154,6 +155,7 @@ namespace GARTEVEX.Core.Browsers
                         case "flags": cur.flags = (columnConfigFlags)dsr.NumVal; break;
                         case "order": cur.order = dsr.NumVal; break;
                         case "width": cur.pixWidth = dsr.NumVal; break;
+                        case "prnWidth": cur.prnWidth = dsr.NumVal; break;
                     }
                 }
                 else if (inRpt)

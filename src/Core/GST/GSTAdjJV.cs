@@ -49,7 +49,7 @@ namespace Gartevex.Core.GST
             {
                 while (vl.Read())
                 {
-                    if (!vl.info.type.IsGSTType() || vl.info.IsCanceled || vl.info.IsUnposted)
+                    if (!const_voutype.IsGSTType(vl.info.type) || vl.info.IsCanceled || vl.info.IsUnposted)
                         continue;
                     vou.hdr = vl.info;
                     vou.ReadASplits();
@@ -258,7 +258,7 @@ namespace Gartevex.Core.GST
             // both take the same voucher.
             if (regType == 3)
                 return;
-            if(vtDet != null && vou.hdr.type.IsGSTPurchaseType())
+            if(vtDet != null && const_voutype.IsGSTPurchaseType(vou.hdr.type))
                 for (int i = 0; i < vou.aSplit.Count; i++)
                 {
                     // splitTaxes may be shorter than aSplit; splits without tax details are
@@ -300,7 +300,7 @@ namespace Gartevex.Core.GST
             // is moved, without checking isNoITC.
             if (regType != 3)
                 return;
-            if (vtDet != null && vou.hdr.type.IsGSTPurchaseType())
+            if (vtDet != null && const_voutype.IsGSTPurchaseType(vou.hdr.type))
                 for (int i = 0; i < vou.aSplit.Count; i++)
                 {
                     STDetails sts = vtDet.splitTaxes.Count <= i ? null : vtDet.splitTaxes[i];

@@ -58,7 +58,7 @@ namespace Gartevex.Printing.VouPrn
             context.CopyName = copyName;
             context.PageCount = nPages;
             if (vou != null && CompSettingManager.settings.IsIndiaGST)
-                vouTaxInfo = VTC.GetVoucherTaxes(vou, vou.hdr.date, null, null);
+                vouTaxInfo = VTC.GetVoucherTaxes(vou, vou.hdr.date);
             Dictionary<string, string> vars = GetVars();
             context.SetVoucher(vou, vouTaxInfo, vars);
             fmt.HideOptionalContent(vars);
@@ -131,38 +131,44 @@ namespace Gartevex.Printing.VouPrn
 
         /// <summary>
         /// HSN-wise summary of the voucher's taxes: taxable value and the IGST, CGST, SGST and
-        /// cess of every line with the same HSN/SAC code, in the order the codes first appear.
+        /// cess of the lines with the same HSN/SAC code and rates, in the order they first appear.
         /// </summary>
         List<VTCHSNSummary> GetTaxSummary()
         {
             List<VTCHSNSummary> list = new List<VTCHSNSummary>();
             if (vouTaxInfo == null || vouTaxInfo.splitTaxes == null)
                 return list;
-            Dictionary<string, VTCHSNSummary> byHsn = new Dictionary<string, VTCHSNSummary>();
+            Dictionary<string, VTCHSNSummary> byKey = new Dictionary<string, VTCHSNSummary>();
             Guid igst = OLManager.Accounts.GetId("IGST"), cgst = OLManager.Accounts.GetId("CGST"),
                 sgst = OLManager.Accounts.GetId("SGST"), cess = OLManager.Accounts.GetId("Cess");
             foreach (STDetails st in vouTaxInfo.splitTaxes)
             {
                 if (st == null || st.taxes == null)
                     continue;
-                string hsn = st.hsn ?? "";
-                VTCHSNSummary s;
-                if (!byHsn.TryGetValue(hsn, out s))
-                {
-                    s = new VTCHSNSummary();
-                    s.hsn = hsn;
-                    byHsn[hsn] = s;
-                    list.Add(s);
-                }
-                s.taxableValue += st.asesAmt;
+                VTCHSNSummary line = new VTCHSNSummary();
+                line.hsn = st.hsn ?? "";
+                line.taxableValue = st.asesAmt;
                 foreach (STaxInfo t in st.taxes)
                 {
                     if (t.taxacc == Guid.Empty) continue;
-                    if (t.taxacc == igst) { s.igst += t.enteredTaxamt; s.igst_rate = t.rate; }
-                    else if (t.taxacc == cgst) { s.cgst += t.enteredTaxamt; s.cgst_rate = t.rate; }
-                    else if (t.taxacc == sgst) { s.sgst += t.enteredTaxamt; s.sgst_rate = t.rate; }
-                    else if (t.taxacc == cess) { s.cess += t.enteredTaxamt; s.cess_rate = t.rate; }
+                    if (t.taxacc == igst) { line.igst += t.enteredTaxamt; line.igst_rate = t.rate; }
+                    else if (t.taxacc == cgst) { line.cgst += t.enteredTaxamt; line.cgst_rate = t.rate; }
+                    else if (t.taxacc == sgst) { line.sgst += t.enteredTaxamt; line.sgst_rate = t.rate; }
+                    else if (t.taxacc == cess) { line.cess += t.enteredTaxamt; line.cess_rate = t.rate; }
                 }
+                string key = line.hsn + "|" + line.igst_rate + "|" + line.cgst_rate + "|" + line.sgst_rate + "|" + line.cess_rate;
+                VTCHSNSummary s;
+                if (!byKey.TryGetValue(key, out s))
+                {
+                    byKey[key] = line;
+                    list.Add(line);
+                    continue;
+                }
+                s.taxableValue += line.taxableValue;
+                s.igst += line.igst;
+                s.cgst += line.cgst;
+                s.sgst += line.sgst;
+                s.cess += line.cess;
             }
             return list;
         }

@@ -10,6 +10,7 @@ using Xunit;
 
 namespace Gartevex.Tests.Printing
 {
+    [Collection("Printing")]
     public class PdfSurfaceTests
     {
         [Fact]

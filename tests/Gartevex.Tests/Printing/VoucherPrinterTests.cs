@@ -7,6 +7,7 @@ using Xunit;
 
 namespace Gartevex.Tests.Printing
 {
+    [Collection("Printing")]
     public class VoucherPrinterTests
     {
         const string Margins = "left-margin:100\r\ntop-margin:50\r\nright-margin:100\r\nbottom-margin:50\r\n";
