@@ -137,9 +137,9 @@ namespace Gartevex.BelsaRen
             decimal multiplier = 1;
             ItemInfo item = (ItemInfo)OLManager.Items.gcGet(rec.item);
 
-            // Only sales and excess entries are counted. Ignored entries and non-GST supply types
+            // Only sales and sale returns are counted. Ignored entries and non-GST supply types
             // are skipped, and so are entries whose item cannot be found.
-            if ((rec.vouType != (int)VouType.Sales && rec.vouType != (int)VouType.Excess) || 
+            if ((rec.vouType != const_voutype.sales && rec.vouType != const_voutype.saleRet) || 
                 rec.ignored || rec.nonGstSPType)
             {
                 return;

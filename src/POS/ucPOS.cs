@@ -38,8 +38,6 @@ namespace Gartevex.POS
 
             lblParty = new Label { AutoSize = false, Location = new Point(10, 20), Size = new Size(500, 20) };
             fldItem = new AqPosItem { aqStrID = "t_item", aqLabelPos = LabelPos.Top, Location = new Point(10, 64), Size = new Size(500, 46) };
-            fldItem.DataSource = "item";
-            fldItem.sc = new SelectionCriteria(scType.all);
             fldItem.aqValueChangedByUser += new ValueChanged(fldItem_aqValueChangedByUser);
             grid = new acEditGrid { Location = new Point(10, 116), Size = new Size(600, 300), BorderStyle = BorderStyle.FixedSingle };
             grid.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
@@ -55,7 +53,7 @@ namespace Gartevex.POS
             AddButton("frmPOSMultPay", delegate { EditPayments(); });
             AddButton("@Save Bill", delegate { SaveBill(); });
             AddButton("b_clear", delegate { NewBill(); });
-            AddButton("b_close", delegate { if (Closed != null) Closed(); });
+            AddButton("b_close", delegate { vou = null; if (Closed != null) Closed(); });
             Controls.AddRange(new Control[] { lblParty, fldItem, grid, lblTotal, panButtons });
         }
 
@@ -68,9 +66,14 @@ namespace Gartevex.POS
 
         /// <summary>
         /// Called each time the counter comes to the front: a bill is started when none is open.
+        /// A bill left open belongs to the company it was started in, so closing the counter drops
+        /// it.
         /// </summary>
         public void Shown()
         {
+            // The item list is taken here, as the company's lists exist only once it is open.
+            fldItem.DataSource = "item";
+            fldItem.sc = new SelectionCriteria(scType.all);
             if (vou == null)
                 NewBill();
             fldItem.Focus();
@@ -87,12 +90,26 @@ namespace Gartevex.POS
             party.aSplit.SetDefaults();
             party.aSplit.id = Guid.NewGuid();
             vou.aSplit.Add(party);
+            SetPartyFields(cs.posDefPayment.account);
             edInfo = new VouEditInfo(vou, null, Guid.Empty);
+            // Tax lines are written from the computed taxes when the bill is saved.
+            edInfo.NeedsTaxEntryUpdates = true;
             payments = new List<VouPayments>();
-            SetParty(cs.posDefPayment.account);
+            FillList();
         }
 
         private void SetParty(Guid acc)
+        {
+            SetPartyFields(acc);
+            edInfo.ModifiedASplit(0, false);
+            FillList();
+        }
+
+        /// <summary>
+        /// A sundry debtor or creditor brings its registration type and default address; any other
+        /// account (a cash or bank payment account) is an unregistered buyer in the home state.
+        /// </summary>
+        private void SetPartyFields(Guid acc)
         {
             vou.aSplit[0].aSplit.acc = acc;
             vou.hdr.partyType = 2;
@@ -107,8 +124,6 @@ namespace Gartevex.POS
                     vou.hdr.billAddr = defAddr;
             }
             vou.hdr.shipAddr = vou.hdr.billAddr;
-            edInfo.ModifiedASplit(0, false);
-            FillList();
         }
 
         private void ChangeParty()

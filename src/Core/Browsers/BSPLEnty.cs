@@ -1,3 +1,4 @@
+using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.OLHelper;
 namespace GARTEVEX.Core.Browsers
 {

@@ -1,3 +1,4 @@
+using GARTEVEX.Core.ObjList;
 using System;
 using System.Collections.Generic;
 using GARTEVEX.Core.OLHelper;

@@ -2,10 +2,11 @@ using System;
 using System.Collections.Generic;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.Browsers;
-using ObjList = GARTEVEX.Core.ObjList;
 
 namespace Gartevex.Core.Browsers
 {
+    using ObjList = GARTEVEX.Core.ObjList;
+
     /// <summary>
     /// Registry of the optional attribute columns a report can add. Each entry ties a fixed id to
     /// the source it reads from (account, item or voucher) and to how the column is shown.

@@ -23,6 +23,17 @@ namespace GARTEVEX.Core.Browsers
             this.id = new Guid(id);
         }
 
+        /// <summary>
+        /// A column made for a date (e.g. one column per rate change date); the same date always
+        /// gives the same id.
+        /// </summary>
+        public BrColId(DateTime date)
+        {
+            byte[] b = new byte[16];
+            BitConverter.GetBytes(date.Ticks).CopyTo(b, 8);
+            this.id = new Guid(b);
+        }
+
         public bool IsSame(BrColId other)
         {
             return other != null && other.id == this.id;

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Reflection;
 using System.Windows.Forms;
 using GARTEVEX.Core.Common;
+using GARTEVEX.Core.Database;
 using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.OLHelper;
 using Gartevex.Core.Browsers.Logic;
@@ -362,7 +363,7 @@ namespace GARTEVEX.Core.Browsers
             prms.id = id;
             prms.ModeName = UserConfigManager.config.GetDefBrowserMode(id);
             prms.dr = GetDefaultRange();
-            if (!AcceptParams(e.def, prms))
+            if (!AcceptParams(e.def, prms, true))
             {
                 return null;
             }
@@ -385,30 +386,32 @@ namespace GARTEVEX.Core.Browsers
         }
 
         /// <summary>
-        /// Lets the user pick each object the report needs. False when a pick is cancelled.
+        /// Lets the user pick each object the report needs; with onlyMissing, only those not
+        /// given yet (a saved report stored without its account asks for it on opening). False
+        /// when a pick is cancelled.
         /// </summary>
-        private static bool AcceptParams(BroserDef d, brCreateParams prms)
+        private static bool AcceptParams(BroserDef d, brCreateParams prms, bool onlyMissing)
         {
-            if (d.accIdSC != null && !Pick(new frmAccountGrid(ObjListMode.single_select, prms.accId, d.accIdSC), ref prms.accId))
+            if (d.accIdSC != null && !(onlyMissing && prms.accId != Guid.Empty) && !Pick(new frmAccountGrid(ObjListMode.single_select, prms.accId, d.accIdSC), ref prms.accId))
                 return false;
-            if (d.accListSC != null)
+            if (d.accListSC != null && !(onlyMissing && prms.accList != null))
             {
                 frmAccountGrid frm = new frmAccountGrid(ObjListMode.multi_select, Guid.Empty, d.accListSC);
                 if (frm.ShowDialog() != DialogResult.OK)
                     return false;
                 prms.accList = frm.selectedValues;
             }
-            if (d.grpIdSC != null && !Pick(new frmGroupGrid(ObjListMode.single_select, prms.grpId, d.grpIdSC), ref prms.grpId))
+            if (d.grpIdSC != null && !(onlyMissing && prms.grpId != Guid.Empty) && !Pick(new frmGroupGrid(ObjListMode.single_select, prms.grpId, d.grpIdSC), ref prms.grpId))
                 return false;
-            if (d.itemIdSC != null && !Pick(new frmItemGrid(ObjListMode.single_select, prms.itemId, d.itemIdSC), ref prms.itemId))
+            if (d.itemIdSC != null && !(onlyMissing && prms.itemId != Guid.Empty) && !Pick(new frmItemGrid(ObjListMode.single_select, prms.itemId, d.itemIdSC), ref prms.itemId))
                 return false;
-            if (d.godownIdSC != null && !Pick(new frmGodownGrid(ObjListMode.single_select, prms.godownId, d.godownIdSC), ref prms.godownId))
+            if (d.godownIdSC != null && !(onlyMissing && prms.godownId != Guid.Empty) && !Pick(new frmGodownGrid(ObjListMode.single_select, prms.godownId, d.godownIdSC), ref prms.godownId))
                 return false;
-            if (d.csIdSC != null && !Pick(new frmcsDefGrid(ObjListMode.single_select, prms.csId, d.csIdSC), ref prms.csId))
+            if (d.csIdSC != null && !(onlyMissing && prms.csId != Guid.Empty) && !Pick(new frmcsDefGrid(ObjListMode.single_select, prms.csId, d.csIdSC), ref prms.csId))
                 return false;
-            if (d.csGrpIdSC != null && !Pick(new frmcsGroupGrid(ObjListMode.single_select, prms.csGrpId, d.csGrpIdSC), ref prms.csGrpId))
+            if (d.csGrpIdSC != null && !(onlyMissing && prms.csGrpId != Guid.Empty) && !Pick(new frmcsGroupGrid(ObjListMode.single_select, prms.csGrpId, d.csGrpIdSC), ref prms.csGrpId))
                 return false;
-            if (d.prListIdSC != null && !Pick(new frmplHeaderGrid(ObjListMode.single_select, prms.prListId, d.prListIdSC), ref prms.prListId))
+            if (d.prListIdSC != null && !(onlyMissing && prms.prListId != Guid.Empty) && !Pick(new frmplHeaderGrid(ObjListMode.single_select, prms.prListId, d.prListIdSC), ref prms.prListId))
                 return false;
             return true;
         }
@@ -443,6 +446,10 @@ namespace GARTEVEX.Core.Browsers
             prms.csId = info.csId;
             prms.csGrpId = info.csGrpId;
             prms.prListId = info.prListId;
+            if (!AcceptParams(e.def, prms, true))
+            {
+                return null;
+            }
             if (e.readUserInput != null)
             {
                 // Saved input that no longer reads (e.g. an empty selection) is asked again.
@@ -587,7 +594,7 @@ namespace GARTEVEX.Core.Browsers
                 return false;
             }
             brCreateParams prms = br.prms.GetCopy();
-            if (!AcceptParams(d, prms))
+            if (!AcceptParams(d, prms, false))
             {
                 return false;
             }

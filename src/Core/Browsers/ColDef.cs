@@ -1,3 +1,5 @@
+using GARTEVEX.Core.Common;
+
 namespace GARTEVEX.Core.Browsers
 {
     /// <summary>

@@ -7,7 +7,7 @@ namespace GARTEVEX.Core.Browsers
     /// debit and a credit side (in that order or the other way round).
     /// </summary>
     [Flags]
-    public enum columnConfigFlags : byte
+    public enum columnConfigFlags
     {
         None = 0,
         Hidden = 1,

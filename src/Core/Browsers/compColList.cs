@@ -7,9 +7,26 @@ namespace GARTEVEX.Core.Browsers
     {
         public List<compColDef> list = new List<compColDef>();
 
-        public List<compColDef> GetList()
+        /// <summary>
+        /// The computed columns as rows of title and description, for the list of the computed
+        /// columns dialog (rows in list order, keyed by position).
+        /// </summary>
+        public IGridData GetList()
         {
-            return this.list;
+            EditGridData g = new EditGridData();
+            g.Init(new List<GridColumn>
+            {
+                new GridColumn() { Title = "t_title", Width = 200, type = ColumnType.CT_STRING },
+                new GridColumn() { Title = "t_descr", Width = 300, type = ColumnType.CT_STRING }
+            });
+            for (int i = 0; i < this.list.Count; i++)
+            {
+                g.BegingRow(i);
+                g.AddCell(this.list[i].title);
+                g.AddCell(this.list[i].descr);
+                g.EndRow();
+            }
+            return g;
         }
 
         /// <summary>

@@ -28,6 +28,10 @@ namespace GARTEVEX.Core.Common
 
         public bool gstOnlyColumn;
 
+        /// <summary>
+        /// How many columns a grid sorts on at most (the length of its sort column list).
+        /// </summary>
+        public const int nMaxCols = 8;
 
         /// <summary>
         /// Maps a custom field definition to a column, or returns null for a null definition or a

@@ -34,7 +34,7 @@ namespace Gartevex.Core.GST
             eng.BGProc("Generating Data", new string[]{"Generating Data"}, args, BGGenerateDetails, false);
 
             foreach(AdjJV jv in jvs)
-                jv.FindJV(dr.To.GetMonthsLastDay()); //on the last day!
+                jv.FindJV(Util.GetMonthsLastDay(dr.To)); //on the last day!
         }
         public void BGGenerateDetails(object sender, DoWorkEventArgs arg)
         {

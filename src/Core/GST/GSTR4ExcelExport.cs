@@ -33,7 +33,7 @@ namespace Gartevex.Core.GST
             if(e.srcVouId != Guid.Empty)
             {
                 VoucherInfo vi = new VoucherInfo();
-                vi.hdr = ObjList.OLManager.VouHeaders.Get(e.srcVouId);
+                vi.hdr = OLManager.VouHeaders.Get(e.srcVouId);
                 if(vi.hdr != null)
                 {
                     xl.Write(vi.hdr.vounum);

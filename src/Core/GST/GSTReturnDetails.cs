@@ -100,8 +100,8 @@ namespace Gartevex.Core.GST
                         int isInvoiceType = 0;
                         // Party details are taken from the first split. That is only meaningful
                         // for voucher types whose split 0 is the party account, so this excludes
-                        // type 3 and MATCH.
-                        if (vi.hdr.type != 3 && vi.hdr.type != (int)VoucherType.MATCH)
+                        // type 3 and journals (type 2).
+                        if (vi.hdr.type != 3 && vi.hdr.type != const_voutype.journal)
                         {
                             if (OLManager.Accounts.IsUnder(vi.aSplit[0].aSplit.acc, GroupList.PDG_SUNDRY_CRED) || OLManager.Accounts.IsUnder(vi.aSplit[0].aSplit.acc, GroupList.PDG_SUNDRY_DEBT))
                             {
@@ -135,10 +135,11 @@ namespace Gartevex.Core.GST
                         {
                             aSplitInfo item = null;
                             STDetails sd = null;
-                            // For type 3 and MATCH vouchers, every split with a positive amount is
+                            // For type 3 and journal vouchers, every split with a positive amount is
                             // a candidate line and no party split is assumed. For all other types,
-                            // only credit splits become lines, and split 0 is taken as the party.
-                            if(vi.hdr.type == 3 || vi.hdr.type == (int)VoucherType.MATCH)
+                            // only assessable splits (VoucherDrCr.C) become lines, and split 0 is
+                            // taken as the party.
+                            if(vi.hdr.type == 3 || vi.hdr.type == const_voutype.journal)
                             {
                                 if (vi.aSplit[i].aSplit.Amount > 0)
                                 {
@@ -242,7 +243,7 @@ namespace Gartevex.Core.GST
                                 entry.invType = isInvoiceType;
 
                                 
-                                if (vi.hdr.type == 3 || vi.hdr.type == (int)VoucherType.MATCH)
+                                if (vi.hdr.type == 3 || vi.hdr.type == const_voutype.journal)
                                 {
                                     entry.party = Guid.Empty;
                                     entry.invValue = item.Amount;
@@ -407,6 +408,11 @@ namespace Gartevex.Core.GST
                 }
                 
             }
+        }
+
+        internal GSTReturnDetails Filter(GSTEntryFilter include)
+        {
+            return Filter(new GSTEntryFilter[] { include });
         }
 
         internal GSTReturnDetails Filter(GSTEntryFilter[] include)

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.OLHelper;
+using Gartevex.Core.Common;
 using Gartevex.Core.OLHelper;
 
 namespace Gartevex.Core.GST

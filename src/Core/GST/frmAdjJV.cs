@@ -29,7 +29,7 @@ namespace Gartevex.Core.GST
         {
             DateTime today = DateTime.Today;
             fldFrom.Set(new DateTime(today.Year, today.Month, 1));
-            fldTo.Set(today.GetMonthsLastDay());
+            fldTo.Set(Util.GetMonthsLastDay(today));
         }
 
         private void cmdGo_Click(object sender, EventArgs e)

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.OLHelper;
+using Gartevex.Core.Common;
 using Gartevex.LorroVik.Engine.Controls.acEditGrid;
 using Gartevex.LorroVik.Engine.Forms;
 

@@ -143,7 +143,7 @@ namespace Gartevex.Core.GST
                     }
                 }
                 v.hdr.remark = this.jv.Name + " for " + this.jv.dr;
-                VoucherList.Add(v, false);
+                VoucherList.Add(v, false, false, false, false, false);
             }
             this.cmdDoIt.Text = "Done";
             this.lblAction.Text = "";

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Data.Common;
 using System.Data.SqlClient;
 using System.IO;
+using GARTEVEX.Core.AqScript;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.Database;
 using GARTEVEX.Core.ObjList;

@@ -759,7 +759,7 @@ namespace GARTEVEX.Core.OLHelper
             this.vou.hdr.remark = valRem;
             this.vou.hdr.refer = valRef;
 
-            if (this.vou.hdr.type == const_voutype.vout_jvou) //jv
+            if (this.vou.hdr.type == const_voutype.journal) //jv
             {
                 // Journal between bank-type accounts. Money flows out of bankacc on a withdrawal
                 // and into it on a deposit. The first split is the negated amount; for example, a
@@ -792,14 +792,14 @@ namespace GARTEVEX.Core.OLHelper
                    OLManager.Groups.IsUnder(((AccountInfo)OLManager.Accounts.gcGet(this.valAcc)).parent, GroupList.PDG_BANKODACC) ||
                    OLManager.Groups.IsUnder(((AccountInfo)OLManager.Accounts.gcGet(this.valAcc)).parent, GroupList.PDG_CASH))
             {
-                return const_voutype.vout_jvou;
+                return const_voutype.journal;
             }
             else if (this.valIsWD)
             {
-                return const_voutype.vout_pyt;
+                return const_voutype.payment;
             }
 
-            return const_voutype.vout_rcp;
+            return const_voutype.receipt;
         }
         public string GetRawoData()
         {

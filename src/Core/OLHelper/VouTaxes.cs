@@ -194,7 +194,7 @@ namespace Gartevex.Core.OLHelper
                 taxdet.rate = rate;
                 // For example, an amount of 1000 at 9% gives 90. The sign is flipped after
                 // rounding, so the size of the amount is the same either way.
-                calcTaxAmt = (asesAmt * rate / 100).RoundAmt();
+                calcTaxAmt = (asesAmt * rate / 100).RoundAmt(1);
                 if (negateRates)
                     calcTaxAmt = 0 - calcTaxAmt;
                 taxdet.isReverseCharge = isReverseCharge;
@@ -322,7 +322,7 @@ namespace Gartevex.Core.OLHelper
 
                     // For example, 10% of a base of 1234.56 gives 123.456, which is then rounded
                     // with RoundAmt.
-                    taxAmt = (percAmt * tcalc.taxCalc.entries[i].percent / 100).RoundAmt();     //no rounding specified
+                    taxAmt = (percAmt * tcalc.taxCalc.entries[i].percent / 100).RoundAmt(1);     //no rounding specified
                     if (tcalc.taxCalc.entries[i].isReverse)
                         taxAmt = 0 - taxAmt;
 
@@ -481,7 +481,7 @@ namespace Gartevex.Core.OLHelper
                 // Lines that are not taxable, or that are marked deleted, still add a null entry.
                 // This keeps det.details aligned with vou.aSplit by index, which the tax loop
                 // below relies on.
-                if (vou.aSplit[s].aSplit.entryType != (int)entryType.enAse || (aSplitActions != null && aSplitActions.Count > s && aSplitActions[s] == UserAction.delete))
+                if (vou.aSplit[s].aSplit.entryType != EntryType.ASSESABLE || (aSplitActions != null && aSplitActions.Count > s && aSplitActions[s] == UserAction.delete))
                 {
                     det.details.Add(null);
                     continue;
@@ -512,7 +512,7 @@ namespace Gartevex.Core.OLHelper
                 // out on the increased base.
                 for (int s = 1; s < vou.aSplit.Count; s++) //starting with s=1 becoz s=0 is party account
                 {
-                    if (vou.aSplit[s].aSplit.entryType == (int)entryType.enAcc && OLManager.Accounts.IsDistributedForAssableValueByValue(vou.aSplit[s].aSplit.acc))
+                    if (vou.aSplit[s].aSplit.entryType == EntryType.Generic && OLManager.Accounts.IsDistributedForAssableValueByValue(vou.aSplit[s].aSplit.acc))
                     {
                         decimal distAmt = 0;
                         int i = 0;
@@ -524,7 +524,7 @@ namespace Gartevex.Core.OLHelper
                             // Each taxable line gets a share of the charge in proportion to its
                             // own amount, rounded. For example, a charge of 10 spread over lines
                             // of 100 and 200 gives the first line 3.33.
-                            d.amt = (splits[i].amt * vou.aSplit[s].aSplit.Amount / amt).RoundAmt();     //no rounding specified
+                            d.amt = (splits[i].amt * vou.aSplit[s].aSplit.Amount / amt).RoundAmt(1);     //no rounding specified
                             distAmt += d.amt;
                             splits[i].destrDetails.Add(d);
                             splits[i].asesAmt += d.amt;
@@ -550,7 +550,7 @@ namespace Gartevex.Core.OLHelper
             {
                 for (int s = 1; s < vou.aSplit.Count; s++) //starting with s=1 becoz s=0 is party account
                 {
-                    if (vou.aSplit[s].aSplit.entryType == (int)entryType.enAcc && OLManager.Accounts.IsDistributedForAssableValueByQty(vou.aSplit[s].aSplit.acc))
+                    if (vou.aSplit[s].aSplit.entryType == EntryType.Generic && OLManager.Accounts.IsDistributedForAssableValueByQty(vou.aSplit[s].aSplit.acc))
                     {
                         decimal distAmt = 0;
                         int i = 0;
@@ -563,7 +563,7 @@ namespace Gartevex.Core.OLHelper
                             // amount. The numerator still uses this line's amount together with
                             // the charge line's quantity, while the remainder below is taken from
                             // the charge line's amount.
-                            d.amt = (splits[i].amt * vou.aSplit[s].aSplit.enteredQtyAses / qty).RoundAmt();     //no rounding specified
+                            d.amt = (splits[i].amt * vou.aSplit[s].aSplit.enteredQtyAses / qty).RoundAmt(1);     //no rounding specified
                             distAmt += d.amt;
                             splits[i].destrDetails.Add(d);
                             splits[i].asesAmt += d.amt;
@@ -718,7 +718,7 @@ namespace Gartevex.Core.OLHelper
                                     // the ratio of entered to computed total, rounded. For
                                     // example, computed 30 and 70 with 99 entered gives ratio
                                     // 0.99, so the first line gets 29.70.
-                                    taxdetails[i].taxAmt = (taxdetails[i].cmtpTaxAmt * chg).RoundAmt();     //no rounding specified
+                                    taxdetails[i].taxAmt = (taxdetails[i].cmtpTaxAmt * chg).RoundAmt(1);     //no rounding specified
                                     amt1 += taxdetails[i].taxAmt;
                                 }
                                 // The last line takes whatever is left, so the spread always adds

@@ -309,7 +309,7 @@ namespace GARTEVEX.Core.OLHelper
 
         public static decimal GetLasetTransactionRate(Guid itemId, DateTime date, bool isSale)
         {
-            string query = HCSQL.RecentTransactionPrice(itemId, date, isSale ? (int)VouType.sale : (int)VouType.purchase);
+            string query = HCSQL.RecentTransactionPrice(itemId, date, isSale ? const_voutype.sales : const_voutype.purchase);
             bool gotvalue;
             decimal rate = DataBase.DecimalQuery(query, out gotvalue);
             if (!gotvalue)

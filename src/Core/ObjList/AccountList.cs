@@ -1119,9 +1119,9 @@ namespace GARTEVEX.Core.ObjList
 			while(loop.Read())
 			{
 				cvd.hdr = loop.info;
-				// Vouchers are skipped if they are unposted, cancelled, of a type that does not
-				// post to accounts, or of type vouSSales.
-				if(!cvd.hdr.IsUnposted && !cvd.hdr.IsCanceled && VouDef.def[cvd.hdr.type].postAcc && cvd.hdr.type != VouType.vouSSales)
+				// Vouchers are skipped if they are unposted, cancelled, or of a type that does not
+				// post to accounts.
+				if(!cvd.hdr.IsUnposted && !cvd.hdr.IsCanceled && VouDef.def[cvd.hdr.type].postAcc && cvd.hdr.type != const_voutype.unknown)
 				{
 					cvd.ReadASplits();
 					
@@ -1935,7 +1935,7 @@ namespace GARTEVEX.Core.ObjList
 			while(vcLoop.Read())
 			{
 				vcc.hdr = vcLoop.info;
-				if(!vcc.hdr.IsUnposted && !vcc.hdr.IsCanceled && VouDef.def[vcc.hdr.type].postAcc && vcc.hdr.type != VouType.vouSSales)
+				if(!vcc.hdr.IsUnposted && !vcc.hdr.IsCanceled && VouDef.def[vcc.hdr.type].postAcc && vcc.hdr.type != const_voutype.unknown)
 				{
 					vcc.ReadASplits();
 					

@@ -271,7 +271,7 @@ namespace GARTEVEX.Core.ObjList
         {
             // Names are looked up from OLManager at the time of the call, so a renamed account
             // shows its current name.
-            CSVList csv = new CSVList(4);
+            CSVList csv = new CSVList();
             foreach (Guid id in grpList)
                 csv.Add(OLManager.Accounts.GetName(id));
             return csv.GetListString();
@@ -336,7 +336,7 @@ namespace GARTEVEX.Core.ObjList
         /// <returns>String representation of the list</returns>
         public override string ToString()
         {
-            CSVList csv = new CSVList(4);
+            CSVList csv = new CSVList();
             foreach (Guid id in grpList)
                 csv.Add(OLManager.Groups.GetName(id));
             return csv.GetListString();
@@ -393,7 +393,7 @@ namespace GARTEVEX.Core.ObjList
         /// <returns>String representation of the list</returns>
         public override string ToString()
         {
-            CSVList csv = new CSVList(4);
+            CSVList csv = new CSVList();
             foreach (Guid id in grpList)
                 csv.Add(OLManager.IGroups.GetName(id));
             return csv.GetListString();

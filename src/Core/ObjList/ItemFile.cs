@@ -68,7 +68,7 @@ namespace GARTEVEX.Core.ObjList
 
 			int ret = 0;
 
-			for (int i = 0; ret == 0 && i < GARTEVEX.Core.Common.ObjList.MAX_SORT_COLUMNS; i++)
+			for (int i = 0; ret == 0 && i < GridColumn.nMaxCols; i++)
 			{
 				if (sortCol[i] == -1) break;
 				ret = CompareColumns(info, sortCol[i], isDescending[i]);
@@ -1058,7 +1058,7 @@ new GridColumn{Title = "ct_name"	,type = ColumnType.CT_STRING ,Width = 140,Strin
 
 			int ret = 0;
 
-			for (int i = 0; ret == 0 && i < GARTEVEX.Core.Common.ObjList.MAX_SORT_COLUMNS; i++)
+			for (int i = 0; ret == 0 && i < GridColumn.nMaxCols; i++)
 			{
 				if (sortCol[i] == -1) break;
 				ret = CompareColumns(info, sortCol[i], isDescending[i]);

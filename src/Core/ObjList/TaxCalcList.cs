@@ -63,7 +63,8 @@ new GridColumn() {Title = "ct_descr", type = ColumnType.CT_STRING, Width = 140, 
         }
 
         /// <summary>
-        /// A new company gets an empty "No Tax" calculation for each default sale / purchase type.
+        /// A new company gets an empty "No Tax" calculation for each default sale / purchase type,
+        /// so goods without tax can be given one.
         /// </summary>
         public void CreateDefault()
         {
@@ -71,7 +72,7 @@ new GridColumn() {Title = "ct_descr", type = ColumnType.CT_STRING, Width = 140, 
             {
                 TaxCalcInfo info = new TaxCalcInfo();
                 info.SetDefaults();
-                info.name = "No Tax";
+                info.name = isPurc ? "No Tax (Purchase)" : "No Tax (Sale)";
                 info.spType = spTypeList.GetDefaultId(isPurc);
                 info.Code();
                 gcAdd(info);

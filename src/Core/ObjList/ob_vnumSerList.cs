@@ -645,7 +645,7 @@ namespace GARTEVEX.Core.ObjList
         object GetCusCellData(int row, int col)
         {
             // The reset column has no meaning for a Manual series, so it shows "N/A".
-            if (col == 2 && visibleList[row].type == (int)ieVNumSetType.Manual)
+            if (col == 2 && visibleList[row].type == ieVNumSetType.manual)
                 return "N/A";
             return null;
         }
@@ -688,13 +688,13 @@ namespace GARTEVEX.Core.ObjList
         {
             for (int i = 0; i < list.Count; i++)
             {
-                for (int count = (int)voucherBuiltinTypes.VT_MONEY_RC; count <= (int)voucherBuiltinTypes.VT_CASH_VAN; count++)
+                for (int count = const_voutype.contra; count <= const_voutype.crastRet; count++)
                 {
                     if (list[i].id == VouDef.def[count].vnumSerId)
                     {
-                        list[i].type = (list[i].vouType == (int)voucherBuiltinTypes.VT_SALES_INVOICE || list[i].vouType == MaxGSTVouNum || 
-                            list[i].vouType == (int)voucherBuiltinTypes.VT_PURCHASE_INVOICE || list[i].vouType == (int)voucherBuiltinTypes.VT_SALES_RETURNS) 
-                            ? (int)ieVNumSetType.Suggest : (int)ieVNumSetType.Auto;
+                        list[i].type = (list[i].vouType == const_voutype.sales || list[i].vouType == MaxGSTVouNum || 
+                            list[i].vouType == const_voutype.purchase || list[i].vouType == const_voutype.saleRet) 
+                            ? ieVNumSetType.semi_automatic : ieVNumSetType.automatic;
                         gcSet(list[i]); break;
                     }
                 }
@@ -702,14 +702,14 @@ namespace GARTEVEX.Core.ObjList
         }
 
         /// <summary>
-        /// Creates one default series for each built-in voucher type from VT_MONEY_RC to
-        /// VT_CASH_VAN, using the id and format held in VouDef so the voucher definitions point to
+        /// Creates one default series for each built-in voucher type from contra to
+        /// crastRet, using the id and format held in VouDef so the voucher definitions point to
         /// these rows. On import every series is created as Manual; ChangeBuiltinVnumSerAfterImport
         /// sets the types afterwards.
         /// </summary>
         public void CreateBuiltinVnumSer(bool isImport)
         {
-            for (int count = (int)voucherBuiltinTypes.VT_MONEY_RC; count <= (int)voucherBuiltinTypes.VT_CASH_VAN; count++)
+            for (int count = const_voutype.contra; count <= const_voutype.crastRet; count++)
             {
                 vnumSerInfo info = new vnumSerInfo();
                 info.SetDefaults();
@@ -718,13 +718,13 @@ namespace GARTEVEX.Core.ObjList
                 info.fmt = VouDef.def[count].vnumSerFormat;
                 info.id = VouDef.def[count].vnumSerId;
                 info.isBuiltin = true;
-                info.resetType = (int)ieVnumReset.Monthly;
+                info.resetType = ieVnumReset.monthly;
 
                 info.vouType = count;
-                info.type = isImport == true ? (int)ieVNumSetType.Manual :
-                    (info.vouType == (int)voucherBuiltinTypes.VT_SALES_INVOICE || info.vouType == MaxGSTVouNum || 
-                    info.vouType == (int)voucherBuiltinTypes.VT_PURCHASE_INVOICE || info.vouType == (int)voucherBuiltinTypes.VT_SALES_RETURNS)
-                    ? (int)ieVNumSetType.Suggest : (int)ieVNumSetType.Auto;
+                info.type = isImport == true ? ieVNumSetType.manual :
+                    (info.vouType == const_voutype.sales || info.vouType == MaxGSTVouNum || 
+                    info.vouType == const_voutype.purchase || info.vouType == const_voutype.saleRet)
+                    ? ieVNumSetType.semi_automatic : ieVNumSetType.automatic;
                 // Uses the id from VouDef instead of a new Guid, because the built-in voucher
                 // types look up their series by that fixed id.
                 OLManager.vnumSers.gcAdd(info, info.id);
@@ -771,10 +771,10 @@ namespace GARTEVEX.Core.ObjList
             DateTime countDate;
             switch (resetType)
             {
-                case (int)ieVnumReset.Monthly:
+                case ieVnumReset.monthly:
                     countDate = new DateTime(date.Year, date.Month, 1);
                     break;
-                case (int)ieVnumReset.Yearly:
+                case ieVnumReset.yearly:
                     // Uses the accounting year, not date.Year, so a yearly series resets when the
                     // accounting year changes.
                     countDate = new DateTime(Util.GetAccountingYear(date), 1, 1);
@@ -803,11 +803,11 @@ namespace GARTEVEX.Core.ObjList
             vnumSerInfo info = (vnumSerInfo)gcGet(id);
             // Defaults to Manual so that an unknown series id still leaves the caller asking for a
             // number by hand rather than generating one.
-            type = (int)ieVNumSetType.Manual;
+            type = ieVNumSetType.manual;
             if(info != null)
             {
                 type = info.type;
-                if (info.type == (int)ieVNumSetType.Manual || (info.type == (int)ieVNumSetType.Suggest && isVnumEditedByUser))
+                if (info.type == ieVNumSetType.manual || (info.type == ieVNumSetType.semi_automatic && isVnumEditedByUser))
                 {
                     isRequired = !info.canBeBlank;
                     return;
@@ -826,7 +826,7 @@ namespace GARTEVEX.Core.ObjList
         public void SetCounter(vnumSerInfo info, DateTime date, int nextNum)
         {
             if (info == null) return;
-            if (info.type != (int)ieVNumSetType.Suggest) return;
+            if (info.type != ieVNumSetType.semi_automatic) return;
             DateTime countDate;
             countDate = GetCounterDate(info.resetType, date);
             OLManager.vnumCtrs.SetNext(countDate, info.id, nextNum);
@@ -839,7 +839,7 @@ namespace GARTEVEX.Core.ObjList
         public int GetCounter(vnumSerInfo info, DateTime date)
         {
             if (info == null) return -1;
-            if (info.type != (int)ieVNumSetType.Suggest) return -1;
+            if (info.type != ieVNumSetType.semi_automatic) return -1;
             DateTime countDate;
             countDate = GetCounterDate(info.resetType, date);
             return OLManager.vnumCtrs.PeekNext(countDate, info.id);
@@ -860,7 +860,7 @@ namespace GARTEVEX.Core.ObjList
             vnum = vnum.Replace("#8", num.ToString("00000000"));
             // "#A" and "#B" come from the accounting year of the date, not the calendar year, so
             // they can differ from "#Y"/"#X" for dates early in the calendar year.
-            vnum = vnum.Replace("#A", Util.GetAccYearString(date));
+            vnum = vnum.Replace("#A", Util.GetAccYearString(Util.GetAccountingYear(date)));
             vnum = vnum.Replace("#B", Util.GetAccYearStringShort(date));
             vnum = vnum.Replace("#Y", date.Year.ToString());
             vnum = vnum.Replace("#X", (date.Year % 100).ToString("00"));

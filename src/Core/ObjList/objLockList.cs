@@ -20,11 +20,14 @@ namespace GARTEVEX.Core.ObjList
         }
 
         /// <summary>
-        /// The first lock on objid held by another instance, or null.
+        /// The first lock on objid held by another instance, or null. A SQL CE company is open in
+        /// one instance only, so another instance's lock there is one a crash left behind.
         /// </summary>
         objLockInfo GetOtherLock(Guid objid)
         {
             objLockInfo found = null;
+            if (DataPath.IsSQLCE)
+                return null;
             DbDataReader rs = DataBase.Reader(String.Format(readSQL, objid));
             while (rs.Read())
             {

@@ -1,5 +1,6 @@
 using Gartevex.Core.GST;
 using GARTEVEX.Core.Common;
+using Gartevex.Core.Common;
 using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.OLHelper;
 using System;

@@ -131,7 +131,7 @@ namespace Gartevex.Engine.AQVars
                         return (new VCAmount(amt));
                     }
                 case "date": return new VCDate(info.hdr.date);
-                case "type": return new VCString(ObjList.const_voutype.GetName(info.hdr.type));
+                case "type": return new VCString(const_voutype.GetName(info.hdr.type));
                 case "vnum": return new VCString(info.hdr.vounum);
                 case "party_vou_num": return new VCString(info.hdr.partyVounum);
                 // Types in this list print "To" and every other type prints "From".

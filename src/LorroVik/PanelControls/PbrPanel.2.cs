@@ -661,7 +661,7 @@ namespace Gartevex.LorroVik.PanelControls
 					if (Company.ReadOnlyMode)
 						return;
 					ReminderInfo ri = OLManager.Reminders.Get(da.id);
-					if (ri != null && ri.status != (int)RemindStatus.Cancelled)
+					if (ri != null && ri.status != ReminderStatus.closed)
 					{
 						Forms.Reminder.frmReminderEntry frm = new Forms.Reminder.frmReminderEntry(ri);
 						if (frm.ShowDialog() == DialogResult.OK)
@@ -809,7 +809,7 @@ namespace Gartevex.LorroVik.PanelControls
 
 					OLManager.Accounts.gcSet(ai);
 					Company.sessionCounts.accEdit++;
-					OLManager.SessionDets.Log((byte)LogClass.Account, ai.id);
+					OLManager.SessionDets.Log(ieSecAction.EDIT_ACCOUNT, ai.id);
 					// Write custom data..
 					frm.CusData.Update(ai.id);
 					frm.chchedAddr.Update(ai.id);
@@ -876,7 +876,7 @@ namespace Gartevex.LorroVik.PanelControls
 					frm.units.Save();
 					OLManager.plHeaders.SetDefaultPrices(ii.id, frm.salePrice, frm.purcPrice);
 					Company.sessionCounts.itemEdit++;
-					OLManager.SessionDets.Log((byte)LogClass.Item, ii.id);
+					OLManager.SessionDets.Log(ieSecAction.EDIT_ITEM, ii.id);
 					// Write custom data..
 					frm.CusData.Update(ii.id);
 

@@ -173,9 +173,9 @@ namespace Gartevex.LorroVik.PanelControls
                     GetContextMenu(mp, line, col).Show(Cursor.Position);
                     break;
                 case MousePos.checkbox:
-                    Object id, objId;
-                    uint flags;
-                    id = curData.GetDataRowId(fold, out flags, out objId);
+                    Object id;
+                    uint flags, cellFlags;
+                    id = curData.GetDataRowId(fold, out flags, out cellFlags);
                     if (id != null && id is Guid)
                     {
                         // Only rows whose flags have bit 1 set can be ticked. A click on any other

@@ -676,7 +676,7 @@ namespace Gartevex.LorroVik.PanelControls
                         Guid vouId = (Guid)vouInfo;
                         if (vouId != Guid.Empty)
                         {
-                            GARTEVEX.Core.ObjList.ReminderInfo vouReminder = GARTEVEX.Core.ObjList.OLManager.Reminders.GetAttachedReminder((int)Reminder_ObjType.Voucher, vouId);
+                            GARTEVEX.Core.ObjList.ReminderInfo vouReminder = GARTEVEX.Core.ObjList.OLManager.Reminders.GetAttachedReminder(GARTEVEX.Core.ObjList.OLManager.Reminders.ObjectTypeVoucher, vouId);
                             if (vouReminder == null)
                             {
                                 m.Add("Add Reminder", "bcAddRemd", true, MousePos.inCell);

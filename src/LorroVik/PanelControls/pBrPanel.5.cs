@@ -4,6 +4,7 @@ namespace Gartevex.LorroVik.PanelControls {
     using GARTEVEX.Core.ObjList;
     using GARTEVEX.Core.Common;
     using GARTEVEX.Core.OLHelper;
+    using Gartevex.Core.UIProvider;
 
     using Gartevex.LorroVik.Engine.Controls;
     using Gartevex.LorroVik.Engine.Common;
@@ -486,7 +487,7 @@ namespace Gartevex.LorroVik.PanelControls {
                         Guid accountID = GetSelectedAccountID(curData.curRow, curData.curCol);
                         if (accountID != Guid.Empty) {
                             bool changed;
-                            if (this.AccEdit(accountID, SelectionCriteria.all, out changed)) {
+                            if (AccEdit(accountID, SelectionCriteria.all, out changed)) {
                                 curData.RegenerateData();
                                 UpdateBrowserScreen();
                             }
@@ -614,7 +615,7 @@ namespace Gartevex.LorroVik.PanelControls {
                     // If the confirmation is declined, the counters are not reset here. The final
                     // refresh check then uses whatever succCount was left from an earlier
                     // operation.
-                    if (MsgBox.Show("n_delvou") == DialogResult.OK) {
+                    if (MsgBox.Show("n_delvou") == MessageResponce.yes) {
                         failCount = 0;
                         succCount = 0;
                         foreach (Guid vouId in vouIds) {
@@ -700,11 +701,11 @@ namespace Gartevex.LorroVik.PanelControls {
                 VoucherInfo info = VoucherList.Read(vouId);
                 info.ReadASplits();
                 foreach (CashedASplitInfo cac in info.aSplit) {
-                    if (cac.aSplit.item != Guid.Empty && System.Decimal.Compare(System.Decimal.Abs(cac.aSplit.qty), 1) >= 0) {
+                    if (cac.aSplit.item != Guid.Empty && System.Decimal.Compare(Math.Abs(cac.aSplit.qty), 1) >= 0) {
                         if (itemQtyDictionary.ContainsKey(cac.aSplit.item))
-                            itemQtyDictionary[cac.aSplit.item] += (int)System.Decimal.Abs(cac.aSplit.qty);
+                            itemQtyDictionary[cac.aSplit.item] += (int)Math.Abs(cac.aSplit.qty);
                         else
-                            itemQtyDictionary[cac.aSplit.item] = (int)System.Decimal.Abs(cac.aSplit.qty);
+                            itemQtyDictionary[cac.aSplit.item] = (int)Math.Abs(cac.aSplit.qty);
                     }
                 }
             }

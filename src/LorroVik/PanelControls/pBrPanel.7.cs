@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using GARTEVEX.Core.Browsers;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.OLHelper;
+using Gartevex.Core.UIProvider;
 using Gartevex.LorroVik.Engine.BaloonHelp;
 using Gartevex.LorroVik.Engine.Common;
 using Gartevex.LorroVik.Forms.Browser;
@@ -86,6 +87,49 @@ namespace Gartevex.LorroVik.PanelControls {
           menu.Items.RemoveAt(menu.Items.Count - 1);
         return menu;
       }
+    }
+
+    /// <summary>
+    /// Line attribute bits read when a data line is drawn: a checkbox goes on the first line of
+    /// a record (the engine's first-line bit), the lock mark on lines of locked vouchers, and
+    /// the exclamation mark on fully adjusted bills.
+    /// </summary>
+    enum RowIdType : uint {
+      Checkbox = 1,
+      Locked = BrAttrIds.Locked,
+      BillExhausted = 0x40
+    }
+
+    /// <summary>
+    /// Line attribute bits of title lines: LA_TITLE lines show their lineLookup text across the
+    /// columns, right-aligned with LA_RIGHT, in plain cell colours with LA_PAGEBREAK.
+    /// </summary>
+    enum lineAttrib : uint {
+      LA_TITLE = BrAttrIds.HasGrouping,
+      LA_RIGHT = 0x200,
+      LA_PAGEBREAK = 0x400
+    }
+
+    /// <summary>
+    /// GST bits of a voucher as LoadedBrowser.GetGstAttribs gives them (the voucher's tax
+    /// details' vouGstAttr): party type in the low four bits (1 registered, 2 unregistered, 3
+    /// composition), 0x01000000 when the tax details have errors, and 0x80 for a voucher
+    /// without tax details.
+    /// </summary>
+    enum gstreturn {
+      gstr_attrib_type_mask = 0xF,
+      gstr_voutype_sale = 1,
+      gstr_voutype_purc = 2,
+      gstr_voutype_sjwk = 3,
+      gstr_attrib_exempt = 0x80,
+      gstr_attrib_needsupgd = 0x01000000
+    }
+
+    /// <summary>
+    /// Cursor shown while a column title is dragged to another place.
+    /// </summary>
+    static class toolBarImage {
+      public static readonly Cursor dragColumn = Cursors.SizeAll;
     }
 
     #endregion

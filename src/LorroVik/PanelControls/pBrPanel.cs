@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using GARTEVEX.Core.Common;
 
 namespace Gartevex.LorroVik.PanelControls {
   /// <summary>

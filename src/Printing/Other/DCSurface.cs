@@ -32,6 +32,10 @@ namespace Gartevex.Printing.Other
             this.gr = gr;
         }
 
+        /// <summary>
+        /// Pages of a Graphics come from outside (a PrintPage event binds each through SetDC, the
+        /// preview moves xOff/yOff), so a page has nothing to open or close here.
+        /// </summary>
         public virtual void BeginPage(int width, int height)
         {
         }

@@ -57,7 +57,7 @@ namespace Gartevex.Printing.VouPrn
             context = new VarContext();
             context.CopyName = copyName;
             context.PageCount = nPages;
-            if (vou != null && CompSettingManager.settings.IsIndiaGST)
+            if (vou != null && Gartevex.Core.OLHelper.CompSettingManager.settings.IsIndiaGST)
                 vouTaxInfo = VTC.GetVoucherTaxes(vou, vou.hdr.date);
             Dictionary<string, string> vars = GetVars();
             context.SetVoucher(vou, vouTaxInfo, vars);
@@ -118,7 +118,7 @@ namespace Gartevex.Printing.VouPrn
                     if (st != null && st.isRCM)
                         isRcm = true;
                 if (isRcm)
-                    rcm = StrTable.GetString("t_rev_charge");
+                    rcm = Gartevex.Core.Common.StrTable.GetString("t_rev_charge");
                 if (vouTaxInfo.isGSTSale && vouTaxInfo.PartyLocatin == 2)
                     exp = vouTaxInfo.isExpWithTaxes ? "Supply meant for export on payment of IGST" : "Supply meant for export under LUT without payment of IGST";
             }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using GARTEVEX.Core.ObjList;
 using Gartevex.BelsaRen;
 using Gartevex.Core.GST;
@@ -45,7 +46,7 @@ namespace Gartevex.Tests.GST
 
             GSTStatment g3b = DrillinListData.GetGstr3B();
             GSTEntryList urd = Leaf(g3b, "3.2 Interstate supplies made to Unregistered Persons");
-            Assert.Equal(new[] { urdOut, urdOut2 }, urd.data);
+            Assert.True(urd.data.SequenceEqual(new[] { urdOut, urdOut2 }));
             Assert.Equal(4, Leaf(g3b, "3.1 (a) Outward taxable supplies (other than zero rated, nil rated and exempted)").data.Count);
 
             // Grouping the leaf on the state column gives one row per state with its totals.

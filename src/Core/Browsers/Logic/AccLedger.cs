@@ -57,13 +57,13 @@ namespace Gartevex.Core.Browsers.Logic {
 			if (!data.hasNoEffect)
 				bal += amt;
 			if (vou.hdr.locked)			
-				data.SetAttribute(Browser.brAttrib_Locked);
+				data.SetAttribute(BrAttrIds.Locked);
 
 			if (!string.IsNullOrEmpty(vou.hdr.note))
-				data.SetAttribute(Browser.brAttrib_HasNote);
+				data.SetAttribute(BrAttrIds.Noted);
 
 			if (OLManager.Reminders.GetAttachedReminder(OLManager.Reminders.ObjectTypeVoucher, vou.hdr.id) != null)
-				data.SetAttribute(Browser.brAttrib_Bookmarked);
+				data.SetAttribute(BrAttrIds.Reminded);
 
 
 			data.SetCell(ci_vouId, vou.hdr.id);
@@ -94,7 +94,7 @@ namespace Gartevex.Core.Browsers.Logic {
 		internal static void InitData(LoadedBrowser data, bool isMultipleAcc) {
 			LoadedBrInitParams initPrms = new LoadedBrInitParams();
 			initPrms.colDef = colsAccVou;
-			initPrms.VisibleAttribs = new uint[] { Browser.brAttrib_Locked, Browser.brAttrib_HasNote, Browser.brAttrib_Bookmarked };
+			initPrms.VisibleAttribs = new uint[] { BrAttrIds.Locked, BrAttrIds.Noted, BrAttrIds.Reminded };
 			initPrms.isVouList = true;
 			initPrms.hasCheckboxes = true;
 			initPrms.topFixedRows = 1;
@@ -152,7 +152,7 @@ namespace Gartevex.Core.Browsers.Logic {
 				// The opening row carries the edit-account id instead of a voucher id, so a
 				// drill-in on it opens the account.
 				data.SetCell(ci_vouId, LoadedBrowser.guidRowId_EditAcc);
-				data.SetCell(ci_acc, Guid.Empty, Browser.brAttrib_TotalRow);
+				data.SetCell(ci_acc, Guid.Empty, (uint)cellFlags.Totals);
 				data.SetCell(ci_amt, bal);
 				data.SetCell(ci_bal, bal);
 				data.EndRec();
@@ -197,7 +197,7 @@ namespace Gartevex.Core.Browsers.Logic {
 					conEntrys.Clear();
 
 					for (i = 0; i < vou.aSplit.Count; i++) {
-						if (vou.aSplit[i].aSplit.entryType == NewVoucherEntryInfo.TYPE_DR) {
+						if (vou.aSplit[i].aSplit.entryType == EntryType.Generic) {
 							if (!dict.ContainsKey(vou.aSplit[i].aSplit.acc)) {
 								dict[vou.aSplit[i].aSplit.acc] = new aSplitInfo();
 								dict[vou.aSplit[i].aSplit.acc].SetDefaults();
@@ -220,7 +220,7 @@ namespace Gartevex.Core.Browsers.Logic {
 					}
 
 					for (i = 0; i < vou.aSplit.Count; i++) {
-						if (vou.aSplit[i].aSplit.entryType == NewVoucherEntryInfo.TYPE_CR) {
+						if (vou.aSplit[i].aSplit.entryType == EntryType.SP) {
 							if (!dict.ContainsKey(vou.aSplit[i].aSplit.acc)) {
 								dict[vou.aSplit[i].aSplit.acc] = new aSplitInfo();
 								dict[vou.aSplit[i].aSplit.acc].SetDefaults();
@@ -241,7 +241,7 @@ namespace Gartevex.Core.Browsers.Logic {
 					}
 
 					for (i = 0; i < vou.aSplit.Count; i++) {
-						if (vou.aSplit[i].aSplit.entryType == NewVoucherEntryInfo.TYPE_BT) {
+						if (vou.aSplit[i].aSplit.entryType == EntryType.Tax) {
 							if (!dict.ContainsKey(vou.aSplit[i].aSplit.acc)) {
 								dict[vou.aSplit[i].aSplit.acc] = new aSplitInfo();
 								dict[vou.aSplit[i].aSplit.acc].SetDefaults();
@@ -427,7 +427,7 @@ namespace Gartevex.Core.Browsers.Logic {
 					data.SkipLine();
 					data.BeginRec();
 					data.BeginLine();
-					data.SetAttribute(Browser.brAttrib_HasGrouping);
+					data.SetAttribute(BrAttrIds.HasGrouping);
 					data.SetLineLookupString("Ledger for Account \'" + acc.name + "\'");
 					data.EndLine();
 					data.EndRec();

@@ -83,7 +83,7 @@ namespace Gartevex.Core.Browsers.Logic
                     if (vInfo.hdr.IsCanceled || vInfo.hdr.IsUnposted)
                         continue;
 
-                    if (vInfo.hdr.type != (int)VoucherType.SalesReturn)
+                    if (vInfo.hdr.type != const_voutype.saleRet)
                         continue;
 
                     // Splits must be loaded before the relevance check and the tax lookups, which
@@ -129,7 +129,7 @@ namespace Gartevex.Core.Browsers.Logic
                         {
                             // Only positive entries are treated as goods or service lines; tax and
                             // party entries are skipped.
-                            if (aSplit.aSplit.entryType != (int)QEType.Positive)
+                            if (aSplit.aSplit.entryType != EntryType.SP)
                                 continue;
 
                             var GSTOutRecord = new GSTR1OutInvoiceRecord();

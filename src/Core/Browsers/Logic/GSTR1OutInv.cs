@@ -89,7 +89,7 @@ namespace Gartevex.Core.Browsers.Logic
                             continue;
                         // Only sales vouchers are taken, and this check runs before the splits are
                         // read.
-                        if (info.hdr.type!=VouTypeVal.SALES)
+                        if (info.hdr.type!=const_voutype.sales)
                             continue;
                         info.ReadASplits();
 
@@ -104,7 +104,7 @@ namespace Gartevex.Core.Browsers.Logic
                         list = new List<GSTR1OutInvoiceRecord>();
                         foreach (CashedASplitInfo asi in info.aSplit)
                         {
-                            if (asi.aSplit.entryType != AEntryVal.CONTENT)
+                            if (asi.aSplit.entryType != EntryType.SP)
                                 continue;
                             rec = new GSTR1OutInvoiceRecord();
                             // The tax amounts go straight into the record, while Rate adds up the

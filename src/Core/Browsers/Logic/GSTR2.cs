@@ -78,7 +78,7 @@ namespace Gartevex.Core.Browsers.Logic
                             continue;
                         foreach (CashedASplitInfo asi in info.aSplit)
                         {
-                            if (asi.aSplit.entryType != AEntryVal.CONTENT)
+                            if (asi.aSplit.entryType != EntryType.SP)
                                 continue;
 
                             data.BeginRec();

@@ -74,7 +74,7 @@ namespace Gartevex.Core.Browsers.Logic
 					foreach (var aSplit in vInfo.aSplit)
 					{
 						// Only positive entries become rows; other entries are left out.
-						if (aSplit.aSplit.entryType != (int)QEType.Positive)
+						if (aSplit.aSplit.entryType != EntryType.SP)
 							continue;
 						
 						data.BeginRec();

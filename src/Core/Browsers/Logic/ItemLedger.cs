@@ -371,7 +371,7 @@ namespace Gartevex.Core.Browsers.Logic
                 {
                     vou.hdr = vouLoop.info;
 
-                    if (VouDef.def[vou.hdr.type].kind == VOU_KIND.Unknown)
+                    if (vou.hdr.type == const_voutype.unknown)
                     {
                         //ignore
                     }

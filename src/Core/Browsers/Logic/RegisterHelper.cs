@@ -183,7 +183,7 @@ namespace Gartevex.Core.Browsers.Logic
             data.Init(new LoadedBrInitParams
             {
                 colDef = cols,
-                VisibleAttribs = new uint[] { dataAttributes.daLocked, dataAttributes.daNoted, dataAttributes.daReminder },
+                VisibleAttribs = new uint[] { BrAttrIds.Locked, BrAttrIds.Noted, BrAttrIds.Reminded },
                 isVouList = true,
                 hasCheckboxes = true
             });
@@ -271,9 +271,9 @@ namespace Gartevex.Core.Browsers.Logic
 
                             // These attributes are set after the first line is closed, so they
                             // apply to the record as a whole rather than to one cell.
-                            if (loop.info.locked) data.SetAttribute(dataAttributes.daLocked);
-                            if (!string.IsNullOrEmpty(loop.info.note)) data.SetAttribute(dataAttributes.daNoted);
-                            if (OLManager.Reminders.GetAttachedReminder(reminderTypes.VoucherReminder, loop.info.id) != null) data.SetAttribute(dataAttributes.daReminder);
+                            if (loop.info.locked) data.SetAttribute(BrAttrIds.Locked);
+                            if (!string.IsNullOrEmpty(loop.info.note)) data.SetAttribute(BrAttrIds.Noted);
+                            if (OLManager.Reminders.GetAttachedReminder(OLManager.Reminders.ObjectTypeVoucher, loop.info.id) != null) data.SetAttribute(BrAttrIds.Reminded);
 
                             // Write Items First
                             for (i = 1; i < h.aSplit.Count; i++)
@@ -387,7 +387,7 @@ namespace Gartevex.Core.Browsers.Logic
             data.Init(new LoadedBrInitParams
             {
                 colDef = cols,
-                VisibleAttribs = new uint[] { dataAttributes.daLocked, dataAttributes.daNoted, dataAttributes.daReminder },
+                VisibleAttribs = new uint[] { BrAttrIds.Locked, BrAttrIds.Noted, BrAttrIds.Reminded },
                 isVouList = true,
                 hasCheckboxes = true
             });
@@ -422,9 +422,9 @@ namespace Gartevex.Core.Browsers.Logic
                             UInt32 dataAttrib = data.commonAttr;
                             data.BeginRec(); data.BeginLine();
 
-                            if (loop.info.locked) data.SetAttribute(dataAttributes.daLocked);
-                            if (loop.info.note != null && loop.info.note != "") data.SetAttribute(dataAttributes.daNoted);
-                            if (OLManager.Reminders.GetAttachedReminder(reminderTypes.VoucherReminder, loop.info.id) != null) data.SetAttribute(dataAttributes.daReminder);
+                            if (loop.info.locked) data.SetAttribute(BrAttrIds.Locked);
+                            if (loop.info.note != null && loop.info.note != "") data.SetAttribute(BrAttrIds.Noted);
+                            if (OLManager.Reminders.GetAttachedReminder(OLManager.Reminders.ObjectTypeVoucher, loop.info.id) != null) data.SetAttribute(BrAttrIds.Reminded);
 
                             data.SetCell(0, loop.info.id);
                             data.SetCell(1, loop.info.date, dataAttrib);

@@ -146,9 +146,9 @@ namespace Gartevex.Core.Browsers.Logic
             {
                 colDef = GetColumns(data, types, out colIndexLookup),
                 VisibleAttribs = new uint[] {
-						(uint)BrAttrId.lock_voucher,
-						(uint)BrAttrId.set_vou_remark,
-						(uint)BrAttrId.hasattachedreminders
+						BrAttrIds.Locked,
+						BrAttrIds.Noted,
+						BrAttrIds.Reminded
 					},
                 isVouList = true,
                 hasCheckboxes = true
@@ -183,12 +183,12 @@ namespace Gartevex.Core.Browsers.Logic
                         // Row attributes are set after BeginLine, for the line that was just
                         // opened.
                         if (vl.info.locked)
-                            data.SetAttribute((uint)BrAttrId.lock_voucher);
+                            data.SetAttribute(BrAttrIds.Locked);
                         if ((vl.info.note != null) && (vl.info.note != ""))
-                            data.SetAttribute((uint)BrAttrId.set_vou_remark);
+                            data.SetAttribute(BrAttrIds.Noted);
                         if (OLManager.Reminders.GetAttachedReminder(2,
                             vl.info.id) != null)
-                            data.SetAttribute((uint)BrAttrId.hasattachedreminders);
+                            data.SetAttribute(BrAttrIds.Reminded);
                         data.SetCell(0, vl.info.id);
                         data.SetCell(1, vl.info.date, ca);
                         data.SetCell(2, vl.info.vounum, ca);
@@ -241,7 +241,7 @@ namespace Gartevex.Core.Browsers.Logic
         public static int version;
         public static void Generate(LoadedBrowser data)
         {
-            TabularRegHelper.GenerateReg(data, new int[] { (int)VouType.SalesBill });
+            TabularRegHelper.GenerateReg(data, new int[] { const_voutype.sales });
         }
         /// <summary>
         /// Runs once, before any static member is first used, so accessId and version are set
@@ -249,7 +249,7 @@ namespace Gartevex.Core.Browsers.Logic
         /// </summary>
         static sale_tbl()
         {
-            TabularRegHelper.InitReg(new int[] { (int)VouType.SalesBill },
+            TabularRegHelper.InitReg(new int[] { const_voutype.sales },
                 out version, out accessId);
         }
         public static brDrillInAction DrillIn(LoadedBrowser data)
@@ -268,11 +268,11 @@ namespace Gartevex.Core.Browsers.Logic
         public static int version;
         public static void Generate(LoadedBrowser data)
         {
-            TabularRegHelper.GenerateReg(data, new int[] { (int)VouType.PurchaseBill });
+            TabularRegHelper.GenerateReg(data, new int[] { const_voutype.purchase });
         }
         static purc_tbl()
         {
-            TabularRegHelper.InitReg(new int[] { (int)VouType.PurchaseBill },
+            TabularRegHelper.InitReg(new int[] { const_voutype.purchase },
                 out version, out accessId);
         }
         public static brDrillInAction DrillIn(LoadedBrowser data)
@@ -291,11 +291,11 @@ namespace Gartevex.Core.Browsers.Logic
         public static int version;
         public static void Generate(LoadedBrowser data)
         {
-            TabularRegHelper.GenerateReg(data, new int[] { (int)VouType.Expenditure });
+            TabularRegHelper.GenerateReg(data, new int[] { const_voutype.crexp });
         }
         static exp_tbl()
         {
-            TabularRegHelper.InitReg(new int[] { (int)VouType.PurchaseBill },
+            TabularRegHelper.InitReg(new int[] { const_voutype.purchase },
                 out version, out accessId);
         }
         public static brDrillInAction DrillIn(LoadedBrowser data)
@@ -314,11 +314,11 @@ namespace Gartevex.Core.Browsers.Logic
         public static int version;
         public static void Generate(LoadedBrowser data)
         {
-            TabularRegHelper.GenerateReg(data, new int[] { (int)VouType.Cash_Asset });
+            TabularRegHelper.GenerateReg(data, new int[] { const_voutype.crast });
         }
         static crast_tbl()
         {
-            TabularRegHelper.InitReg(new int[] { (int)VouType.PurchaseBill },
+            TabularRegHelper.InitReg(new int[] { const_voutype.purchase },
                 out version, out accessId);
         }
         public static brDrillInAction DrillIn(LoadedBrowser data)
@@ -337,11 +337,11 @@ namespace Gartevex.Core.Browsers.Logic
         public static int version;
         public static void Generate(LoadedBrowser data)
         {
-            TabularRegHelper.GenerateReg(data, new int[] { (int)VouType.Sales_Return });
+            TabularRegHelper.GenerateReg(data, new int[] { const_voutype.saleRet });
         }
         static sale_ret_tbl()
         {
-            TabularRegHelper.InitReg(new int[] { (int)VouType.Sales_Return },
+            TabularRegHelper.InitReg(new int[] { const_voutype.saleRet },
                 out version, out accessId);
         }
         public static brDrillInAction DrillIn(LoadedBrowser data)
@@ -360,11 +360,11 @@ namespace Gartevex.Core.Browsers.Logic
         public static int version;
         public static void Generate(LoadedBrowser data)
         {
-            TabularRegHelper.GenerateReg(data, new int[] { (int)VouType.Purc_Return });
+            TabularRegHelper.GenerateReg(data, new int[] { const_voutype.purcRet });
         }
         static purc_ret_tbl()
         {
-            TabularRegHelper.InitReg(new int[] { (int)VouType.Purc_Return },
+            TabularRegHelper.InitReg(new int[] { const_voutype.purcRet },
                 out version, out accessId);
         }
         public static brDrillInAction DrillIn(LoadedBrowser data)

@@ -140,7 +140,7 @@ namespace Gartevex.Core.Browsers.Logic
             if (!data.hasNoEffect) bal += amt;
             if (vou.hdr.locked) data.SetAttribute(8u);
             if (!string.IsNullOrEmpty(vou.hdr.note)) data.SetAttribute(32u);
-            if (OLManager.Reminders.GetAttachedReminder(reminderAttachType.Voucher, vou.hdr.id) != null) data.SetAttribute(16u);
+            if (OLManager.Reminders.GetAttachedReminder(OLManager.Reminders.ObjectTypeVoucher, vou.hdr.id) != null) data.SetAttribute(16u);
 
             data.SetCell(ci_vouId, vou.hdr.id);
             data.SetCell(ci_vouIdCfSrc, vou.hdr.id);

@@ -25,12 +25,12 @@ namespace Gartevex.Core.Browsers.Logic
             // Start from an empty list so a cancelled accept never leaves columns from an earlier
             // run.
             cols = new List<CnfTblRegCol>();
-            return CnfTabularRegHelper.AcceptUserInput(ref cols, const_voutype.astp_ret_tbl);
+            return CnfTabularRegHelper.AcceptUserInput(ref cols, const_voutype.crastRet);
         }
 
         public static bool EditUserInput()
         {
-            return CnfTabularRegHelper.EditUserInput(cols, const_voutype.astp_ret_tbl);
+            return CnfTabularRegHelper.EditUserInput(cols, const_voutype.crastRet);
         }
 
         public static void WriteUserInput(Serializer sr)
@@ -48,12 +48,12 @@ namespace Gartevex.Core.Browsers.Logic
         {
             // Title, version and access id come from the configured register type rather than
             // being fixed here.
-            CnfTabularRegHelper.InitReg(const_voutype.astp_ret_tbl, out menuTitle, out version, out accessId);
+            CnfTabularRegHelper.InitReg(const_voutype.crastRet, out menuTitle, out version, out accessId);
         }
 
         public static void Generate(LoadedBrowser data)
         {
-            CnfTabularRegHelper.GenerateReg(data, cols, const_voutype.astp_ret_tbl);
+            CnfTabularRegHelper.GenerateReg(data, cols, const_voutype.crastRet);
         }
 
 

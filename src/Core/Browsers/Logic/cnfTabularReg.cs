@@ -123,7 +123,7 @@ namespace Gartevex.Core.Browsers.Logic
 					, new ColCFSrcDef() { name = "Account", type = CFSrcType.accounts}, AttrSrcType.accounts),
                 new ColDef(new BrColId(new Guid("2735ac48-f8e2-43aa-9b53-9aa95fe15469")), "GSTIN", ColumnType.CT_STRING, 60),
 				new ColDef(new BrColId(new Guid("20cff293-72a2-462d-a83f-e253e182cf85")), "Party Amount", ColumnType.CT_SAMT,
-					(type == (const_voutype.Sales) ? columnFlags.External : columnFlags.Negate)),
+					(type == (const_voutype.sales) ? columnFlags.External : columnFlags.Negate)),
 				new ColDef(new BrColId(new Guid("1479f1b8-4a60-40b9-b8e6-84d9a06ff386")), "Remark", ColumnType.CT_STRING, 250),
 				new ColDef(new BrColId(new Guid("798b9e26-1b06-4cf0-b79d-8d303f7d3af2")), "Reference", ColumnType.CT_STRING, 30),
 				new ColDef(new BrColId(new Guid("cb3d5a93-4d8e-4fd6-926b-e01715b3bdb8")), "Created By", ColumnType.CT_USER),
@@ -140,7 +140,7 @@ namespace Gartevex.Core.Browsers.Logic
                 // one id, and two columns starting with the same id share a column id.
                 c =
                  new ColDef(new BrColId(s.ids[0]), s.title, ColumnType.CT_SAMT,
-                     (type == (const_voutype.Sales) ? columnFlags.Negate : columnFlags.External));
+                     (type == (const_voutype.sales) ? columnFlags.Negate : columnFlags.External));
 
                 if (s.colType == CnfTblRegCol.type_ases)
                     HasAssesCols = true;
@@ -150,7 +150,7 @@ namespace Gartevex.Core.Browsers.Logic
             // cnfCols.Count.
             c =
                  new ColDef(new BrColId(new Guid("7741f832-c54b-4947-9238-1750f411b960")), "Other Accounts", ColumnType.CT_SAMT,
-                     (type == (const_voutype.Sales) ? columnFlags.Negate : columnFlags.External));
+                     (type == (const_voutype.sales) ? columnFlags.Negate : columnFlags.External));
             list.Add(c);
 
             return new brColumnLayout("", list);
@@ -269,7 +269,7 @@ namespace Gartevex.Core.Browsers.Logic
                             // quantity as well, so one split can add to both an account column and
                             // an assessable column.
                             if (HasAssesCols)
-                                if (voucher.aSplit[colIndex].aSplit.entryType == VouDef.EntryType.ASSESABLE)
+                                if (voucher.aSplit[colIndex].aSplit.entryType == EntryType.ASSESABLE)
                                 {
                                     if (!unmatchedAses.Contains(voucher.aSplit[colIndex].aSplit.acc))
                                     {

@@ -28,7 +28,7 @@ namespace Gartevex.Core.Browsers.Logic
         public static bool AcceptUserInput()
         {
             cols = new List<CnfTblRegCol>();
-            return CnfTabularRegHelper.AcceptUserInput(ref cols, const_voutype.Sales);
+            return CnfTabularRegHelper.AcceptUserInput(ref cols, const_voutype.sales);
         }
 
         /// <summary>
@@ -37,7 +37,7 @@ namespace Gartevex.Core.Browsers.Logic
         /// </summary>
         public static bool EditUserInput()
         {
-            return CnfTabularRegHelper.EditUserInput(cols, const_voutype.Sales);
+            return CnfTabularRegHelper.EditUserInput(cols, const_voutype.sales);
         }
 
         public static void WriteUserInput(GARTEVEX.Core.Common.Serializer sr)
@@ -60,7 +60,7 @@ namespace Gartevex.Core.Browsers.Logic
             // Shared by every configurable register in this file.
             UserInputEditStringId = "@Columns";
             UserInputSaveWarning =true;
-            CnfTabularRegHelper.InitReg(const_voutype.Sales, out menuTitle, out version, out accessId);
+            CnfTabularRegHelper.InitReg(const_voutype.sales, out menuTitle, out version, out accessId);
         }
 
         /// <summary>
@@ -68,7 +68,7 @@ namespace Gartevex.Core.Browsers.Logic
         /// </summary>
         public static void Generate(LoadedBrowser data)
         {
-            CnfTabularRegHelper.GenerateReg(data, cols, const_voutype.Sales);
+            CnfTabularRegHelper.GenerateReg(data, cols, const_voutype.sales);
         }
 
         public static brDrillInAction DrillIn(LoadedBrowser data)
@@ -98,12 +98,12 @@ namespace Gartevex.Core.Browsers.Logic
         public static bool AcceptUserInput()
         {
             cols = new List<CnfTblRegCol>();
-            return CnfTabularRegHelper.AcceptUserInput(ref cols, const_voutype.Purchase);
+            return CnfTabularRegHelper.AcceptUserInput(ref cols, const_voutype.purchase);
         }
 
         public static bool EditUserInput()
         {
-            return CnfTabularRegHelper.EditUserInput(cols, const_voutype.Purchase);
+            return CnfTabularRegHelper.EditUserInput(cols, const_voutype.purchase);
         }
 
         public static void WriteUserInput(GARTEVEX.Core.Common.Serializer sr)
@@ -121,12 +121,12 @@ namespace Gartevex.Core.Browsers.Logic
         {
             UserInputEditStringId = "@Columns";
             UserInputSaveWarning = true;
-            CnfTabularRegHelper.InitReg(const_voutype.Purchase, out menuTitle, out version, out accessId);
+            CnfTabularRegHelper.InitReg(const_voutype.purchase, out menuTitle, out version, out accessId);
         }
 
         public static void Generate(LoadedBrowser data)
         {
-            CnfTabularRegHelper.GenerateReg(data, cols, const_voutype.Purchase);
+            CnfTabularRegHelper.GenerateReg(data, cols, const_voutype.purchase);
         }
 
         public static brDrillInAction DrillIn(LoadedBrowser data)
@@ -156,12 +156,12 @@ namespace Gartevex.Core.Browsers.Logic
         public static bool AcceptUserInput()
         {
             cols = new List<CnfTblRegCol>();
-            return CnfTabularRegHelper.AcceptUserInput(ref cols, const_voutype.SalesRet);
+            return CnfTabularRegHelper.AcceptUserInput(ref cols, const_voutype.saleRet);
         }
 
         public static bool EditUserInput()
         {
-            return CnfTabularRegHelper.EditUserInput(cols, const_voutype.SalesRet);
+            return CnfTabularRegHelper.EditUserInput(cols, const_voutype.saleRet);
         }
 
         public static void WriteUserInput(GARTEVEX.Core.Common.Serializer sr)
@@ -179,12 +179,12 @@ namespace Gartevex.Core.Browsers.Logic
         {
             UserInputEditStringId = "@Columns";
             UserInputSaveWarning = true;
-            CnfTabularRegHelper.InitReg(const_voutype.SalesRet, out menuTitle, out version, out accessId);
+            CnfTabularRegHelper.InitReg(const_voutype.saleRet, out menuTitle, out version, out accessId);
         }
 
         public static void Generate(LoadedBrowser data)
         {
-            CnfTabularRegHelper.GenerateReg(data, cols, const_voutype.SalesRet);
+            CnfTabularRegHelper.GenerateReg(data, cols, const_voutype.saleRet);
         }
 
         public static brDrillInAction DrillIn(LoadedBrowser data)
@@ -213,12 +213,12 @@ namespace Gartevex.Core.Browsers.Logic
         public static bool AcceptUserInput()
         {
             cols = new List<CnfTblRegCol>();
-            return CnfTabularRegHelper.AcceptUserInput(ref cols, const_voutype.PurchaseRet);
+            return CnfTabularRegHelper.AcceptUserInput(ref cols, const_voutype.purcRet);
         }
 
         public static bool EditUserInput()
         {
-            return CnfTabularRegHelper.EditUserInput(cols, const_voutype.PurchaseRet);
+            return CnfTabularRegHelper.EditUserInput(cols, const_voutype.purcRet);
         }
 
         public static void WriteUserInput(GARTEVEX.Core.Common.Serializer sr)
@@ -236,12 +236,12 @@ namespace Gartevex.Core.Browsers.Logic
         {
             UserInputEditStringId = "@Columns";
             UserInputSaveWarning = true;
-            CnfTabularRegHelper.InitReg(const_voutype.PurchaseRet, out menuTitle, out version, out accessId);
+            CnfTabularRegHelper.InitReg(const_voutype.purcRet, out menuTitle, out version, out accessId);
         }
 
         public static void Generate(LoadedBrowser data)
         {
-            CnfTabularRegHelper.GenerateReg(data, cols, const_voutype.PurchaseRet);
+            CnfTabularRegHelper.GenerateReg(data, cols, const_voutype.purcRet);
         }
 
         public static brDrillInAction DrillIn(LoadedBrowser data)
@@ -270,12 +270,12 @@ namespace Gartevex.Core.Browsers.Logic
         public static bool AcceptUserInput()
         {
             cols = new List<CnfTblRegCol>();
-            return CnfTabularRegHelper.AcceptUserInput(ref cols, const_voutype.Expense);
+            return CnfTabularRegHelper.AcceptUserInput(ref cols, const_voutype.crexp);
         }
 
         public static bool EditUserInput()
         {
-            return CnfTabularRegHelper.EditUserInput(cols, const_voutype.Expense);
+            return CnfTabularRegHelper.EditUserInput(cols, const_voutype.crexp);
         }
 
         public static void WriteUserInput(GARTEVEX.Core.Common.Serializer sr)
@@ -293,12 +293,12 @@ namespace Gartevex.Core.Browsers.Logic
         {
             UserInputEditStringId = "@Columns";
             UserInputSaveWarning = true;
-            CnfTabularRegHelper.InitReg(const_voutype.Expense, out menuTitle, out version, out accessId);
+            CnfTabularRegHelper.InitReg(const_voutype.crexp, out menuTitle, out version, out accessId);
         }
 
         public static void Generate(LoadedBrowser data)
         {
-            CnfTabularRegHelper.GenerateReg(data, cols, const_voutype.Expense);
+            CnfTabularRegHelper.GenerateReg(data, cols, const_voutype.crexp);
         }
 
         public static brDrillInAction DrillIn(LoadedBrowser data)
@@ -327,12 +327,12 @@ namespace Gartevex.Core.Browsers.Logic
         public static bool AcceptUserInput()
         {
             cols = new List<CnfTblRegCol>();
-            return CnfTabularRegHelper.AcceptUserInput(ref cols, const_voutype.CrAstn);
+            return CnfTabularRegHelper.AcceptUserInput(ref cols, const_voutype.crast);
         }
 
         public static bool EditUserInput()
         {
-            return CnfTabularRegHelper.EditUserInput(cols, const_voutype.CrAstn);
+            return CnfTabularRegHelper.EditUserInput(cols, const_voutype.crast);
         }
 
         public static void WriteUserInput(GARTEVEX.Core.Common.Serializer sr)
@@ -350,12 +350,12 @@ namespace Gartevex.Core.Browsers.Logic
         {
             UserInputEditStringId = "@Columns";
             UserInputSaveWarning = true;
-            CnfTabularRegHelper.InitReg(const_voutype.CrAstn, out menuTitle, out version, out accessId);
+            CnfTabularRegHelper.InitReg(const_voutype.crast, out menuTitle, out version, out accessId);
         }
 
         public static void Generate(LoadedBrowser data)
         {
-            CnfTabularRegHelper.GenerateReg(data, cols, const_voutype.CrAstn);
+            CnfTabularRegHelper.GenerateReg(data, cols, const_voutype.crast);
         }
 
         public static brDrillInAction DrillIn(LoadedBrowser data)

@@ -39,7 +39,7 @@ namespace Gartevex.Core.Browsers.Logic
                         // A null or empty note does not set the Remarks flag.
                         if (loop.info.note != null && loop.info.note != "")
                             data.SetAttribute((uint)cellFlags.Remarks);
-                        if (OLManager.Reminders.GetAttachedReminder(ReminderAttachTo.voucher, loop.info.id) != null)
+                        if (OLManager.Reminders.GetAttachedReminder(OLManager.Reminders.ObjectTypeVoucher, loop.info.id) != null)
                             data.SetAttribute((uint)cellFlags.Reminder);
                         data.Write(loop.info.id);   // 0 db.VouId
                         data.Write(loop.info.date); // 1 db.Date

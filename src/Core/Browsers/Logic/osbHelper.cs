@@ -81,7 +81,7 @@ internal static class osbHelper
     /// it. The party and outstanding cells are filled only on a record's first line, so the total
     /// is not repeated. The write order must follow colsFastParty or colsFastNoParty.
     /// </summary>
-    public static void GenerateTest(LoadedBrowser data, Guid party, bool? isCredit, string title, bool showClosed)
+    public static void GenerateTest(LoadedBrowser data, Guid party, bool? isCredit, string title, bool showClosed = false)
     {
         // An empty party means all parties, so the layout with the Party column is used.
         if (party == Guid.Empty)
@@ -180,7 +180,7 @@ internal static class osbHelper
     /// OSBDetails. Each written voucher is one line, and reference-level values go on the first
     /// line only.
     /// </summary>
-    public static void GenerateRef(LoadedBrowser data, Guid party, bool? isCredit, string title, bool showClosed)
+    public static void GenerateRef(LoadedBrowser data, Guid party, bool? isCredit, string title, bool showClosed = false)
     {
         if (party == Guid.Empty)
         {

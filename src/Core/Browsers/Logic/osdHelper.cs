@@ -81,7 +81,7 @@ namespace Gartevex.Core.Browsers.Logic
                         data.SetAttribute(ATTRIB_NOTE);
 
                     // One reminder lookup per row, so large lists make one query per voucher.
-                    if (OLManager.Reminders.GetAttachedReminder(ReminderType.Voucher, l.info.hdr.id) != null)
+                    if (OLManager.Reminders.GetAttachedReminder(OLManager.Reminders.ObjectTypeVoucher, l.info.hdr.id) != null)
                         data.SetAttribute(ATTRIB_REMINDED);
 
                     data.SetCell(0, l.info.hdr.id);

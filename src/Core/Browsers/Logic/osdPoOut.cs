@@ -16,7 +16,7 @@ namespace Gartevex.Core.Browsers.Logic
 
         public static void Generate(LoadedBrowser data)
         {
-            osdHelper.GenerateData(data, VouKind.purc, (int)OldSaleVouType.PurchaseOrderOut);
+            osdHelper.GenerateData(data, VouKind.purc, const_voutype.poout);
         }
 
         public static brDrillInAction DrillIn(LoadedBrowser data)

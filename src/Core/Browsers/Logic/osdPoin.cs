@@ -16,7 +16,7 @@ namespace Gartevex.Core.Browsers.Logic
 
         public static void Generate(LoadedBrowser data)
         {
-            osdHelper.GenerateData(data, VouKind.sale, (int)OldSaleVouType.PurchaseOrderIn);
+            osdHelper.GenerateData(data, VouKind.sale, const_voutype.poin);
         }
 
         public static brDrillInAction DrillIn(LoadedBrowser data)

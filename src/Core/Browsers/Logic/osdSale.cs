@@ -16,7 +16,7 @@ namespace Gartevex.Core.Browsers.Logic
 
         public static void Generate(LoadedBrowser data)
         {
-            osdHelper.GenerateData(data, VouKind.sale, (int)OldSaleVouType.Sale);
+            osdHelper.GenerateData(data, VouKind.sale, const_voutype.sales);
         }
 
         public static brDrillInAction DrillIn(LoadedBrowser data)

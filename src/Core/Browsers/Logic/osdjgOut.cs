@@ -8,7 +8,7 @@ namespace Gartevex.Core.Browsers.Logic
 {
     /// <summary>
     /// Outstanding outgoing job work vouchers, using the job work kind and its own type enum rather
-    /// than OldSaleVouType.
+    /// than the sale and purchase types.
     /// </summary>
     static class osdjgOut
     {
@@ -16,7 +16,7 @@ namespace Gartevex.Core.Browsers.Logic
 
         public static void Generate(LoadedBrowser data)
         {
-            osdHelper.GenerateData(data, VouKind.jobwork, (int)JobWorkVoucherType.Out);
+            osdHelper.GenerateData(data, VouKind.jobwork, const_voutype.jgOut);
         }
 
         public static brDrillInAction DrillIn(LoadedBrowser data)

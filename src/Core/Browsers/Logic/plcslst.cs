@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using GARTEVEX.Core.Browsers;
 using GARTEVEX.Core.ObjList;
+using static GARTEVEX.Core.ObjList.OLManager;
 using GARTEVEX.Core.Common;
 
 namespace Gartevex.Core.Browsers.Logic

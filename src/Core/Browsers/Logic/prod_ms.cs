@@ -21,7 +21,7 @@ namespace Gartevex.Core.Browsers.Logic
 
         static prod_ms()
         {
-            accessName = const_voutype.GetName(const_voutype.production) + " Register";
+            accessName = const_voutype.GetName(const_voutype.prod) + " Register";
         }
 
         public static void Generate(LoadedBrowser data)
@@ -57,7 +57,7 @@ namespace Gartevex.Core.Browsers.Logic
                 {
                     action.type = brDrillInActionType.browser;
                     // Must match the access id built in prod_reg.
-                    action.brParams.id = const_voutype.GetShortName(const_voutype.production) + "_reg";
+                    action.brParams.id = const_voutype.GetShortName(const_voutype.prod) + "_reg";
                     action.brParams.dr = (dateRange)tmp;
                 }
             return action;

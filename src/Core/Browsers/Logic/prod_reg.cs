@@ -19,8 +19,8 @@ namespace Gartevex.Core.Browsers.Logic
 
         static prod_reg()
         {
-            menuTitle = GARTEVEX.Core.ObjList.const_voutype.GetName(const_voutype.production) + " Register";
-            accessId = const_voutype.GetShortName(const_voutype.production) + "_reg";
+            menuTitle = GARTEVEX.Core.ObjList.const_voutype.GetName(const_voutype.prod) + " Register";
+            accessId = const_voutype.GetShortName(const_voutype.prod) + "_reg";
             version = 0;
         }
 
@@ -36,8 +36,8 @@ namespace Gartevex.Core.Browsers.Logic
             columns = new brColumnLayout("idet", new List<ColDef>
             {
             new ColDef(new BrColId ("c55a9908-9678-4d21-b7a9-3f791989560e"),"VouId",ColumnType.CT_GUID,columnFlags.Internal|columnFlags.HasId),
-            new ColDef(new BrColId ("fb3fd11c-cd34-4ade-8b5d-063e176b5201"),"vid",ColumnType.CT_GUID,columnFlags.Internal,new ColCFSrcDef{name ="Voucher",type = CFSrcType.vouchers, vouType=const_voutype.production},AttrSrcType.vouchers),
-            new ColDef(new BrColId ("62a0f75d-7599-41bf-a35f-34becf933cab"),"splitId",ColumnType.CT_GUID,columnFlags.Internal,new ColCFSrcDef{name ="Voucher Entries",type = CFSrcType.splits,vouType=const_voutype.production}),
+            new ColDef(new BrColId ("fb3fd11c-cd34-4ade-8b5d-063e176b5201"),"vid",ColumnType.CT_GUID,columnFlags.Internal,new ColCFSrcDef{name ="Voucher",type = CFSrcType.vouchers, vouType=const_voutype.prod},AttrSrcType.vouchers),
+            new ColDef(new BrColId ("62a0f75d-7599-41bf-a35f-34becf933cab"),"splitId",ColumnType.CT_GUID,columnFlags.Internal,new ColCFSrcDef{name ="Voucher Entries",type = CFSrcType.splits,vouType=const_voutype.prod}),
             new ColDef(new BrColId ("62a0f75d-7599-41bf-a35f-34becf933cab"),"Date",ColumnType.CT_DATE),
             new ColDef(new BrColId ("6b462ae4-f0c9-434c-a110-80080ac5252c"),"Voucher Number",ColumnType.CT_STRING,25),
             new ColDef(new BrColId ("086c2545-5e44-45cc-bdfb-1197740c4c74"),"Custom Vou Name",ColumnType.CT_CUSVTYPE),
@@ -54,10 +54,10 @@ namespace Gartevex.Core.Browsers.Logic
             new ColDef(new BrColId ("40e15036-4bd2-498b-9df6-20beef2d4281"),"Modified On",ColumnType.CT_DATETIME),
             });
 
-            data.Init(new LoadedBrInitParams { colDef = columns, VisibleAttribs = brAttr.vouList, isVouList = true, hasCheckboxes = true });
-            data.title = const_voutype.GetName(const_voutype.production) + " Register";
+            data.Init(new LoadedBrInitParams { colDef = columns, VisibleAttribs = new uint[] { BrAttrIds.Locked, BrAttrIds.Noted, BrAttrIds.Reminded }, isVouList = true, hasCheckboxes = true });
+            data.title = const_voutype.GetName(const_voutype.prod) + " Register";
 
-            using (VoucherLoop vl = new VoucherLoop(data.prms.dr, const_voutype.production))
+            using (VoucherLoop vl = new VoucherLoop(data.prms.dr, const_voutype.prod))
                 while (vl.Read())
                 {
                     info.hdr = vl.info;
@@ -103,12 +103,12 @@ namespace Gartevex.Core.Browsers.Logic
                         data.EndLine();
                         // Attributes are set after EndLine and apply to the record as a whole.
                         if (vl.info.locked)
-                            data.SetAttribute(brAttr.locked);
+                            data.SetAttribute(BrAttrIds.Locked);
                         if (!string.IsNullOrEmpty(vl.info.note))
-                            data.SetAttribute(brAttr.hasNote);
+                            data.SetAttribute(BrAttrIds.Noted);
 
-                        if (OLManager.Reminders.GetAttachedReminder(const_objType.Voucher, vl.info.id) != null)
-                            data.SetAttribute(brAttr.hasReminder);
+                        if (OLManager.Reminders.GetAttachedReminder(OLManager.Reminders.ObjectTypeVoucher, vl.info.id) != null)
+                            data.SetAttribute(BrAttrIds.Reminded);
 
                         // Later entries start at index 1 because entry 0 is already on the header
                         // line.

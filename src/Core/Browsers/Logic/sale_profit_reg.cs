@@ -56,7 +56,7 @@ namespace Gartevex.Core.Browsers.Logic
             new ColDef(new BrColId ("5752b01f-732e-4f91-a29b-5700efe74473"),"Reference",ColumnType.CT_STRING,30),
             });
 
-            data.Init(new LoadedBrInitParams { colDef = columns, VisibleAttribs = brAttr.vouList, isVouList = true, hasCheckboxes = true });
+            data.Init(new LoadedBrInitParams { colDef = columns, VisibleAttribs = new uint[] { BrAttrIds.Locked, BrAttrIds.Noted, BrAttrIds.Reminded }, isVouList = true, hasCheckboxes = true });
             data.title = const_voutype.GetName(const_voutype.sales) + " Register with Profitability";
             using (VoucherLoop vl = new VoucherLoop(data.prms.dr, const_voutype.sales))
                 while (vl.Read())
@@ -106,18 +106,18 @@ namespace Gartevex.Core.Browsers.Logic
                                 data.Write(vl.info.refer, eAttrib);
                                 data.EndLine();
                                 if (vl.info.locked)
-                                    data.SetAttribute(brAttr.locked);
+                                    data.SetAttribute(BrAttrIds.Locked);
                                 if (!string.IsNullOrEmpty(vl.info.note))
-                                    data.SetAttribute(brAttr.hasNote);
+                                    data.SetAttribute(BrAttrIds.Noted);
 
-                                if (OLManager.Reminders.GetAttachedReminder(const_objType.Voucher, vl.info.id) != null)
-                                    data.SetAttribute(brAttr.hasReminder);
+                                if (OLManager.Reminders.GetAttachedReminder(OLManager.Reminders.ObjectTypeVoucher, vl.info.id) != null)
+                                    data.SetAttribute(BrAttrIds.Reminded);
 
                                 // Item entries are listed first; other entries are written
                                 // afterwards in a separate pass.
                                 for (j = 1; j < info.aSplit.Count; j++)
                                     #region 0.3.97 Free Qty Correction
-                                    if (info.aSplit[j].aSplit.entryType == split_entryType.item)
+                                    if (info.aSplit[j].aSplit.entryType == GARTEVEX.Core.OLHelper.EntryType.SP)
                                     #endregion
                                     {
                                         #region 0.3.97 Free Qty Correction
@@ -218,7 +218,7 @@ namespace Gartevex.Core.Browsers.Logic
 
                                 /* charges */
                                 for (j = 1; j < info.aSplit.Count; j++)
-                                    if (info.aSplit[j].aSplit.entryType != split_entryType.item)
+                                    if (info.aSplit[j].aSplit.entryType != GARTEVEX.Core.OLHelper.EntryType.SP)
                                     {
                                         data.BeginLine();
                                         data.SetCell(0, vl.info.id);

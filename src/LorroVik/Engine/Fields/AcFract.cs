@@ -104,7 +104,7 @@ namespace Gartevex.LorroVik.Engine.Fields
 
         private void textbox_KeyPress(object sender, KeyPressEventArgs e)
         {
-            bool isDotInTxt = textbox.HasDecimalPointInTextField();
+            bool isDotInTxt = UIUtils.HasDecimalPointInTextField(textbox);
             // Operator keys never reach the text. They open the calculator only when the text
             // parses as a non-zero number; otherwise they are just swallowed.
             if (e.KeyChar == '+' || e.KeyChar == '-' || e.KeyChar == '/' || e.KeyChar == '*')

@@ -113,7 +113,7 @@ namespace Gartevex.LorroVik.Forms.AdjDetails
                 // those two pixels, plus two more for the rule line under it.
                 r.Height = OSBDetSize.refAmtHeight - 2;
 
-                g.DrawString(ObjList.const_voutype.GetName(vou.hdr.type), fnt, Brushes.Black, r, UIUtils.sfCenter);
+                g.DrawString(GARTEVEX.Core.ObjList.const_voutype.GetName(vou.hdr.type), fnt, Brushes.Black, r, UIUtils.sfCenter);
                 r.Y += r.Height + 2;
 
                 g.DrawLine(Pens.Black, xOff, r.Y, xOff + OSBDetSize.vouWidth, r.Y);

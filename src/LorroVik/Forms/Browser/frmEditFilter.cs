@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using GARTEVEX.Core.Browsers;
 using GARTEVEX.Core.Common;
 using Gartevex.LorroVik.Engine.Common;
+using Gartevex.Core.UIProvider;
 using Gartevex.LorroVik.Engine.Fields;
 using Gartevex.LorroVik.Engine.Forms;
 using Gartevex.LorroVik.PanelControls;
@@ -184,7 +185,7 @@ namespace Gartevex.LorroVik.Forms.Browser
 					}
 					// Zero or one active condition is cleared at once. Two or more ask for
 					// confirmation first.
-					if (count < 2 || MsgBox.Show("y_clear_filter") == MsgBoxResult.Yes)
+					if (count < 2 || MsgBox.Show("y_clear_filter") == MessageResponce.yes)
 					{
 						foreach (ColumnCondition c in condList)
 						{

@@ -151,7 +151,7 @@ namespace Gartevex.LorroVik.Forms.Browser {
             // 
             // frmSaveBrower
             // 
-            this.AutoScaleMode = AutoScaleMode.None;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(465, 473);
             ControlBox = false;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;

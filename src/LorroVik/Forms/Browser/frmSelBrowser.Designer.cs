@@ -69,7 +69,7 @@ namespace Gartevex.LorroVik.Forms.Browser {
             // 
             // frmSelBrowser
             // 
-            this.AutoScaleMode = AutoScaleMode.None;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(420, 409);
             ControlBox = false;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;

@@ -86,7 +86,7 @@ namespace Gartevex.LorroVik.Forms.Browser {
             // 
             // frmSortOpt
             // 
-            this.AutoScaleMode = AutoScaleMode.None;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(495, 417);
             ControlBox = false;
             this.Name = "frmSortOpt";

@@ -101,7 +101,7 @@ namespace Gartevex.LorroVik.Forms.ObjInfo
                      GARTEVEX.Core.Common.eng.BGProc("Creating Accounts", 
                            new string[] { "Creating Accounts" },
                            this.data, 
-                           new System.ComponentModel.DoWorkEventHandler(BGCreateAccounts));
+                           new System.ComponentModel.DoWorkEventHandler(BGCreateAccounts), false);
                      
                      this.DialogResult = DialogResult.OK;
                      this.Close();
@@ -147,7 +147,7 @@ namespace Gartevex.LorroVik.Forms.ObjInfo
             GARTEVEX.Core.Common.eng.BGProc("Ditecting Errors", 
                    new string[] { "Ditecting Errors" },
                    this.data, 
-                   new System.ComponentModel.DoWorkEventHandler(BGFindErrors));
+                   new System.ComponentModel.DoWorkEventHandler(BGFindErrors), false);
 
             
             if (errCount == 0)

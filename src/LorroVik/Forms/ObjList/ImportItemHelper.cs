@@ -446,7 +446,7 @@ namespace Gartevex.LorroVik.Forms.ObjList
                         {
                             case "i":
                             case "item":
-                                itmInfo.itemType = (int)ItemType.item;
+                                itmInfo.itemType = ieItemType.item;
                                 break;
 
 
@@ -454,14 +454,14 @@ namespace Gartevex.LorroVik.Forms.ObjList
                             case "expenses item":
                             case "expense item":
                             case "e":
-                                itmInfo.itemType = (int)ItemType.Expense;
+                                itmInfo.itemType = ieItemType.expitem;
                                 break;
 
 
                             case "asset":
                             case "asset item":
                             case "a":
-                                itmInfo.itemType = (int)ItemType.Fixed_Asset;
+                                itmInfo.itemType = ieItemType.assetitem;
                                 break;
 
 

@@ -259,9 +259,9 @@ namespace Gartevex.LorroVik.Forms.ObjList
         {
             if (lcc == null)
                 lcc = new List<LccDef>();
-            // Only the special column kind is offered. The dialog works on lcc itself, so the
-            // buffer and list are re-initialised only on OK.
-            List<int> avaSpCols = new List<int>() { (int)lcColConv.special };
+            // Only account custom field columns are offered. The dialog works on lcc itself, so
+            // the buffer and list are re-initialised only on OK.
+            List<int> avaSpCols = new List<int>() { LccType.AccCusField };
             frmGridCols win = new frmGridCols(avaSpCols, lcc, 0);
             if (win.ShowDialog() == DialogResult.OK)
             {

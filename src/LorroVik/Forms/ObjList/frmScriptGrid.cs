@@ -160,7 +160,7 @@ namespace Gartevex.LorroVik.Forms.ObjList
             // 
             // list
             // 
-            this.list.aqFontSize = 9F;
+            this.list.aqFontSize = 9;
             this.list.Location = new System.Drawing.Point(5, 25);
             this.list.Size = new System.Drawing.Size(651, 389);
             this.list.TabIndex = 3;

@@ -35,9 +35,9 @@ namespace Gartevex.LorroVik.Forms.ObjList
                     vnumSer = list.GetSelectedGuid();
                     if (vnumSer == Guid.Empty) break;
                     info = (vnumSerInfo)OLManager.vnumSers.gcGet(vnumSer);
-                    // Only manual series can be renumbered. Any other type shows
+                    // Only automatic series can be renumbered. Manual and editable ones show
                     // e_no_renum_manual.
-                    if (info.type != vnumSerTypes.manual)
+                    if (info.type != ieVNumSetType.automatic)
                     {
                         MsgBox.Show("e_no_renum_manual");
                         break;
@@ -57,12 +57,12 @@ namespace Gartevex.LorroVik.Forms.ObjList
                     if (vnumSer == Guid.Empty) break;
                     info = (vnumSerInfo)OLManager.vnumSers.gcGet(vnumSer);
                     // How the counter is edited depends on resetType. Yearly and monthly counters
-                    // are keyed by a date, and voucher-reset series use their own dialog. Any
+                    // are keyed by a date, and never-reset series use their own dialog. Any
                     // other resetType does nothing.
                     switch (info.resetType)
                     {
-                        case resetPrinc.yearly:
-                        case resetPrinc.montly:
+                        case ieVnumReset.yearly:
+                        case ieVnumReset.monthly:
                             // For both yearly and monthly reset, the counter is keyed to the first
                             // day of the current accounting year taken from the user config.
                             DateTime dt = Util.GetFirstDayInAccYear(UserConfigManager.config.curYear);
@@ -70,7 +70,7 @@ namespace Gartevex.LorroVik.Forms.ObjList
                             if (frm1.ShowDialog() == DialogResult.OK)
                                 OLManager.vnumSers.SetCounter(info, dt, frm1.result_counter);
                             break;
-                        case resetPrinc.voucher:
+                        case ieVnumReset.never:
                             frmVNumSerCounter frm2 = new frmVNumSerCounter(info);
                             frm2.ShowDialog();
                             break;
@@ -93,9 +93,10 @@ namespace Gartevex.LorroVik.Forms.ObjList
                 return;
             }
             vnumSerInfo info = (vnumSerInfo)GARTEVEX.Core.ObjList.OLManager.vnumSers.gcGet(vnumSer);
-            // Each extra button is enabled only for the series type it applies to.
-            EnaDisButton("b_renum", info.type == vnumSerTypes.manual);
-            EnaDisButton("t_next_vnum", info.type == vnumSerTypes.voucher);
+            // Each extra button is enabled only for the series type it applies to: renumbering for
+            // automatic series, the next number for the series that count.
+            EnaDisButton("b_renum", info.type == ieVNumSetType.automatic);
+            EnaDisButton("t_next_vnum", info.type != ieVNumSetType.manual);
         }
 
         protected override void Dispose(bool disposing)

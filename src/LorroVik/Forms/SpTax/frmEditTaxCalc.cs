@@ -124,7 +124,7 @@ namespace Gartevex.LorroVik.Forms.SpTax
         {
             if (!HasHistChanged()) return true;
 
-            if (MsgBox.Show("y_disc_tcalc_chg") == System.Windows.Forms.DialogResult.None) return true;
+            if (MsgBox.Show("y_disc_tcalc_chg") == Gartevex.Core.UIProvider.MessageResponce.yes) return true;
 
             return false;
         }

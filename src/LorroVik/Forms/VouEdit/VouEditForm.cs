@@ -641,7 +641,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
                 if (Util.IsInCurAccYear(vou.hdr.date) == false)
                 {
                     if (MsgBox.Show("y_ooy_vou", Util.DateToStringDisp(vou.hdr.date),
-                        Util.GetAccYearString(Util.GetFirstDayInAccYear()))!=0)
+                        Util.GetCurYearString())!=0)
                     {
                         return false;
                     }

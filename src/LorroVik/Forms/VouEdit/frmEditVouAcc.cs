@@ -156,7 +156,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
                 {
                     if (this.vou.aSplit[this.edInfo.visibleaSplits[j]].aSplit.Amount > decimal.Zero)
                     {
-                        int parent = OLManager.Accounts.GetParent(this.vou.aSplit[this.edInfo.visibleaSplits[j]].aSplit.acc);
+                        Guid parent = OLManager.Accounts.GetParent(this.vou.aSplit[this.edInfo.visibleaSplits[j]].aSplit.acc);
                         if (((OLManager.Groups.IsUnder(parent, GroupList.PDG_BANK) || OLManager.Groups.IsUnder(parent, GroupList.PDG_BANKODACC)) || OLManager.Groups.IsUnder(parent, GroupList.PDG_CASH)))
                         {
                             hasDrBank = true;
@@ -177,7 +177,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
                 {
                     if (this.vou.aSplit[this.edInfo.visibleaSplits[k]].aSplit.Amount < decimal.Zero)
                     {
-                        int parent = OLManager.Accounts.GetParent(this.vou.aSplit[this.edInfo.visibleaSplits[k]].aSplit.acc);
+                        Guid parent = OLManager.Accounts.GetParent(this.vou.aSplit[this.edInfo.visibleaSplits[k]].aSplit.acc);
                         if (((OLManager.Groups.IsUnder(parent, GroupList.PDG_BANK) || OLManager.Groups.IsUnder(parent, GroupList.PDG_BANKODACC)) || OLManager.Groups.IsUnder(parent, GroupList.PDG_CASH)))
                         {
                             hasCrBank = true;

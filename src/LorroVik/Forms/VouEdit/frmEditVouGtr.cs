@@ -169,7 +169,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
             headers.Add(new GridColumn() { Title = "t_item_acc", Width = 200, type = ColumnType.CT_STRING });
             headers.Add(new GridColumn() { Title = "t_qty", Width = 80, type = ColumnType.CT_UQTY });
             headers.Add(new GridColumn() { Title = "t_unit", Width = 80, type = ColumnType.CT_STRING });
-            if (GARTEVEX.Core.Common.Options.splitFields.Get(vou, 0) != const_split_fields_visibality.optional)
+            if (GARTEVEX.Core.Common.Options.splitFields.Get(vou, 0) != const_split_fields_visibality.hide)
             {
                 headers.Add(new GridColumn() { Title = "t_rate", Width = 80, type = ColumnType.CT_UAMT });
                 headers.Add(new GridColumn() { Title = "t_amt", Width = 80, type = ColumnType.CT_UAMT });
@@ -247,7 +247,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
                     }
                 }
 
-                if (GARTEVEX.Core.Common.Options.splitFields.Get(vou, 0) != const_split_fields_visibality.optional)
+                if (GARTEVEX.Core.Common.Options.splitFields.Get(vou, 0) != const_split_fields_visibality.hide)
                 {
                     table.AddCell(vou.aSplit[j].aSplit.rate);
                     // Negated for the same reason as the quantity.
@@ -301,7 +301,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
             table.AddCell("Total");
             table.AddCell(null);
             table.AddCell(null);
-            if (GARTEVEX.Core.Common.Options.splitFields.Get(vou, 0) != const_split_fields_visibality.optional)
+            if (GARTEVEX.Core.Common.Options.splitFields.Get(vou, 0) != const_split_fields_visibality.hide)
             {
                 table.AddCell(null);
                 // The summed amounts are negative for source legs, so the total is shown as a

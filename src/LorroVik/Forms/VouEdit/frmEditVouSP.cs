@@ -96,16 +96,17 @@ namespace Gartevex.LorroVik.Forms.VouEdit
 
         void UpdateOSBDetails()
         {
-            // Bill handling applies only to payment, receipt, contra and journal types. For all
-            // others every related control is hidden.
-            if(vou.hdr.type == (int)aqDoc.Payment ||
-                vou.hdr.type == (int)aqDoc.Receipt ||
-                vou.hdr.type == (int)aqDoc.PaymentBRS ||
-                vou.hdr.type == (int)aqDoc.ReceiptBRS ||
-                vou.hdr.type == (int)aqDoc.PaymentVAT ||
-                vou.hdr.type == (int)aqDoc.ReceiptVAT ||
-                vou.hdr.type == (int)aqDoc.Contra ||
-                vou.hdr.type == (int)aqDoc.Journal)
+            // Bill handling applies only to the types whose saving goes through outstanding-bill
+            // editing (VouEditForm): sales, purchases, expenses, asset purchases and their
+            // returns. For all others every related control is hidden.
+            if(vou.hdr.type == const_voutype.sales ||
+                vou.hdr.type == const_voutype.purchase ||
+                vou.hdr.type == const_voutype.saleRet ||
+                vou.hdr.type == const_voutype.purcRet ||
+                vou.hdr.type == const_voutype.crexp ||
+                vou.hdr.type == const_voutype.crast ||
+                vou.hdr.type == const_voutype.crexpRet ||
+                vou.hdr.type == const_voutype.crastRet)
             {
                 // A new voucher defaults to a new outstanding bill when the party account tracks
                 // bills, and to on-account posting otherwise.
@@ -172,10 +173,10 @@ namespace Gartevex.LorroVik.Forms.VouEdit
             #endregion
 
             // These buttons are handled in ProcessButton. The profits button is added for
-            // purchases only.
+            // sales only.
             this.aqButtons = this.aqButtons + "||mnu_dtParty";
 
-            if (vou.hdr.type == (int)aqDoc.Purchase)
+            if (vou.hdr.type == const_voutype.sales)
                 this.aqButtons = this.aqButtons + "|t_profits";
 
             // FillList and the column editor iterate lcc, so it must not be null. A list already

@@ -54,7 +54,8 @@ namespace Gartevex.LorroVik.Forms.VouEdit
             fldAmount.Set(split.aSplit.Amount < 0 ? 0 - split.aSplit.Amount : split.aSplit.Amount);
             fldQty.Set(split.aSplit.enteredQtyAses < 0 ? 0 - split.aSplit.enteredQtyAses : split.aSplit.enteredQtyAses);
             fldRate.Set(split.aSplit.rate);
-            fldCusFld.SetContext(new CFContextId(ieCFCotextType.ientry, Guid.Empty, vou.hdr.type), split.cusData.data);
+            fldCusFld.SetContext(new CFContextId(ieCFCotextType.ientry, Guid.Empty, vou.hdr.type), split.cusData.data,
+                cvDef == null || cvDef.cvdInv == null ? null : cvDef.cvdInv.hiddenCFItem);
             if (cvDef != null && cvDef.cvdInv != null && cvDef.cvdInv.isRestrictItem)
             {
                 fldItem.sc = new SelectionCriteria(scType.igrplist) { igrplist = cvDef.cvdInv.itemRistrict, exAssetItems = true, exExpItems=true };

@@ -125,7 +125,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit {
 		private void grid_EditColumns() {
 			Guid id = grid.GetSelectedGuid();
 			if(lcc == null) { lcc = new List<LccDef>(); }
-			Forms.Other.frmGridCols frmCols = new Forms.Other.frmGridCols(new List<int>() { (int)GARTEVEX.Core.OLHelper.BatchCols.item }, lcc, 0);
+			Forms.Other.frmGridCols frmCols = new Forms.Other.frmGridCols(new List<int>() { GARTEVEX.Core.Common.LccType.BatchCusField }, lcc, 0);
 			if(frmCols.ShowDialog() == DialogResult.OK) {
 				FillList(id);
 			}

@@ -24,14 +24,14 @@ namespace Gartevex.Core.Browsers.Logic.UI
         protected override void SetValues()
         {
             QList ql = new QList();
-            AddToList(ql, (int)VouType.SalesBill);
-            AddToList(ql, (int)VouType.Sales_Return);
-            AddToList(ql, (int)VouType.PurchaseBill);
-            AddToList(ql, (int)VouType.Purc_Return);
-            AddToList(ql, (int)VouType.Expenditure);
-            AddToList(ql, (int)VouType.Debit_Not);
-            AddToList(ql, (int)VouType.Cash_Asset);
-            AddToList(ql, (int)VouType.Credit_Not);
+            AddToList(ql, const_voutype.sales);
+            AddToList(ql, const_voutype.saleRet);
+            AddToList(ql, const_voutype.purchase);
+            AddToList(ql, const_voutype.purcRet);
+            AddToList(ql, const_voutype.crexp);
+            AddToList(ql, const_voutype.crexpRet);
+            AddToList(ql, const_voutype.crast);
+            AddToList(ql, const_voutype.crastRet);
             fldLst.DataSource = ql;
             fldLst.FillList();
         }

@@ -1,0 +1,10 @@
+namespace Gartevex.Core.Browsers.Logic
+{
+    /// <summary>
+    /// Separator line of the horizontal balance sheet with previous-year figures: a line drawn across each cell (4), with no effect on totals (8).
+    /// </summary>
+    enum HrzHdr2 : uint
+    {
+        Spacer = 4u | 8u
+    }
+}

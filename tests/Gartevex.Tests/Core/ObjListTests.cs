@@ -1,0 +1,155 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using GARTEVEX.Core.Database;
+using GARTEVEX.Core.ObjList;
+using Xunit;
+
+namespace Gartevex.Tests.Core
+{
+    // A new company gets its tables from OLManager.Create; the lists then read and write them.
+    [Collection("Database")]
+    public class ObjListTests
+    {
+        [Fact]
+        public void BufferedListsAreTheOnesGetObjListResolves()
+        {
+            OLManager.Initialize();
+            Assert.Equal(OLManager.bufferedTables.Length, OLManager.bufferedLists.Length);
+            foreach (string name in OLManager.bufferedTables)
+            {
+                Assert.Contains(name, OLManager.allTables);
+                Assert.NotNull(OLManager.GetObjList(name.ToUpper()));
+            }
+            Assert.Null(OLManager.GetObjList("osbref"));
+        }
+
+        static void WithNewDatabase(Action body)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "gvx-objlist-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            DataPath.DataDirectory = dir;
+            DataPath.CurrentDatabase = "objlist";
+            DataBase.Create();
+            DataBase.Open();
+            try
+            {
+                OLManager.Initialize();
+                OLManager.Create();
+                body();
+            }
+            finally
+            {
+                DataBase.Close();
+                try { Directory.Delete(dir, true); } catch (Exception) { }
+            }
+        }
+
+        [Fact]
+        public void CreateMakesEveryTableOfTheSchemaList()
+        {
+            WithNewDatabase(() =>
+            {
+                foreach (string name in OLManager.allTables)
+                    Assert.True(DataBase.IntQuery("select count(*) FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME='tbl" + name + "'") > 0, "tbl" + name);
+
+                CompanyInfo info = new CompanyInfo();
+                info.SetDefaults();
+                info.name = "O'Neil & Co";
+                info.version = 7;
+                info.firstYear = 2024;
+                info.deprpRoundTo = 0.5m;
+                OLManager.Companys.AddNew(info);
+                Assert.Equal(info.id, OLManager.Companys.GetId());
+                Assert.Equal(7, OLManager.Companys.GetVersion());
+                info.settings = "x";
+                OLManager.Companys.Set(info);
+                CompanyInfo back = OLManager.Companys.Get(info.id);
+                Assert.Equal("O'Neil & Co", back.name);
+                Assert.Equal(2024, back.firstYear);
+                Assert.Equal(0.5m, back.deprpRoundTo);
+                Assert.Equal("x", back.settings);
+            });
+        }
+
+        static Guid NewGroup(string name)
+        {
+            TaxGroupInfo g = new TaxGroupInfo();
+            g.SetDefaults();
+            g.name = name;
+            OLManager.TaxGroups.gcAdd(g);
+            return g.id;
+        }
+
+        static ItemInfo NewItem(string name)
+        {
+            ItemInfo item = new ItemInfo();
+            item.SetDefaults();
+            item.name = name;
+            OLManager.Items.gcAdd(item);
+            return item;
+        }
+
+        [Fact]
+        public void ItemsWithTheSameDatedTaxGroupsShareOneCategory()
+        {
+            WithNewDatabase(() =>
+            {
+                OLManager.Items.CacheList();
+                OLManager.TaxGroups.CacheList();
+                Guid vat5 = NewGroup("VAT 5"), vat12 = NewGroup("VAT 12"), sale = Guid.NewGuid(), calc = Guid.NewGuid();
+                OLManager.TaxGroupEntrys.AddNew(new TaxGroupEntryInfo() { taxGroup = vat12, spType = sale, taxcalc = calc });
+                DateTime d1 = new DateTime(2024, 4, 1), d2 = new DateTime(2024, 7, 1);
+                ItemInfo a = NewItem("A"), b = NewItem("B");
+                foreach (ItemInfo item in new ItemInfo[] { a, b })
+                {
+                    OLManager.TaxCats.Apply(item.id, vat5, d1);
+                    OLManager.TaxCats.Apply(item.id, vat12, d2);
+                }
+                Assert.NotEqual(Guid.Empty, a.taxCat);
+                Assert.Equal(a.taxCat, b.taxCat);
+                Assert.Equal(Guid.Empty, OLManager.TaxCats.GetActiveTaxGroup(a.taxCat, d1.AddDays(-1)));
+                Assert.Equal(vat5, OLManager.TaxCats.GetActiveTaxGroup(a.taxCat, d2.AddDays(-1)));
+                Assert.Equal(calc, OLManager.TaxCats.GetActiveCalc(a.taxCat, sale, d2));
+                Assert.Equal(new List<DateTime> { d1, d2 }, OLManager.TaxCats.GetApplyDates());
+
+                OLManager.TaxCats.ClearCalcOnDate(b.id, d2);
+                Assert.NotEqual(a.taxCat, b.taxCat);
+                Assert.Equal(vat5, OLManager.TaxCats.GetActiveTaxGroup(b.taxCat, d2));
+                Assert.Equal(vat12, OLManager.TaxCats.GetActiveTaxGroup(a.taxCat, d2));
+            });
+        }
+
+        [Fact]
+        public void GstRateInForceIsTheLatestStartedOnOrBefore()
+        {
+            WithNewDatabase(() =>
+            {
+                Guid item = Guid.NewGuid();
+                DateTime d1 = new DateTime(2024, 4, 1), d2 = new DateTime(2024, 10, 1);
+                gstRatesInfo r5 = new gstRatesInfo();
+                r5.SetDefaults();
+                r5.fromDate = d2;
+                r5.cgst = 2.5m; r5.sgst = 2.5m;
+                gstRatesInfo r12 = new gstRatesInfo();
+                r12.SetDefaults();
+                r12.fromDate = d1;
+                r12.igst = 12;
+                OLManager.gstRatess.ApplyRateList(item, new List<gstRatesInfo> { r5, r12 });
+
+                Assert.Null(OLManager.gstRatess.GetRatesForItem(item, d1.AddDays(-1)));
+                Assert.Equal(12m, OLManager.gstRatess.GetRatesForItem(item, d2.AddDays(-1)).GetIGSTRate());
+                Assert.Equal(5m, OLManager.gstRatess.GetRatesForItem(item, d2).GetIGSTRate());
+                Assert.Equal(d1, OLManager.gstRatess.GetRateList(item)[0].fromDate);
+
+                gstRatesInfo prev, cur;
+                DateTime prevDate;
+                OLManager.gstRatess.GetRates(item, d2, out prev, out prevDate, out cur);
+                Assert.Equal(d1, prevDate);
+                Assert.Equal(5m, cur.GetIGSTRate());
+                OLManager.gstRatess.ClearRatesOnDate(item, d2);
+                Assert.Equal(12m, OLManager.gstRatess.GetRatesForItem(item, d2).GetIGSTRate());
+            });
+        }
+    }
+}

@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using GARTEVEX.Core.Common;
+using GARTEVEX.Core.ObjList;
+using GARTEVEX.Core.OLHelper;
+using Gartevex.LorroVik.Forms.ObjInfo;
+using Gartevex.LorroVik.Forms.VouEdit;
+using Xunit;
+
+namespace Gartevex.Tests.FormsA
+{
+    // Voucher entry: the add-voucher screen's type keys, the missing-fields check that stops an
+    // item voucher from being saved, Ctrl+R recall and the main window's hotkey slots.
+    public class VoucherEntryTests
+    {
+        static CashedASplitInfo Line(int entryType, decimal rate, decimal amount, Guid godown)
+        {
+            aSplitInfo a = new aSplitInfo();
+            a.SetDefaults();
+            a.id = Guid.NewGuid();
+            a.entryType = entryType;
+            a.item = Guid.NewGuid();
+            a.acc = Guid.NewGuid();
+            a.rate = rate;
+            a.Amount = amount;
+            a.qty = a.enteredQtyAses = -1;
+            a.godown = godown;
+            return new CashedASplitInfo(a);
+        }
+
+        [Fact]
+        public void ItemLinesOfAStockSaleNeedRateAmountAndGodown()
+        {
+            Options.splitFields = new SplitFieldConfig("");
+            VoucherInfo vou = new VoucherInfo(const_voutype.sales, Guid.Empty);
+            vou.hdr.postItems = true;
+            vou.aSplit.Add(Line(0, 0, 100, Guid.Empty));           // party line: never checked
+            vou.aSplit.Add(Line(1, 50, -50, Guid.NewGuid()));      // complete item line
+            vou.aSplit.Add(Line(1, 0, 0, Guid.NewGuid()));         // no rate or amount
+            vou.aSplit.Add(Line(1, 50, -50, Guid.Empty));          // no godown
+            Assert.False(Options.splitFields.AreFieldsMissing(vou, 0));
+            Assert.False(Options.splitFields.AreFieldsMissing(vou, 1));
+            Assert.True(Options.splitFields.IsRateAmtMissing(vou, 2));
+            Assert.True(Options.splitFields.IsGodownMissing(vou, 3));
+            Assert.False(Options.splitFields.IsRateAmtMissing(vou, 3));
+        }
+
+        [Fact]
+        public void ATypeKeyPressesOnlyItsOwnButton()
+        {
+            List<int> clicked = new List<int>();
+            ucVouBtn contra = new ucVouBtn { VouType = const_voutype.contra };
+            ucVouBtn gtr = new ucVouBtn { VouType = const_voutype.gtr };
+            contra.VouButtonClicked += t => clicked.Add(t);
+            gtr.VouButtonClicked += t => clicked.Add(t);
+            foreach (char c in "1D9")
+            {
+                contra.ProcessKey(c);
+                gtr.ProcessKey(c);
+            }
+            Assert.Equal(new[] { const_voutype.contra, const_voutype.gtr }, clicked);
+        }
+
+        [Fact]
+        public void CtrlRStepsThroughTheRecentRemarksOfTheType()
+        {
+            RecRemark.Reset();
+            RecRemark.Add(const_voutype.sales, "first");
+            RecRemark.Add(const_voutype.sales, "second");
+            RecRemark.Add(const_voutype.sales, "first");
+            RecRemark.Add(const_voutype.sales, "  ");
+            RecRemark.Add(const_voutype.payment, "rent");
+            Assert.Equal("first", RecRemark.Get(const_voutype.sales));
+            Assert.Equal("second", RecRemark.GetNext(const_voutype.sales));
+            Assert.Equal("first", RecRemark.GetNext(const_voutype.sales));
+            Assert.Null(RecRemark.Get(const_voutype.receipt));
+            RecRemark.Reset();
+            Assert.Null(RecRemark.Get(const_voutype.payment));
+        }
+
+        [Fact]
+        public void HotkeySlotsMatchTheKeyNamesOfTheHotkeyList()
+        {
+            Assert.Equal("Ctrl + Shift + F", Hotkeys.GetKeyName(ObjDataHelper.GetKeyIndex(new KeyEventArgs(Keys.F | Keys.Control | Keys.Shift))));
+            Assert.Equal("F3", Hotkeys.GetKeyName(ObjDataHelper.GetKeyIndex(new KeyEventArgs(Keys.F3))));
+            Assert.Equal("Shift + F12", Hotkeys.GetKeyName(ObjDataHelper.GetKeyIndex(new KeyEventArgs(Keys.F12 | Keys.Shift))));
+            Assert.Equal(-1, ObjDataHelper.GetKeyIndex(new KeyEventArgs(Keys.D1 | Keys.Control)));
+            Assert.Equal(-1, ObjDataHelper.GetKeyIndex(new KeyEventArgs(Keys.A | Keys.Alt)));
+        }
+
+        [Fact]
+        public void VoucherSearchMatchesTextInAnyCaseWithinTheDates()
+        {
+            VouHeaderInfo a = new VouHeaderInfo { date = new DateTime(2024, 4, 1), vounum = "S/1", remark = "Cash sale", refer = "", note = "", partyVounum = "" };
+            VouHeaderInfo b = new VouHeaderInfo { date = new DateTime(2024, 5, 1), vounum = "S/2", remark = "", refer = "PO 77", note = "", partyVounum = "" };
+            VouHeaderInfo c = new VouHeaderInfo { date = new DateTime(2024, 3, 31), vounum = "S/0", remark = "cash", refer = "", note = "", partyVounum = "" };
+            VouHeaderInfo d = new VouHeaderInfo { date = new DateTime(2024, 4, 2), vounum = "S/3", remark = "cash", deleted = true };
+            DateTime from = new DateTime(2024, 4, 1), to = new DateTime(2025, 3, 31);
+            Assert.Equal(new[] { a }, frmVouSearch.Search(new[] { b, c, d, a }, "CASH", from, to));
+            Assert.Equal(new[] { a, b }, frmVouSearch.Search(new[] { b, c, a }, "", from, to));
+            Assert.Equal(new[] { b }, frmVouSearch.Search(new[] { b, c, a }, "po 7", DateTime.MinValue, DateTime.MinValue));
+        }
+    }
+}
