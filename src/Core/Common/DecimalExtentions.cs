@@ -167,7 +167,7 @@ namespace GARTEVEX.Core.Common
         /// printType 1 prints signed plain text, printType 2 prints it with the sign reversed, and
         /// any other value prints the absolute amount with Dr (zero or above) or Cr (below zero).
         /// </summary>
-        public static string sAmt(this decimal amt, int printType, bool putCommas, bool zeroAsBlank)
+        public static string sAmt(this decimal amt, int printType, bool putCommas = true, bool zeroAsBlank = false)
         {
             if (amt.eq(decimal.Zero))
             {
@@ -402,7 +402,7 @@ namespace GARTEVEX.Core.Common
         /// Zero gives the same text as uQty and aQty. The "(-) " prefix is added only when the
         /// value is below zero.
         /// </summary>
-        public static string sQty(this decimal amt, int dp, int printType, bool putCommas, bool zeroAsBlank)
+        public static string sQty(this decimal amt, int dp, int printType, bool putCommas = true, bool zeroAsBlank = false)
         {
             if (printType == 1)
                 return amt.uQty(dp, putCommas, zeroAsBlank);

@@ -1,15 +1,16 @@
 namespace GARTEVEX.Core.ObjList
 {
     /// <summary>
-    /// Bits a list returns from GetCellAttrib: grey (dim) text for inactive or disabled cells,
-    /// highlight, and red (error) text, which also marks deleted entries.
+    /// Bits a list returns from GetCellAttrib, as the grid draws them (EGCellAttributes):
+    /// highlighted (bold), grey text for inactive or disabled cells, red (error) text, and the bit
+    /// every list sets for deleted entries.
     /// </summary>
     public static class CellAttrib
     {
         public const int ATR_NORMAL = 0;
+        public const int ATR_BOLD = 1;
         public const int ATR_GRYTXT = 2;
-        public const int ATR_BOLD = 4;
-        public const int ATR_REDTXT = 8;
-        public const int ATR_DELETED = ATR_REDTXT;
+        public const int ATR_REDTXT = 4;
+        public const int ATR_DELETED = 8;
     }
 }

@@ -16,6 +16,7 @@ namespace GARTEVEX.Core.ObjList
         bool CanEdit(Guid id);
         void Enable(SelectionCriteria sc);
         IList FindMatchingList(ComboSearchCondition sc, string strFind, out Guid id);
+        void Sort(ComboSearchCondition sc, int[] sortCol, bool[] isDescending);
         void GetCounts(out int count, out int inactive);
         Guid GetId(string name);
         Guid GetIdFromDatabase(string name);

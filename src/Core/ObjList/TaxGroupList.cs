@@ -334,6 +334,15 @@ new GridColumn() {Title = "ct_descr", type = ColumnType.CT_STRING, Width = 140, 
             visibleList.Sort();
         }
 
+        /// <summary>
+        /// Sorts with a search condition, for the best-match (search rank) sort column.
+        /// </summary>
+        public void Sort(ComboSearchCondition sc, int[] sortCol, bool[] isDescending)
+        {
+            TaxGroupInfo.sc = sc;
+            Sort(sortCol, isDescending);
+        }
+
         #endregion IGridData
     }
 }

@@ -25,8 +25,7 @@ namespace Gartevex.Printing.VouPrn
         }
         public override string GetSource(AqFont parentFont)
         {
-            // Written under the text keyword, so it reads back as a text element.
-            string str = "    text\r\n    {\r\n";
+            string str = "    box\r\n    {\r\n";
             str += GetCommonSorce();
             str += box.GetSource("        ");
             if (style != null )

@@ -61,7 +61,7 @@ namespace Gartevex.Printing.VouPrn
                         src += (t_border == true ? "y" : "n") + ",";
                         src += (r_border == true ? "y" : "n") + ",";
                         src += (b_border == true ? "y" : "n");
-                        src += indent + "\r\n";
+                        src += "\r\n";
                     }
                 }
                 else
@@ -383,8 +383,7 @@ namespace Gartevex.Printing.VouPrn
         }
 
         /// <summary>
-        /// Scaled values are truncated toward zero. Pre-page, post-page and continuation header are
-        /// not scaled here, and column offsets are not recomputed.
+        /// Scaled values are truncated toward zero. Column offsets are not recomputed.
         /// </summary>
         internal void Scale(double ratio)
         {
@@ -396,6 +395,12 @@ namespace Gartevex.Printing.VouPrn
                 header.Scale(ratio);
             if (footer != null)
                 footer.Scale(ratio);
+            if (contHeader != null)
+                contHeader.Scale(ratio);
+            if (prePage != null)
+                prePage.Scale(ratio);
+            if (postPage != null)
+                postPage.Scale(ratio);
             for (int i = 0; i < styles.Count; i++)
                 styles[i].Scale(ratio);
             for (int i = 0; i < surfaces.Count; i++)

@@ -24,29 +24,32 @@ namespace Gartevex.Tests.Core
             Assert.Throws<FormatException>(() => new Expression("1 +").Evaluate());
         }
 
-        [Fact]
-        public void ScriptFunctionsAnswerCallsUntilUnregistered()
+        static scriptInfo Script(string src)
         {
             var info = new scriptInfo();
             info.SetDefaults();
             info.id = Guid.NewGuid();
             info.name = "test";
-            info.compiledScript = typeof(TestScript).Assembly;
+            info.src = src;
+            info.Compile();
+            return info;
+        }
+
+        [Fact]
+        public void CompiledScriptAnswersCallsUntilUnregistered()
+        {
+            scriptInfo info = Script("public static class S { public static bool DoCommand(System.Collections.Generic.Dictionary<string, object> p) { return (string)p[\"cmdid\"] == \"mc:x\"; } }");
+            Assert.Null(info.errorMessage);
+            scriptInfo broken = Script("public static class T { public static bool DoCommand( }");
+            Assert.NotNull(broken.errorMessage);
             AqScriptManager.UnRegisterAllEvents();
+            AqScriptManager.RegisterEventHandler(broken);
             AqScriptManager.RegisterEventHandler(info);
 
             Assert.Equal(true, AqScriptManager.CallFunc("DoCommand", new Dictionary<string, object> { { "cmdid", "mc:x" } }));
             Assert.Null(AqScriptManager.CallFunc("DoCommand", new Dictionary<string, object> { { "cmdid", "mc:y" } }));
             AqScriptManager.UnRegisterEventHandler(info);
             Assert.Null(AqScriptManager.CallFunc("DoCommand", new Dictionary<string, object> { { "cmdid", "mc:x" } }));
-        }
-    }
-
-    public static class TestScript
-    {
-        public static bool DoCommand(Dictionary<string, object> prms)
-        {
-            return (string)prms["cmdid"] == "mc:x";
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using GARTEVEX.Core.Common;
+using Gartevex.LorroVik.Engine.BarCodeGen;
 using Gartevex.LorroVik.Engine.Common;
 using Gartevex.LorroVik.Engine.Controls.acTabs;
 using Gartevex.LorroVik.Engine.Fields;
@@ -120,6 +121,27 @@ namespace Gartevex.Tests.UIEngine
             Assert.False(f.EndsScan(t.AddMilliseconds(500)));
             for (int i = 0; i < 5; i++) f.KeyTyped(t.AddSeconds(10 + i));
             Assert.False(f.EndsScan(t.AddSeconds(14).AddMilliseconds(10)));
+        }
+    }
+
+    public class BarcodeTests
+    {
+        // Code 39 frames the data in '*' (narrow one module, wide two, characters parted by a
+        // narrow space); bad characters and too narrow images are refused as the sticker printing
+        // reads them ("BC:" + character, "BW:").
+        [Fact]
+        public void Code39ModulesAndRefusals()
+        {
+            Barcode b = new Barcode();
+            using (Image img = b.Encode(TYPE.CODE39, "A", Color.Black, Color.White, 200, 30))
+                Assert.Equal(200, img.Width);
+            Assert.Equal(38, b.EncodedValue.Length);
+            Assert.StartsWith("1001011011010", b.EncodedValue);
+            Exception e = Assert.ThrowsAny<Exception>(() => b.Encode(TYPE.CODE39, "ab", Color.Black, Color.White, 200, 30));
+            Assert.StartsWith("BC:a", e.Message);
+            e = Assert.ThrowsAny<Exception>(() => b.Encode(TYPE.CODE39, "ABCDEFGH", Color.Black, Color.White, 50, 30));
+            Assert.StartsWith("BW:", e.Message);
+            Assert.ThrowsAny<Exception>(() => b.Encode(TYPE.Interleaved2of5, "123", Color.Black, Color.White, 200, 30));
         }
     }
 

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Gartevex.Core.Common;
 using Gartevex.Core.UIProvider;
+using GARTEVEX.Core.OLHelper;
 using Gartevex.LorroVik.Engine.Controls;
 using Gartevex.LorroVik.Engine.PanelFields;
 using Gartevex.UI.other;
@@ -15,6 +16,8 @@ namespace Gartevex.LorroVik.Engine.Common
     /// {0}-style places for the values and SML markup. The id's prefix picks the kind: "e_" an
     /// error and "i_" an information with an OK button, "y_" a question whose default answer is
     /// Yes, "n_" a question whose default answer is No. Escape answers No to a question.
+    /// A message with only an OK button offers a link to mute it: after the user confirms, it is
+    /// not shown again (Show answers OK at once) until the messages are unmuted in the Options.
     /// </summary>
     public class MsgBox : Form
     {
@@ -60,8 +63,11 @@ namespace Gartevex.LorroVik.Engine.Common
             }
         }
 
+        readonly string msgid;
+
         MsgBox(string msgid, object[] vals)
         {
+            this.msgid = msgid;
             type = GetKind(msgid, out buttons);
             string text = GetText(msgid, vals);
 
@@ -111,7 +117,29 @@ namespace Gartevex.LorroVik.Engine.Common
                 }
                 x += bw + gap;
             }
+            if (type != msgtype.question && UserConfigManager.config != null)
+            {
+                LinkLabel mute = new LinkLabel();
+                mute.Text = StrTable.GetString("msg_neveragain");
+                mute.AutoSize = true;
+                mute.Location = new Point(12, y + 6);
+                mute.LinkClicked += new LinkLabelLinkClickedEventHandler(mute_LinkClicked);
+                Controls.Add(mute);
+            }
             ClientSize = new Size(60 + 400 + 12, y + 26 + 12);
+        }
+
+        void mute_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            using (frmMuteConfirm f = new frmMuteConfirm())
+            {
+                if (f.ShowDialog(this) == DialogResult.Yes)
+                {
+                    UserConfigManager.config.MuteMessage(msgid);
+                    result = MsgResponce.ok;
+                    Close();
+                }
+            }
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
@@ -137,6 +165,8 @@ namespace Gartevex.LorroVik.Engine.Common
 
         static MessageResponce Run(string msgid, IWin32Window parent, object[] vals)
         {
+            if (UserConfigManager.config != null && UserConfigManager.config.IsMessageMuted(msgid))
+                return MessageResponce.ok;
             using (MsgBox mb = new MsgBox(msgid, vals))
             {
                 if (parent == null)

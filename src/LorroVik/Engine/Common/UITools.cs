@@ -17,9 +17,9 @@ namespace Gartevex.LorroVik.Engine.Common
         /// right: its left edge, bottom: its top edge). A null reference leaves that side free:
         /// with only one of two opposite sides given, ctrl keeps its size and is moved against the
         /// given side. The sides given are anchored, so the placing holds when the form is
-        /// resized.
+        /// resized. The gap is 4 pixels unless given.
         /// </summary>
-        public static void PlaceControl(Control ctrl, Control left, Control top, Control right, Control bottom, int gap)
+        public static void PlaceControl(Control ctrl, Control left = null, Control top = null, Control right = null, Control bottom = null, int gap = 4)
         {
             Control parent = ctrl.Parent;
             int l = ctrl.Left, t = ctrl.Top, w = ctrl.Width, h = ctrl.Height;

@@ -113,7 +113,7 @@ namespace Gartevex.LorroVik.Engine.Fields
                 decimal num;
                 if (decimal.TryParse(textbox.Text.Trim(), out num) && num != 0)
                 {
-                    Gartevex.LorroVik.Forms.Other.frmCalc calc = new Forms.Other.frmCalc(e.KeyChar, num);
+                    Gartevex.LorroVik.Forms.Other.frmCalc calc = new Gartevex.LorroVik.Forms.Other.frmCalc(e.KeyChar, num);
                     if (calc.ShowDialog() == DialogResult.OK)
                     {
                         // The calculator result goes through abs() before it is stored.

@@ -126,7 +126,7 @@ namespace Gartevex.LorroVik.Engine.Fields
             objList.Enable(sc);
 
             ComboSearchCondition cond = new ComboSearchCondition(textbox.Text);
-            listData.Sort(cond, new int[] { -2, -4, 0, -1 }, new bool[] { false, false, false, false });
+            objList.Sort(cond, new int[] { -2, -4, 0, -1 }, new bool[] { false, false, false, false });
             
             dataList = objList.FindMatchingList(cond, textbox.Text, out auxId);
             // Set also runs ValidateValue. Non-blank text with no match therefore gets the

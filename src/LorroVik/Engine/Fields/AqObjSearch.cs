@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 using GARTEVEX.Core.Common;
 using Gartevex.Core.Common;
@@ -56,21 +55,16 @@ namespace Gartevex.LorroVik.Engine.Fields
         }
 
         /// <summary>
-        /// The matches of the text under the selection criteria, best first, and the id of the
-        /// record named exactly by the text (Guid.Empty when none).
+        /// The matches of the text under the selection criteria, in the list's search order (names
+        /// with a word starting as the first typed word first), and the id of the record named
+        /// exactly by the text (Guid.Empty when none).
         /// </summary>
-        public List<object> Search(string text, out Guid id)
+        public IList Search(string text, out Guid id)
         {
             objList.Enable(sc);
             ComboSearchCondition cond = new ComboSearchCondition(text);
-            IList found = objList.FindMatchingList(cond, text, out id);
-            List<object> l = new List<object>();
-            foreach (object o in found) l.Add(o);
-            // A name with a word starting as the first typed word ranks by that word's place;
-            // other matches follow. The sort is stable, so equal ranks keep the list's order.
-            if (text.Trim() != "")
-                l = l.OrderBy(o => cond.GetRank(o.ToString())).ToList();
-            return l;
+            objList.Sort(cond, new int[] { -2, -4, 0, -1 }, new bool[] { false, false, false, false });
+            return objList.FindMatchingList(cond, text, out id);
         }
 
         void SearchAndFillList()
@@ -78,7 +72,7 @@ namespace Gartevex.LorroVik.Engine.Fields
             if (!IsValueSet || DesignMode || objList == null) return;
             Guid oldId = (Guid)GetValue();
             Guid auxId;
-            List<object> found = Search(textbox.Text, out auxId);
+            IList found = Search(textbox.Text, out auxId);
             Set(auxId);
             lb.BeginUpdate();
             lb.Items.Clear();

@@ -252,7 +252,7 @@ namespace Gartevex.LorroVik.Engine.Fields
 
             ComboSearchCondition c = new ComboSearchCondition(textbox.Text);
             OLManager.Items.EnableMatchingNameCodeList(c, sc, textbox.Text, out id);
-            listData.Sort(c, new int[]
+            objList.Sort(c, new int[]
                                  {
                                      -2,
                                      -4,

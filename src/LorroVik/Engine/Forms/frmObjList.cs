@@ -452,7 +452,7 @@ namespace Gartevex.LorroVik.Engine.Forms
                             int failcount = 0, delcount = 0;
                             // Each record is checked and locked on its own. A record that cannot
                             // be deleted is counted and the batch carries on.
-                            if (MsgBox.Show("y_delmult", list.SelectedLines.Count, GetObjectNamePural().ToLower()) == DialogResult.Yes)
+                            if (MsgBox.Show("y_delmult", list.SelectedLines.Count, GetObjectNamePural().ToLower()) == Gartevex.Core.UIProvider.MessageResponce.yes)
                             {
                                 List<Guid> selectedIds = list.GetSelectedGuidList();
                                 foreach (Guid id in selectedIds)
@@ -500,7 +500,7 @@ namespace Gartevex.LorroVik.Engine.Forms
                                 {
                                     // Confirmation is asked only after the lock is held. Answering
                                     // No releases the lock.
-                                    if (MsgBox.Show("y_delcnf", GetObjectName().ToLower(), objList.GetName(id)) == DialogResult.Yes)
+                                    if (MsgBox.Show("y_delcnf", GetObjectName().ToLower(), objList.GetName(id)) == Gartevex.Core.UIProvider.MessageResponce.yes)
                                     {
                                         object info = objList.gcGet(id);
                                         objList.gcDel(info);

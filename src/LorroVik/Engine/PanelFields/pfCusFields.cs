@@ -132,7 +132,7 @@ namespace Gartevex.LorroVik.Engine.PanelFields {
 
                 // A type not listed here leaves fld null, and the field is skipped.
                 switch (fldDef.type) {
-                    case Value.AV_LC:
+                    case ieCusFldType.list:
                         // Free text allowed: editable combo capped at 60 characters. Otherwise the
                         // value is limited to the list. A null item list leaves the combo empty.
                         if (fldDef.allowNonlist) {
@@ -147,7 +147,7 @@ namespace Gartevex.LorroVik.Engine.PanelFields {
                                 ((AqListCombo)fld).DataSource = fldDef.lstitems.items;
                         }
                         break;
-                    case Value.AV_STR:
+                    case ieCusFldType.str:
                         // With a history the string field becomes an editable combo offering
                         // earlier entries.
                         if (fldDef.history == null) {
@@ -160,42 +160,42 @@ namespace Gartevex.LorroVik.Engine.PanelFields {
                             ((AqEditCombo)fld).DataSource = fldDef.history.items;
                         }
                         break;
-                    case Value.AV_SAMT:
+                    case ieCusFldType.samt:
                         fld = new AqSAmt();
                         break;
-                    case Value.AV_UAMT:
+                    case ieCusFldType.uamt:
                         fld = new AqUAmt();
                         break;
                     // Each fraction type gets its own SetDp setting, from 0 here up to 4 for
-                    // AV_QTY.
-                    case Value.AV_ACFR:
+                    // fract4.
+                    case ieCusFldType.fract0:
                         fld = new AcFract();
                         ((AcFract)fld).SetDp(0);
                         break;
-                    case Value.AV_ROUNDINGF:
+                    case ieCusFldType.fract1:
                         fld = new AcFract();
                         ((AcFract)fld).SetDp(1);
                         break;
-                    case Value.AV_CONV:
+                    case ieCusFldType.fract2:
                         fld = new AcFract();
                         ((AcFract)fld).SetDp(2);
                         break;
-                    case Value.AV_RATE:
+                    case ieCusFldType.fract3:
                         fld = new AcFract();
                         ((AcFract)fld).SetDp(3);
                         break;
-                    case Value.AV_QTY:
+                    case ieCusFldType.fract4:
                         fld = new AcFract();
                         ((AcFract)fld).SetDp(4);
                         break;
-                    case Value.AV_INT:
+                    case ieCusFldType.num:
                         fld = new AqInteger();
                         break;
-                    case Value.AV_DATE:
+                    case ieCusFldType.date:
                         fld = new AqDate();
                         ((AqDate)fld).IsNonAccounting = true;
                         break;
-                    case Value.AV_BOOL:
+                    case ieCusFldType.flag:
                         fld = new AqBoolean();
                         break;
                 }
@@ -204,45 +204,45 @@ namespace Gartevex.LorroVik.Engine.PanelFields {
                     // leaves that default in place.
                     InitField(fld, fldDef, cntxFldList, i);
                     switch (fldDef.type) {
-                        case Value.AV_LC:
+                        case ieCusFldType.list:
                             if (fldDef.allowNonlist)
                                 ((AqEditCombo)fld).Set(data.ContainsKey(cntxFldList[i].cfId) ? data[cntxFldList[i].cfId] : "");
                             else
                                 ((AqListCombo)fld).Set(data.ContainsKey(cntxFldList[i].cfId) ? data[cntxFldList[i].cfId] : "");
                             break;
-                        case Value.AV_STR:
+                        case ieCusFldType.str:
                             if (fldDef.history == null)
                                 ((AqString)fld).Set(data.ContainsKey(cntxFldList[i].cfId) ? data[cntxFldList[i].cfId] : "");
                             else
                                 ((AqEditCombo)fld).Set(data.ContainsKey(cntxFldList[i].cfId) ? data[cntxFldList[i].cfId] : "");
                             break;
-                        case Value.AV_SAMT:
+                        case ieCusFldType.samt:
                             decimal sAmt;
                             // TryParse uses the current culture, as does ToString in ReadValues,
                             // so the round trip depends on the culture staying the same.
                             if (data.ContainsKey(cntxFldList[i].cfId) && decimal.TryParse(data[cntxFldList[i].cfId].Trim(), out sAmt))
                                 ((AqSAmt)fld).Set(sAmt);
                             break;
-                        case Value.AV_UAMT :
+                        case ieCusFldType.uamt :
                             decimal uAmt;
                             if (data.ContainsKey(cntxFldList[i].cfId) && decimal.TryParse(data[cntxFldList[i].cfId].Trim(), out uAmt))
                                 ((AqUAmt)fld).Set(uAmt);
                             break;
-                        case Value.AV_ACFR:
-                        case Value.AV_ROUNDINGF:
-                        case Value.AV_CONV:
-                        case Value.AV_RATE:
-                        case Value.AV_QTY:
+                        case ieCusFldType.fract0:
+                        case ieCusFldType.fract1:
+                        case ieCusFldType.fract2:
+                        case ieCusFldType.fract3:
+                        case ieCusFldType.fract4:
                             decimal fract;
                             if (data.ContainsKey(cntxFldList[i].cfId) && decimal.TryParse(data[cntxFldList[i].cfId].Trim(), out fract))
                                 ((AcFract)fld).Set(fract);
                             break;
-                        case Value.AV_INT:
+                        case ieCusFldType.num:
                             int int32;
                             if (data.ContainsKey(cntxFldList[i].cfId) && int.TryParse(data[cntxFldList[i].cfId].Trim(), out int32))
                                 ((AqInteger)fld).Set(int32);
                             break;
-                        case Value.AV_BOOL:
+                        case ieCusFldType.flag:
                             // Only "Yes" after trimming is true. Null or any other text gives
                             // false, matching the "Yes"/"No" written by ReadValues.
                             if (data.ContainsKey(cntxFldList[i].cfId)) {
@@ -252,7 +252,7 @@ namespace Gartevex.LorroVik.Engine.PanelFields {
                                     ((AqBoolean)fld).Set((data[cntxFldList[i].cfId].Trim() == "Yes"));
                             }
                             break;
-                        case Value.AV_DATE:
+                        case ieCusFldType.date:
                             // A missing date is set to DataBase.MinDate rather than left at the
                             // field default.
                             if (data.ContainsKey(cntxFldList[i].cfId))

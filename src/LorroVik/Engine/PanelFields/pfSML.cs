@@ -243,12 +243,14 @@ namespace Gartevex.LorroVik.Engine.PanelFields
             {
                 using (Font f = FontOf(s.style, heading))
                 {
+                    int sp = SpaceWidth(g, f);
                     string[] words = s.text.Split(' ');
                     for (int i = 0; i < words.Length; i++)
                     {
+                        // A word keeps the space after it, except the last of its span.
                         string w = words[i] + (i < words.Length - 1 ? " " : "");
                         if (w == "") continue;
-                        int ww = TextRenderer.MeasureText(g, w, f, Size.Empty, TextFormatFlags.NoPadding | TextFormatFlags.NoPrefix).Width;
+                        int ww = WordWidth(g, w, f, sp);
                         if (x > 0 && x + ww > width)
                         {
                             lines.Add(cur.ToArray());
@@ -262,6 +264,24 @@ namespace Gartevex.LorroVik.Engine.PanelFields
             }
             if (cur.Count > 0) lines.Add(cur.ToArray());
             return lines;
+        }
+
+        const TextFormatFlags MeasureFlags = TextFormatFlags.NoPadding | TextFormatFlags.NoPrefix | TextFormatFlags.SingleLine;
+
+        /// <summary>
+        /// Text measuring leaves out trailing blanks, so the width of a blank is measured between
+        /// two letters.
+        /// </summary>
+        static int SpaceWidth(Graphics g, Font f)
+        {
+            return TextRenderer.MeasureText(g, "x x", f, Size.Empty, MeasureFlags).Width - TextRenderer.MeasureText(g, "xx", f, Size.Empty, MeasureFlags).Width;
+        }
+
+        static int WordWidth(Graphics g, string w, Font f, int spaceWidth)
+        {
+            string t = w.TrimEnd(' ');
+            int n = t.Length == 0 ? 0 : TextRenderer.MeasureText(g, t, f, Size.Empty, MeasureFlags).Width;
+            return n + (w.Length - t.Length) * spaceWidth;
         }
 
         protected override void OnSizeChanged(EventArgs e)
@@ -312,7 +332,7 @@ namespace Gartevex.LorroVik.Engine.PanelFields
                         {
                             string[] p = tok.Split('\u0001');
                             using (Font f = FontOf(p[0], heading))
-                                lw += TextRenderer.MeasureText(g, p[1], f, Size.Empty, tf).Width;
+                                lw += WordWidth(g, p[1], f, SpaceWidth(g, f));
                         }
                         int x = PadX + indent;
                         if (r.tags.Contains("center")) x = PadX + (width - lw) / 2;
@@ -322,8 +342,8 @@ namespace Gartevex.LorroVik.Engine.PanelFields
                             string[] p = tok.Split('\u0001');
                             using (Font f = FontOf(p[0], heading))
                             {
-                                TextRenderer.DrawText(g, p[1], f, new Point(x, y), ColorOf(p[0]), tf);
-                                x += TextRenderer.MeasureText(g, p[1], f, Size.Empty, tf).Width;
+                                TextRenderer.DrawText(g, p[1].TrimEnd(' '), f, new Point(x, y), ColorOf(p[0]), tf);
+                                x += WordWidth(g, p[1], f, SpaceWidth(g, f));
                             }
                         }
                         y += lh;

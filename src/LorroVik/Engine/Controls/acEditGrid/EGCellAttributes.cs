@@ -1,7 +1,8 @@
 namespace Gartevex.LorroVik.Engine.Controls.acEditGrid
 {
     /// <summary>
-    /// Bit flags that grid data returns from GetCellAttrib; a cell may carry several.
+    /// Bit flags that grid data returns from GetCellAttrib; a cell may carry several. The lists
+    /// mark inactive entries 2 (grey) and deleted ones 8 (warning colour).
     /// </summary>
     public static class EGCellAttributes
     {

@@ -2676,61 +2676,61 @@ namespace Gartevex.LorroVik.Engine.Controls.acEditGrid
                             case ColumnType.CT_SAMT:
                                 obj = this.data.GetCellData(this.RowIndex(row), c);
                                 if (obj is decimal)
-                                    ef.WriteSAmt((decimal)obj, columnConfigFlags.None);
-                                else ef.WriteString("");
+                                    ef.WriteSAmt((decimal)obj, columnConfigFlags.None, 0);
+                                else ef.WriteString("", 0);
                                 break;
                             case ColumnType.CT_UAMT:
                                 obj = this.data.GetCellData(this.RowIndex(row), c);
                                 if (obj is decimal)
-                                    ef.WriteUAmt((decimal)obj);
-                                else ef.WriteString("");
+                                    ef.WriteUAmt((decimal)obj, 0);
+                                else ef.WriteString("", 0);
                                 break;
                             case ColumnType.CT_RATE:
                                 obj = this.data.GetCellData(this.RowIndex(row), c);
                                 if (obj is decimal)
-                                    ef.WriteRate((decimal)obj);
-                                else ef.WriteString("");
+                                    ef.WriteRate((decimal)obj, 0);
+                                else ef.WriteString("", 0);
                                 break;
                             case ColumnType.CT_SQTY:
                                 obj = this.data.GetCellData(this.RowIndex(row), c);
                                 if (obj is decimal)
                                 {
-                                    ef.WriteSQty((decimal)obj, columnConfigFlags.None, gc[c].dp);
+                                    ef.WriteSQty((decimal)obj, columnConfigFlags.None, gc[c].dp, 0);
                                 }
                                 else if (obj is QtyDecPt)
                                 {
-                                    ef.WriteSQty(((QtyDecPt)obj).qty, columnConfigFlags.None, ((QtyDecPt)obj).dp);
+                                    ef.WriteSQty(((QtyDecPt)obj).qty, columnConfigFlags.None, ((QtyDecPt)obj).dp, 0);
                                 }
                                 else if (obj is QtyDecPt_nulbl)
                                 {
                                     if (((QtyDecPt_nulbl)obj).qty != null)
-                                        ef.WriteSQty(((QtyDecPt_nulbl)obj).qty.Value, columnConfigFlags.None, ((QtyDecPt_nulbl)obj).dp);
-                                    else ef.WriteString("");
+                                        ef.WriteSQty(((QtyDecPt_nulbl)obj).qty.Value, columnConfigFlags.None, ((QtyDecPt_nulbl)obj).dp, 0);
+                                    else ef.WriteString("", 0);
                                 }
-                                else ef.WriteString("");
+                                else ef.WriteString("", 0);
 
                                 break;
                             case ColumnType.CT_UQTY:
                                 obj = this.data.GetCellData(this.RowIndex(row), c);
                                 if (obj is decimal)
                                 {
-                                    ef.WriteUQty((decimal)obj, gc[c].dp);
+                                    ef.WriteUQty((decimal)obj, gc[c].dp, 0);
                                 }
                                 else if (obj is QtyDecPt)
                                 {
-                                    ef.WriteUQty(((QtyDecPt)obj).qty, ((QtyDecPt)obj).dp);
+                                    ef.WriteUQty(((QtyDecPt)obj).qty, ((QtyDecPt)obj).dp, 0);
                                 }
                                 else if (obj is QtyDecPt_nulbl)
                                 {
                                     if (((QtyDecPt_nulbl)obj).qty != null)
-                                        ef.WriteUQty(((QtyDecPt_nulbl)obj).qty.Value, ((QtyDecPt_nulbl)obj).dp);
-                                    else ef.WriteString("");
+                                        ef.WriteUQty(((QtyDecPt_nulbl)obj).qty.Value, ((QtyDecPt_nulbl)obj).dp, 0);
+                                    else ef.WriteString("", 0);
                                 }
-                                else ef.WriteString("");
+                                else ef.WriteString("", 0);
 
                                 break;
                             default:
-                                ef.WriteString(this.GetCellString(this.RowIndex(row), c)); break;
+                                ef.WriteString(this.GetCellString(this.RowIndex(row), c), 0); break;
 
                         }
                     }

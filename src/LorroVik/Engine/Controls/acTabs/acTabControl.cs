@@ -187,6 +187,18 @@ namespace Gartevex.LorroVik.Engine.Controls.acTabs
             }
         }
 
+        /// <summary>
+        /// The pages are put on the display rectangle whatever their Dock says, since not every
+        /// layout engine docks children inside a changed display rectangle.
+        /// </summary>
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            Rectangle r = DisplayRectangle;
+            foreach (Control c in Controls)
+                if (c is acTabPage && c.Bounds != r) c.Bounds = r;
+        }
+
         Rectangle StripRect
         {
             get { return tabDock == DockStyle.Top ? new Rectangle(0, 0, Width, StripHeight) : new Rectangle(0, Height - StripHeight, Width, StripHeight); }

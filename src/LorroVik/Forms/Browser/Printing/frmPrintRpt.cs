@@ -585,7 +585,7 @@ namespace Gartevex.LorroVik.Forms.Browser.Printing
 			ReportPrinter pr;
 			// The loop body is empty because PrintNextPage does all the work and returns false
 			// after the last page.
-			PDFSurface surface = new PDFSurface(this.CreateGraphics(), new Font("Arial", this.data.config.rptCnf.fontSize));
+			PDFSurface surface = new PDFSurface(this.CreateGraphics(), new System.Drawing.Font("Arial", this.data.config.rptCnf.fontSize));
 			pr = new ReportPrinter(this.data, this.data.config.rptCnf, this.bandLsit, surface, 1);
 
 			do
