@@ -8,6 +8,7 @@ using GARTEVEX.Core.Database;
 using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.OLHelper;
 using Gartevex.Core.Browsers.Logic;
+using Gartevex.Core.UIProvider;
 using Gartevex.LorroVik.Engine.Forms;
 using Gartevex.LorroVik.Forms.ObjList;
 
@@ -20,8 +21,9 @@ namespace GARTEVEX.Core.Browsers
     /// selected line; version, options, drt, accessId, the *SC selection criteria (what has to be
     /// picked before it runs) and the user input methods describe it. Registers and monthly
     /// summaries of a voucher type that have no class of their own ("sale_ms", "sale_reg",
-    /// "db_ms", "db_reg") go to RegisterHelper with the type their prefix names. Reports added
-    /// by scripts are registered by id and dropped with RemoveScriptBrowsers.
+    /// "db_ms", "db_reg") go to RegisterHelper with the type their prefix names. A report class
+    /// may also come from one of the company's compiled scripts; those are dropped with
+    /// RemoveScriptBrowsers when the company closes.
     /// </summary>
     public static class BrowserManager
     {
@@ -64,16 +66,47 @@ namespace GARTEVEX.Core.Browsers
             if (t != null)
             {
                 e = FromClass(id, t);
+                entries[id] = e;
+                return e;
             }
-            else
-            {
-                e = FromRegister(id);
-            }
+            e = FromRegister(id);
             if (e != null)
             {
                 entries[id] = e;
+                return e;
+            }
+            // A report written in one of the company's scripts: a public class named as the id
+            // with the same members as the report classes.
+            t = FindScriptClass(id);
+            if (t != null)
+            {
+                e = FromClass(id, t);
+                scriptEntries[id] = e;
             }
             return e;
+        }
+
+        private static Type FindScriptClass(string id)
+        {
+            if (OLManager.scripts == null)
+            {
+                return null;
+            }
+            foreach (scriptInfo info in OLManager.scripts.gcGetList())
+            {
+                if (info.deleted || info.inactive || info.compiledScript == null)
+                {
+                    continue;
+                }
+                foreach (Type t in info.compiledScript.GetTypes())
+                {
+                    if (t.IsPublic && t.Name == id && Method(t, "Generate", typeof(LoadedBrowser)) != null)
+                    {
+                        return t;
+                    }
+                }
+            }
+            return null;
         }
 
         private static Type FindLogicClass(string id)
@@ -259,22 +292,9 @@ namespace GARTEVEX.Core.Browsers
         #region public interface
 
         /// <summary>
-        /// Registers a report written by a script under id. It stays until RemoveScriptBrowsers.
+        /// Forgets the reports found in the company's scripts; called when the company closes, as
+        /// the next company has its own scripts.
         /// </summary>
-        public static void AddScriptBrowser(string id, BroserDef def, Action<LoadedBrowser> generate, Func<LoadedBrowser, brDrillInAction> drillIn)
-        {
-            BrEntry e = new BrEntry();
-            def.id = id;
-            if (def.accessId == null)
-            {
-                def.accessId = id;
-            }
-            e.def = def;
-            e.generate = generate;
-            e.drillIn = drillIn;
-            scriptEntries[id] = e;
-        }
-
         public static void RemoveScriptBrowsers()
         {
             scriptEntries.Clear();
@@ -490,6 +510,10 @@ namespace GARTEVEX.Core.Browsers
                 return null;
             }
             GenerateData(br);
+            if (UIProvider.DumpOnBrowserCreate != null)
+            {
+                UIProvider.DumpOnBrowserCreate(br);
+            }
             return br;
         }
 

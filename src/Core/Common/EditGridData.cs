@@ -54,8 +54,16 @@ namespace GARTEVEX.Core.Common
 
         public void AddCell(object val)
         {
+            AddCell(val, 0);
+        }
+
+        /// <summary>
+        /// Adds a cell with its attribute bits (as GetCellAttrib returns them).
+        /// </summary>
+        public void AddCell(object val, int attrib)
+        {
             curRow.cells.Add(val);
-            curRow.attribs.Add(0);
+            curRow.attribs.Add(attrib);
         }
 
         public void EndRow()

@@ -581,7 +581,7 @@ namespace Gartevex.LorroVik.Engine.Controls.acEditGrid
         }
 
 
-        internal void Init(IGridData data, List<LccDef> lcc)
+        internal void Init(IGridData data, List<LccDef> lcc = null)
         {
             Init(data, lcc, null);
         }
