@@ -93,7 +93,7 @@ namespace Gartevex
             InitializeComponent();
             // Dashboard commands go through DoCommand, so the script, read-only and access checks
             // apply to them as well.
-            pcDashBoard.cmdFp += this.DoCommand;
+            panDB.cmdFp += this.DoCommand;
         }
 
         private void MainForm_Shown(object sender, EventArgs e)

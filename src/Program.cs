@@ -73,7 +73,7 @@ namespace Gartevex
 
             if (Gartevex.Engine.AutoUpdate.IsNewVersionDownloaded(ref newVer))
             {
-                if (Gartevex.LorroVik.Engine.Common.MsgBox.Show("y_dload_install", Util.VersionToDisplayString(aqVersion.FullVersion), Util.VersionToDisplayString(newVer)) == System.Windows.Forms.DialogResult.None)
+                if (Gartevex.LorroVik.Engine.Common.MsgBox.Show("y_dload_install", Util.VersionToDisplayString(aqVersion.FullVersion), Util.VersionToDisplayString(newVer)) == Gartevex.Core.UIProvider.MessageResponce.yes)
                 {
                     installNewVersion = true;
                 }

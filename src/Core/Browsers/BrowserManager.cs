@@ -88,7 +88,8 @@ namespace GARTEVEX.Core.Browsers
 
         private static Type FindScriptClass(string id)
         {
-            if (OLManager.scripts == null)
+            // Scripts belong to the open company.
+            if (!Company.isOpen)
             {
                 return null;
             }
@@ -406,43 +407,35 @@ namespace GARTEVEX.Core.Browsers
         }
 
         /// <summary>
-        /// Lets the user pick each object the report needs; with onlyMissing, only those not
-        /// given yet (a saved report stored without its account asks for it on opening). False
-        /// when a pick is cancelled.
+        /// Lets the user pick each object the report needs, through the UI provider's pickers;
+        /// with onlyMissing, only those not given yet (a saved report stored without its account
+        /// asks for it on opening). False when a pick is cancelled.
         /// </summary>
         private static bool AcceptParams(BroserDef d, brCreateParams prms, bool onlyMissing)
         {
-            if (d.accIdSC != null && !(onlyMissing && prms.accId != Guid.Empty) && !Pick(new frmAccountGrid(ObjListMode.single_select, prms.accId, d.accIdSC), ref prms.accId))
+            if (d.accIdSC != null && !(onlyMissing && prms.accId != Guid.Empty) && !UIProvider.AcceptBrParamAccount(d.accIdSC, out prms.accId))
                 return false;
             if (d.accListSC != null && !(onlyMissing && prms.accList != null))
             {
+                // Several accounts: the provider picks one at a time, so the account list is
+                // chosen in the accounts grid.
                 frmAccountGrid frm = new frmAccountGrid(ObjListMode.multi_select, Guid.Empty, d.accListSC);
                 if (frm.ShowDialog() != DialogResult.OK)
                     return false;
                 prms.accList = frm.selectedValues;
             }
-            if (d.grpIdSC != null && !(onlyMissing && prms.grpId != Guid.Empty) && !Pick(new frmGroupGrid(ObjListMode.single_select, prms.grpId, d.grpIdSC), ref prms.grpId))
+            if (d.grpIdSC != null && !(onlyMissing && prms.grpId != Guid.Empty) && !UIProvider.AcceptBrParamGroup(d.grpIdSC, out prms.grpId))
                 return false;
-            if (d.itemIdSC != null && !(onlyMissing && prms.itemId != Guid.Empty) && !Pick(new frmItemGrid(ObjListMode.single_select, prms.itemId, d.itemIdSC), ref prms.itemId))
+            if (d.itemIdSC != null && !(onlyMissing && prms.itemId != Guid.Empty) && !UIProvider.AcceptBrParamItem(d.itemIdSC, out prms.itemId))
                 return false;
-            if (d.godownIdSC != null && !(onlyMissing && prms.godownId != Guid.Empty) && !Pick(new frmGodownGrid(ObjListMode.single_select, prms.godownId, d.godownIdSC), ref prms.godownId))
+            if (d.godownIdSC != null && !(onlyMissing && prms.godownId != Guid.Empty) && !UIProvider.AcceptBrParamGodown(d.godownIdSC, out prms.godownId))
                 return false;
-            if (d.csIdSC != null && !(onlyMissing && prms.csId != Guid.Empty) && !Pick(new frmcsDefGrid(ObjListMode.single_select, prms.csId, d.csIdSC), ref prms.csId))
+            if (d.csIdSC != null && !(onlyMissing && prms.csId != Guid.Empty) && !UIProvider.AcceptBrParamCsDef(d.csIdSC, out prms.csId))
                 return false;
-            if (d.csGrpIdSC != null && !(onlyMissing && prms.csGrpId != Guid.Empty) && !Pick(new frmcsGroupGrid(ObjListMode.single_select, prms.csGrpId, d.csGrpIdSC), ref prms.csGrpId))
+            if (d.csGrpIdSC != null && !(onlyMissing && prms.csGrpId != Guid.Empty) && !UIProvider.AcceptBrParamCsGrp(d.csGrpIdSC, out prms.csGrpId))
                 return false;
-            if (d.prListIdSC != null && !(onlyMissing && prms.prListId != Guid.Empty) && !Pick(new frmplHeaderGrid(ObjListMode.single_select, prms.prListId, d.prListIdSC), ref prms.prListId))
+            if (d.prListIdSC != null && !(onlyMissing && prms.prListId != Guid.Empty) && !UIProvider.AcceptBrParamPrList(d.prListIdSC, out prms.prListId))
                 return false;
-            return true;
-        }
-
-        private static bool Pick(ObjListForm frm, ref Guid id)
-        {
-            if (frm.ShowDialog() != DialogResult.OK)
-            {
-                return false;
-            }
-            id = frm.selectedValue;
             return true;
         }
 

@@ -10,9 +10,10 @@ namespace Gartevex.UI.other
 
         /// <summary>
         /// Clone copies the pixels of cropArea into a new bitmap with the source pixel format, and
-        /// the area must lie inside img or GDI+ throws.
+        /// the area must lie inside img or GDI+ throws. cropArea then moves to the next 16-pixel
+        /// cell, so the down arrow is taken from the cell after the up arrow.
         /// </summary>
-        static Bitmap cropImage(Bitmap img, Rectangle cropArea)
+        static Bitmap cropImage(Bitmap img, ref Rectangle cropArea)
         {
             Bitmap bmpCrop = img.Clone(cropArea, img.PixelFormat);
             cropArea.X += 16;
@@ -31,8 +32,8 @@ namespace Gartevex.UI.other
             bmpSmallIcons = Properties.Resources.imgSmallIcons;
             // This runs before cropping so the crops keep the transparent magenta background.
             bmpSmallIcons.MakeTransparent(Color.Magenta);
-            UpArrow = cropImage(bmpSmallIcons, cropArea);
-            DownArrow = cropImage(bmpSmallIcons, cropArea);
+            UpArrow = cropImage(bmpSmallIcons, ref cropArea);
+            DownArrow = cropImage(bmpSmallIcons, ref cropArea);
 
             // Callers read this with the indexer, so a key missing here throws
             // KeyNotFoundException. Assigning the same key twice keeps the later image.

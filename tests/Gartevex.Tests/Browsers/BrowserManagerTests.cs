@@ -1,6 +1,6 @@
 using System.Linq;
 using GARTEVEX.Core.Browsers;
-using GARTEVEX.Core.Common;
+using Gartevex.Core.Common;
 using Xunit;
 
 namespace Gartevex.Tests.Browsers
@@ -16,7 +16,7 @@ namespace Gartevex.Tests.Browsers
             Assert.NotEmpty(ids);
             // An unknown id gets an empty description without a title.
             Assert.Null(BrowserManager.GetDef("no_such_report").title);
-            Assert.Empty(ids.Where(id => BrowserManager.GetDef(id).title == null));
+            Assert.DoesNotContain(ids, id => BrowserManager.GetDef(id).title == null);
         }
 
         [Fact]

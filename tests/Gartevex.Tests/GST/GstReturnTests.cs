@@ -114,6 +114,22 @@ namespace Gartevex.Tests.GST
         }
 
         [Fact]
+        public void ExportAndImportDetailsFollowPartyTypeAndGoods()
+        {
+            // Goods exported need a shipping bill and port code; services do not.
+            Assert.True(VTC.IsShippingRequired(VTC.type_Sales, iePartyType.foreign, false, true));
+            Assert.False(VTC.IsShippingRequired(VTC.type_Sales, iePartyType.foreign, false, false));
+            Assert.True(VTC.IsPortCodeRequired(VTC.type_Sales, iePartyType.foreign, false, true));
+            // A SEZ purchase needs a bill of entry only when made with one.
+            Assert.True(VTC.IsBOERequired(VTC.type_Purchase, iePartyType.sez, true, true));
+            Assert.False(VTC.IsBOERequired(VTC.type_Purchase, iePartyType.sez, false, true));
+            // Zero-rated sales without tax need the LUT/bond.
+            Assert.True(VTC.IsLUTBondRequired(VTC.type_Sales, iePartyType.sez, false));
+            Assert.False(VTC.IsLUTBondRequired(VTC.type_Sales, iePartyType.sez, true));
+            Assert.False(VTC.IsLUTBondRequired(VTC.type_Sales, iePartyType.registered, false));
+        }
+
+        [Fact]
         public void Gstr2AInvoicesPairWithBooksOnGstinAndInvoiceNumber()
         {
             JsonValue file = JsonValue.Parse(@"{""fp"":""042018"",""b2b"":[{""ctin"":""27AAAAA0000A1Z5"",""inv"":[

@@ -28,6 +28,17 @@ namespace Gartevex.Tests.UIEngine
             Assert.Equal(Color.Black.ToArgb(), c.GetColor("no_such").ToArgb());
         }
 
+        // The program's own skin text loads when the UI starts (the static set-up also cuts the
+        // sort markers out of their image strip).
+        [Fact]
+        public void CannedSkinLoadsAtStartUp()
+        {
+            Assert.Equal(3, UIUtils.skinlist.skins.Count);
+            Assert.Equal("Gray", UIUtils.skinlist.skins[2].name);
+            Assert.Equal(Color.FromArgb(203, 203, 203).ToArgb(), UIUtils.aqcols.GetColor("dlg_back").ToArgb());
+            Assert.NotNull(UIUtils.SortMarekrDisendRest);
+        }
+
         [Fact]
         public void SkinDefinitionSplitsIntoTemplatesAndSkins()
         {

@@ -13,9 +13,10 @@ namespace Gartevex.LorroVik.Engine.Controls
     {
         public MultiPanelPage()
         {
+            // The style must be set before a transparent colour is accepted.
+            SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.ResizeRedraw, true);
             Dock = DockStyle.Fill;
             BackColor = Color.Transparent;
-            SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.ResizeRedraw, true);
         }
 
         [Browsable(true)]

@@ -1,11 +1,10 @@
-using System;
 using System.Windows.Forms;
 
 namespace Gartevex.LorroVik.Engine.Controls
 {
     /// <summary>
-    /// Child collection of acMultiPanel: it holds only pages, and the first page added becomes the
-    /// selected one, so a panel never shows all its pages at once.
+    /// Child collection of acMultiPanel: the first page added becomes the selected one and later
+    /// pages start hidden, so a panel never shows all its pages at once.
     /// </summary>
     internal class MultiPanelPagesCollection : Control.ControlCollection
     {
@@ -19,9 +18,8 @@ namespace Gartevex.LorroVik.Engine.Controls
 
         public override void Add(Control value)
         {
-            if (!(value is MultiPanelPage))
-                throw new ArgumentException("An acMultiPanel holds only MultiPanelPage controls.");
             base.Add(value);
+            if (!(value is MultiPanelPage)) return;
             if (owner.SelectedPage == null)
                 owner.SelectedPage = (MultiPanelPage)value;
             else
@@ -33,7 +31,7 @@ namespace Gartevex.LorroVik.Engine.Controls
             base.Remove(value);
             // The removed page was showing: the first remaining page takes its place.
             if (ReferenceEquals(owner.SelectedPage, value))
-                owner.SelectedPage = Count > 0 ? (MultiPanelPage)this[0] : null;
+                owner.SelectedPage = Count > 0 ? this[0] as MultiPanelPage : null;
         }
     }
 }

@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using GARTEVEX.Core.Browsers;
+using GARTEVEX.Core.Common;
+using GARTEVEX.Core.Database;
+using GARTEVEX.Core.ObjList;
+using GARTEVEX.Core.OLHelper;
+using Xunit;
+
+namespace Gartevex.Tests.Browsers
+{
+    // The trial balance of a small company made in a new database (two accounts with opening
+    // balances), account-wise and group-wise, figures as the report writes them. The database
+    // collection: these tests share DataPath with the other database tests.
+    [Collection("Database")]
+    public class TrialBalanceTests
+    {
+        static Guid AddAccount(string name, Guid parent, decimal opening)
+        {
+            AccountInfo a = new AccountInfo();
+            a.SetDefaults();
+            a.id = Guid.NewGuid();
+            a.name = name;
+            a.parent = parent;
+            a.openingbalance = opening;
+            OLManager.Accounts.gcAdd(a, a.id);
+            return a.id;
+        }
+
+        /// <summary>
+        /// Runs the trial balance ("acc" or "grp" layout) over 2024-25 for a new company holding
+        /// a capital of 5000 credit and cash in hand of 5000 debit, and hands the result to check.
+        /// </summary>
+        static void WithTrialBalance(string layout, Action<LoadedBrowser, Guid, Guid> check)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "gvx-tb-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            DataPath.DataDirectory = dir;
+            DataPath.CurrentDatabase = "tb";
+            DataBase.Create();
+            DataBase.Open();
+            LoadedBrowser data = null;
+            try
+            {
+                OLManager.Initialize();
+                OLManager.Create();
+                CompanyInfo info = new CompanyInfo();
+                info.SetDefaults();
+                info.id = Guid.NewGuid();
+                info.name = "Small Co";
+                info.firstYear = 2024;
+                info.startMonth = 3;
+                info.bksStartDate = new DateTime(2024, 4, 1);
+                OLManager.Companys.AddNew(info);
+                Company.info = info;
+                OLManager.Open();
+                OLManager.Groups.CreateBuiltinGroups();
+                OLManager.Accounts.CreateBuiltinAccount();
+                Guid capital = AddAccount("Capital", GroupList.PDG_CAP, -5000m);
+                Guid cash = AddAccount("Cash in Hand", GroupList.PDG_CASH, 5000m);
+
+                data = new LoadedBrowser(new brCreateParams { id = "tb", dr = new dateRange(new DateTime(2024, 4, 1), new DateTime(2025, 3, 31)) }, null);
+                data.optVals.SetValue("accgrp", layout);
+                data.prog = new AqProgress("tb", new string[] { "tb" }, null, false);
+                // The report class is internal; it is run as BrowserManager runs it, without the
+                // progress window.
+                typeof(LoadedBrowser).Assembly.GetType("Gartevex.Core.Browsers.Logic.tb").GetMethod("Generate").Invoke(null, new object[] { data });
+                data.EndRec();
+                data.DoneGeneration();
+                check(data, capital, cash);
+            }
+            finally
+            {
+                if (data != null)
+                    data.Destroy();
+                DataBase.Close();
+                try { Directory.Delete(dir, true); } catch (Exception) { }
+            }
+        }
+
+        [Fact]
+        public void AccountWiseTrialBalanceShowsOpeningsAndClosings()
+        {
+            WithTrialBalance("acc", (data, capital, cash) =>
+            {
+                Dictionary<Guid, decimal[]> rows = new Dictionary<Guid, decimal[]>();
+                for (int r = 0; r < data.numVisibleLines; r++)
+                {
+                    rows[(Guid)data.GetAbsCellData(r, 0)] = new[] { (decimal)data.GetAbsCellData(r, 2), (decimal)data.GetAbsCellData(r, 3), (decimal)data.GetAbsCellData(r, 4), (decimal)data.GetAbsCellData(r, 5) };
+                }
+                // Opening, debit, credit, closing; the dead built-in accounts are hidden.
+                Assert.Equal(new[] { -5000m, 0m, 0m, -5000m }, rows[capital]);
+                Assert.Equal(new[] { 5000m, 0m, 0m, 5000m }, rows[cash]);
+                Assert.Equal(2, rows.Count);
+                // The opening column balances: debit 5000 against credit 5000.
+                Assert.Equal(5000m, data.cols[2].totals.drTotal);
+                Assert.Equal(5000m, data.cols[2].totals.crTotal);
+            });
+        }
+
+        [Fact]
+        public void GroupWiseTrialBalanceNestsAccountsUnderTheirGroupsAndTotalsTheTopLevel()
+        {
+            WithTrialBalance("grp", (data, capital, cash) =>
+            {
+                int capGroup = -1, capAcc = -1;
+                for (int r = 0; r < data.numVisibleLines; r++)
+                {
+                    uint la, ca;
+                    object id = data.GetAbsCellData(r, 0, out la, out ca);
+                    if ((Guid)id == GroupList.PDG_CAP) capGroup = r;
+                    if ((Guid)id == capital) capAcc = r;
+                }
+                uint l1, a1, l2, a2;
+                data.GetAbsCellData(capGroup, 0, out l1, out a1);
+                data.GetAbsCellData(capAcc, 0, out l2, out a2);
+                // A group line (0x0400) right above its account (0x0800), one level deeper.
+                Assert.Equal(capGroup + 1, capAcc);
+                Assert.Equal(0x0400u, a1 & 0x0F00u);
+                Assert.Equal(0x0800u, a2 & 0x0F00u);
+                Assert.Equal((a1 >> 24) + 1, a2 >> 24);
+                Assert.Equal(-5000m, (decimal)data.GetAbsCellData(capGroup, 1));
+                // Only the top-level groups add into the totals, so nothing is counted twice.
+                Assert.Equal(5000m, data.cols[1].totals.drTotal);
+                Assert.Equal(5000m, data.cols[1].totals.crTotal);
+            });
+        }
+    }
+}
