@@ -14,6 +14,7 @@ namespace System.Data.SqlServerCe
         static readonly string[] ReadFormats = { DateTimeFormat, DateFormat, "yyyyMMdd HH:mm:ss", "yyyyMMdd HH:mm", "yyyy-MM-dd HH:mm:ss.fff", "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd" };
 
         static readonly Regex DateTimeLiteral = new Regex(@"'(\d{8}) (\d\d):(\d\d)(?::(\d\d)(?:\.(\d{1,3}))?)?'", RegexOptions.CultureInvariant);
+        static readonly Regex NoLock = new Regex(@"\bwith\s*\(\s*nolock\s*\)", I);
         static readonly Regex SchemaTables = new Regex(@"\bINFORMATION_SCHEMA\.TABLES\b", I);
         static readonly Regex SchemaColumns = new Regex(@"\bINFORMATION_SCHEMA\.COLUMNS\b", I);
         static readonly Regex SchemaIndexes = new Regex(@"\bINFORMATION_SCHEMA\.INDEXES\b", I);
@@ -32,6 +33,8 @@ namespace System.Data.SqlServerCe
         /// <summary>One statement (or several) of SQL Server Compact's dialect in SQLite's.</summary>
         internal static string Translate(string sql)
         {
+            // SQLite reads without locks taken by other readers, so a table hint means nothing.
+            sql = NoLock.Replace(sql, "");
             sql = DateTimeLiteral.Replace(sql, m =>
             {
                 DateTime d = DateTime.ParseExact(m.Groups[1].Value, DateFormat, CultureInfo.InvariantCulture)

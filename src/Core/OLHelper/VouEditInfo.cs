@@ -108,9 +108,9 @@ namespace GARTEVEX.Core.OLHelper
                     {
                         if (aSplitActions[i] != UserAction.delete)
                         {
-                            if (info.aSplit[i].aSplit.entryType == EntryType.SP)
+                            if (info.aSplit[i].aSplit.entryType == (int)SplitType.prt)
                                 visibleSPSplits.Add(i);
-                            else if (info.aSplit[i].aSplit.entryType == EntryType.Generic)
+                            else if (info.aSplit[i].aSplit.entryType == (int)SplitType.act)
                                 visibleSndSplits.Add(i);
                         }
                     }
@@ -233,15 +233,15 @@ namespace GARTEVEX.Core.OLHelper
                 oldOrder.Add(info.aSplit[i].aSplit.spOrder);
                 switch (info.aSplit[i].aSplit.entryType)
                 {
-                    case EntryType.Generic:
+                    case (int)SplitType.act:
                         if (nextaSplitOrder <= info.aSplit[i].aSplit.spOrder)
                             nextaSplitOrder = info.aSplit[i].aSplit.spOrder + 1;
                         break;
-                    case EntryType.SP:
+                    case (int)SplitType.prt:
                         if (nextiSplitOrder <= info.aSplit[i].aSplit.spOrder)
                             nextiSplitOrder = info.aSplit[i].aSplit.spOrder + 1;
                         break;
-                    case EntryType.Tax:
+                    case (int)SplitType.tax:
                         if (nexttSplitOrder <= info.aSplit[i].aSplit.spOrder)
                             nexttSplitOrder = info.aSplit[i].aSplit.spOrder + 1;
                         break;
@@ -278,26 +278,26 @@ namespace GARTEVEX.Core.OLHelper
         {
             switch (split.aSplit.entryType)
             {
-                case EntryType.Generic:
+                case (int)SplitType.act:
                     split.aSplit.spOrder = nextaSplitOrder++;
                     break;
-                case EntryType.SP:
+                case (int)SplitType.prt:
                     split.aSplit.spOrder = nextiSplitOrder++;
                     break;
-                case EntryType.Tax:
+                case (int)SplitType.tax:
                     split.aSplit.spOrder = nexttSplitOrder++;
                     break;
             }
             info.aSplit.Add(split);
             aSplitActions.Add(UserAction.add);
-            BuildASplitVisibleList(true, split.aSplit.entryType != EntryType.Tax);
+            BuildASplitVisibleList(true, split.aSplit.entryType != (int)SplitType.tax);
         }
         public void ModifiedASplit(int index, bool amountChanged)
         {
             // A line not yet saved stays an add, so it is still inserted rather than updated.
             if (aSplitActions[index] != UserAction.add)
                 aSplitActions[index] = UserAction.update;
-            BuildASplitVisibleList(amountChanged, info.aSplit[index].aSplit.entryType != EntryType.Tax);
+            BuildASplitVisibleList(amountChanged, info.aSplit[index].aSplit.entryType != (int)SplitType.tax);
         }
 
         public void DeleteASplit(int index)
@@ -358,7 +358,7 @@ namespace GARTEVEX.Core.OLHelper
                 for (int i = 1; i < visibleaSplits.Count; i++)
                 {
                     int index = visibleaSplits[i];
-                    info.aSplit[index].aSplit.entryType = EntryType.SP;
+                    info.aSplit[index].aSplit.entryType = (int)SplitType.prt;
                     ModifiedASplit(index, false);
                 }
             }
@@ -375,16 +375,16 @@ namespace GARTEVEX.Core.OLHelper
                 return;
             for (int i = 1; i < info.aSplit.Count; i++)
             {
-                if (info.aSplit[i].aSplit.entryType == EntryType.Tax)
+                if (info.aSplit[i].aSplit.entryType == (int)SplitType.tax)
                     aSplitActions[i] = UserAction.toprocess;
             }
             for (int i = 1; i < info.aSplit.Count; i++)
             {
-                if (info.aSplit[i].aSplit.entryType == EntryType.Tax)
+                if (info.aSplit[i].aSplit.entryType == (int)SplitType.tax)
                 {
                     for (int j = i + 1; j < info.aSplit.Count; j++)
                     {
-                        if (info.aSplit[j].aSplit.entryType == EntryType.Tax && info.aSplit[i].aSplit.acc == info.aSplit[j].aSplit.acc)
+                        if (info.aSplit[j].aSplit.entryType == (int)SplitType.tax && info.aSplit[i].aSplit.acc == info.aSplit[j].aSplit.acc)
                         {
                             aSplitActions[i] = UserAction.delete;
                             aSplitActions[j] = UserAction.delete;
@@ -399,7 +399,7 @@ namespace GARTEVEX.Core.OLHelper
                 {
                     // Deleted lines are skipped, so an account whose lines were deleted as
                     // duplicates gets a fresh line.
-                    if (info.aSplit[j].aSplit.entryType == EntryType.Tax && aSplitActions[j] != UserAction.delete && info.aSplit[j].aSplit.acc == taxes[i].accInfo.id)
+                    if (info.aSplit[j].aSplit.entryType == (int)SplitType.tax && aSplitActions[j] != UserAction.delete && info.aSplit[j].aSplit.acc == taxes[i].accInfo.id)
                     {
                         break;
                     }
@@ -409,7 +409,7 @@ namespace GARTEVEX.Core.OLHelper
                     CashedASplitInfo cSplit = new CashedASplitInfo(new aSplitInfo());
                     cSplit.aSplit.SetDefaults();
                     cSplit.aSplit.id = Guid.NewGuid();
-                    cSplit.aSplit.entryType = EntryType.Tax;
+                    cSplit.aSplit.entryType = (int)SplitType.tax;
                     cSplit.aSplit.acc = taxes[i].accInfo.id;
                     cSplit.aSplit.Amount = taxes[i].enteredTaxAmt;
                     this.AddASplit(cSplit);
@@ -431,7 +431,7 @@ namespace GARTEVEX.Core.OLHelper
             }
             for (int j = 1; j < info.aSplit.Count; j++)
             {
-                if (info.aSplit[j].aSplit.entryType == EntryType.Tax && aSplitActions[j] == UserAction.toprocess)
+                if (info.aSplit[j].aSplit.entryType == (int)SplitType.tax && aSplitActions[j] == UserAction.toprocess)
                     aSplitActions[j] = UserAction.delete;
             }
         }

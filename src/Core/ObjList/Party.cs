@@ -45,6 +45,12 @@ namespace GARTEVEX.Core.ObjList
         /// </summary>
         public const int Count = 7;
 
+        /// <summary>
+        /// Government buyers have no party type of their own: no party has this value, so the
+        /// GSTR-3B filters that name it match nothing beyond the types listed with it.
+        /// </summary>
+        public const int Government = Count;
+
         public static bool IsGSTINRequired(int type)
         {
             // Only registered and composition require a GSTIN. sez and deemed_exp do not, although

@@ -333,7 +333,7 @@ namespace Gartevex.LorroVik.PanelControls {
                             bool oldShowUnposted = curData.filter == null ? false : curData.filter.showUnposted;
                             bool oldShowCancelled = curData.filter == null ? false : curData.filter.showCancelled;
                             bool oldShowLocked = curData.filter == null ? true : curData.filter.showLocked;
-                            bool oldShowUnLocked = curData.filter == null ? true : curData.filter.showUnposted;
+                            bool oldShowUnLocked = curData.filter == null ? true : curData.filter.showUnLocked;
                             frmEditFilter dlg = new frmEditFilter(curData);
                             if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
                                 // A change in the posted, cancelled or locked status flags needs

@@ -6,6 +6,8 @@ using GARTEVEX.Core.Common;
 using GARTEVEX.Core.Database;
 using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.OLHelper;
+using Gartevex.LorroVik.PanelControls;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Gartevex.Tests.Browsers
@@ -50,6 +52,7 @@ namespace Gartevex.Tests.Browsers
                 info.id = Guid.NewGuid();
                 info.name = "Small Co";
                 info.firstYear = 2024;
+                info.numYears = 1;
                 info.startMonth = 3;
                 info.bksStartDate = new DateTime(2024, 4, 1);
                 OLManager.Companys.AddNew(info);
@@ -57,6 +60,8 @@ namespace Gartevex.Tests.Browsers
                 OLManager.Open();
                 OLManager.Groups.CreateBuiltinGroups();
                 OLManager.Accounts.CreateBuiltinAccount();
+                OLManager.Users.CreateAdmin(0);
+                OLManager.Users.Select(OLManager.Users.GetDefaultUser());
                 Guid capital = AddAccount("Capital", GroupList.PDG_CAP, -5000m);
                 Guid cash = AddAccount("Cash in Hand", GroupList.PDG_CASH, 5000m);
 
@@ -124,6 +129,98 @@ namespace Gartevex.Tests.Browsers
                 // Only the top-level groups add into the totals, so nothing is counted twice.
                 Assert.Equal(5000m, data.cols[1].totals.drTotal);
                 Assert.Equal(5000m, data.cols[1].totals.crTotal);
+            });
+        }
+
+        [Fact]
+        public void TheReportOpensInANewTabOfTheReportPanel()
+        {
+            WithTrialBalance("acc", (data, capital, cash) =>
+            {
+                using (Form f = new Form())
+                {
+                    pBrPanel panel = new pBrPanel();
+                    panel.Dock = DockStyle.Fill;
+                    f.Controls.Add(panel);
+                    f.Show();
+                    Application.DoEvents();
+                    panel.CreateNewTab(data);
+                    Application.DoEvents();
+                    Assert.Equal("Trial Balance - Accountwise", panel.GetTitleText());
+                    Assert.Equal("br:tb", panel.GetWindowName());
+                }
+            });
+        }
+
+        [Fact]
+        public void DrillingIntoAnAccountOpensItsLedger()
+        {
+            WithTrialBalance("acc", (data, capital, cash) =>
+            {
+                // Report data is made behind the progress window; here the work runs to its end
+                // before the call returns, as the window does.
+                Gartevex.Core.UIProvider.UIProvider.ShowBackgroundProgress = bt =>
+                {
+                    bt.RunWorkerAsync(bt.param);
+                    while (bt.IsBusy)
+                        System.Threading.Thread.Sleep(10);
+                };
+                UserConfigManager.config.showMS = false;
+                for (int r = 0; r < data.numVisibleLines; r++)
+                {
+                    if ((Guid)data.GetAbsCellData(r, 0) == capital)
+                        data.curRow = r;
+                }
+                brDrillInAction da = BrowserManager.GetDrillInAction(data);
+                Assert.Equal(brDrillInActionType.browser, da.type);
+                Assert.Equal("AccLedger", da.brParams.id);
+                Assert.Equal(capital, da.brParams.accId);
+
+                LoadedBrowser ledger = BrowserManager.Create(da.brParams, null);
+                try
+                {
+                    Assert.Equal("Ledger for 'Capital'", ledger.title);
+                    Assert.Equal(data.prms.dr.From, ledger.prms.dr.From);
+                }
+                finally
+                {
+                    ledger.Destroy();
+                }
+            });
+        }
+
+        [Fact]
+        public void ASavedReportOpensWithItsOwnNameAndSorting()
+        {
+            WithTrialBalance("acc", (data, capital, cash) =>
+            {
+                Gartevex.Core.UIProvider.UIProvider.ShowBackgroundProgress = bt =>
+                {
+                    bt.RunWorkerAsync(bt.param);
+                    while (bt.IsBusy)
+                        System.Threading.Thread.Sleep(10);
+                };
+                data.sortOpt.AddColumn(0);
+                data.sortOpt.AddColumn(0);
+                SavedBrowInfo info = SavedBrowInfo.Create(data);
+                info.name = "Balances";
+                info.id = Guid.NewGuid();
+                OLManager.SavedBrows.gcAdd(info, info.id);
+
+                LoadedBrowser saved = BrowserManager.Create("sbr:" + info.id);
+                try
+                {
+                    Assert.Equal("Balances", saved.VisibleTitle);
+                    Assert.Equal(1, saved.sortOpt.nCols);
+                    Assert.True(saved.sortOpt.cols[0].isDesending);
+                    // Cash in Hand comes before Capital in descending name order.
+                    Assert.Equal(cash, (Guid)saved.GetAbsCellData(0, 0));
+                    Assert.Equal(capital, (Guid)saved.GetAbsCellData(1, 0));
+                }
+                finally
+                {
+                    saved.Destroy();
+                }
             });
         }
     }

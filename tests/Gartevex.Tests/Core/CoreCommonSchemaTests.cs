@@ -9,6 +9,7 @@ namespace Gartevex.Tests.Core
 {
     // Opening an older company runs the schema steps (dbDelatList) newer than its data version;
     // each step runs only when its condition holds in the company's database.
+    [Collection("Database")]
     public class CoreCommonSchemaTests
     {
         static readonly Assembly app = typeof(DataBase).Assembly;

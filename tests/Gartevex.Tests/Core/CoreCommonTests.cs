@@ -90,25 +90,25 @@ namespace Gartevex.Tests.Core
         [Fact]
         public void CountChangesWaitWhileUIUpdatesAreSuspended()
         {
-            int vou = 0, open = 0;
-            EngineStateChangeEvent onVou = () => vou++, onOpen = () => open++;
+            int vou = 0, edited = 0;
+            EngineStateChangeEvent onVou = () => vou++, onEdited = () => edited++;
             EngineEvents.OnVouCountChanged += onVou;
-            EngineEvents.OnCompanyOpen += onOpen;
+            EngineEvents.OnCompanyEdited += onEdited;
             try
             {
                 EngineEvents.SuspendUIUpdates();
                 EngineEvents.VouCountChanged();
                 EngineEvents.VouCountChanged();
-                EngineEvents.CompanyOpen();
+                EngineEvents.CompanyEdited();
                 Assert.Equal(0, vou);
-                Assert.Equal(1, open);
+                Assert.Equal(1, edited);
                 EngineEvents.ResumeUIUpdates();
                 Assert.Equal(1, vou);
             }
             finally
             {
                 EngineEvents.OnVouCountChanged -= onVou;
-                EngineEvents.OnCompanyOpen -= onOpen;
+                EngineEvents.OnCompanyEdited -= onEdited;
             }
         }
 

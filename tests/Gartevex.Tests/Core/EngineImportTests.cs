@@ -12,8 +12,9 @@ using Xunit;
 
 namespace Gartevex.Tests.Core
 {
-    // "Import from Tally" on the first screen makes a company from a Tally XML export: its
-    // groups, ledgers with opening balances and vouchers.
+    // "Import from Tally" and "import text" on the first screen make a company from a Tally XML
+    // export or a file of import commands: its groups, accounts with opening balances and vouchers.
+    [Collection("Database")]
     public class EngineImportTests
     {
         const string tally = @"<ENVELOPE><BODY><IMPORTDATA><REQUESTDESC><STATICVARIABLES>
@@ -27,13 +28,41 @@ namespace Gartevex.Tests.Core
 <ALLLEDGERENTRIES.LIST><LEDGERNAME>Cash</LEDGERNAME><AMOUNT>-500.00</AMOUNT></ALLLEDGERENTRIES.LIST>
 </VOUCHER></TALLYMESSAGE></REQUESTDATA></IMPORTDATA></BODY></ENVELOPE>";
 
+        const string text = @"FirstYear Int 2023
+Company Str Text Traders
+Group Str Local Customers
+Parent Grp Sundry Debtors
+End
+Account Str Asha Stores
+Parent Grp Local Customers
+OpBal Amt 1500
+End
+Voucher vtype Journal
+Date Date 10/05/2023
+Entry Acc Asha Stores
+Amt Amt -500
+Entry Acc Profit and Loss Account
+Amt Amt 500
+End";
+
         [Fact]
         public void TallyExportBecomesACompany()
         {
+            ImportAndCheck("export.xml", tally, Import.ImportFromTallyFiles, "Tally Traders", 2024);
+        }
+
+        [Fact]
+        public void ImportCommandFileBecomesACompany()
+        {
+            ImportAndCheck("import.txt", text, Import.ImportFromTextFile, "Text Traders", 2023);
+        }
+
+        static void ImportAndCheck(string name, string content, Action<string> import, string company, int firstYear)
+        {
             string dir = Path.Combine(Path.GetTempPath(), "gvx-import-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            string file = Path.Combine(dir, "export.xml");
-            File.WriteAllText(file, tally);
+            string file = Path.Combine(dir, name);
+            File.WriteAllText(file, content);
             string error = null;
             UIProvider.ShowError = msg => error = msg;
             UIProvider.ShowMessage = (id, vals) => MessageResponce.yes;
@@ -44,16 +73,18 @@ namespace Gartevex.Tests.Core
             };
             UIProvider.ScreenCaptureInitialize = () => { };
             UIProvider.ScreenCaptureBeginSession = () => { };
-            eng.Initialize();
+            // The engine starts once per process, as in Program.Main.
+            if (OLManager.Accounts == null)
+                eng.Initialize();
             DataPath.DataDirectory = dir;
             try
             {
-                Import.ImportFromTallyFiles(file);
+                import(file);
                 Assert.Null(error);
                 Assert.False(Company.IsImporting);
                 Assert.True(Company.Open(false));
-                Assert.Equal("Tally Traders", Company.info.name);
-                Assert.Equal(2024, Company.info.firstYear);
+                Assert.Equal(company, Company.info.name);
+                Assert.Equal(firstYear, Company.info.firstYear);
                 Guid asha = OLManager.Accounts.GetId("Asha Stores");
                 AccountInfo info = (AccountInfo)OLManager.Accounts.gcGet(asha);
                 Assert.Equal(1500m, info.openingbalance);

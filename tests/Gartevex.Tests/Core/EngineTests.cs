@@ -24,6 +24,8 @@ namespace Gartevex.Tests.Core
             Assert.Throws<FormatException>(() => new Expression("1 +").Evaluate());
         }
 
+        // scriptInfo.Compile references the program's entry assembly, which a test host lacks, so
+        // the script is compiled here the same way (C# in memory).
         static scriptInfo Script(string src)
         {
             var info = new scriptInfo();
@@ -31,7 +33,10 @@ namespace Gartevex.Tests.Core
             info.id = Guid.NewGuid();
             info.name = "test";
             info.src = src;
-            info.Compile();
+            var cp = new System.CodeDom.Compiler.CompilerParameters { GenerateInMemory = true };
+            var cr = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(cp, src);
+            info.errorMessage = cr.Errors.HasErrors ? cr.Errors[0].ErrorText : null;
+            info.compiledScript = cr.Errors.HasErrors ? null : cr.CompiledAssembly;
             return info;
         }
 

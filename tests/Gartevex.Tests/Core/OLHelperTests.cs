@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using GARTEVEX.Core.Database;
 using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.OLHelper;
 using Gartevex.Core.OLHelper;
@@ -6,8 +8,8 @@ using Xunit;
 
 namespace Gartevex.Tests.Core
 {
-    // Voucher entry rests on VouDef (what each type posts, where it pulls from), the voucher's
-    // totals and the company settings kept in tblCompany.
+    // A company is created and opened; voucher entry rests on VouDef (what each type posts, where it
+    // pulls from), the voucher's lines and totals and the company settings kept in tblCompany.
     [Collection("Database")]
     public class OLHelperTests
     {
@@ -110,6 +112,82 @@ namespace Gartevex.Tests.Core
             GuidSet back = GuidSet.desr(dsr);
             Assert.True(back.Contains(a));
             Assert.False(back.Contains(b));
+        }
+
+        static void WithOpenCompany(Action body)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "gvx-company-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            ObjListEngine.Start();
+            DataPath.DataDirectory = dir;
+            try
+            {
+                CompanyInfo info = new CompanyInfo();
+                info.SetDefaults();
+                info.name = "Test Traders";
+                info.startMonth = 3;
+                info.firstYear = 2024;
+                info.numYears = 1;
+                info.backedupOn = DataBase.MinDate;
+                info.gtrPrList = plHeaderList.defaultPrListId;
+                Company.Create(info, false, false);
+                Assert.True(Company.Open(false));
+                body();
+            }
+            finally
+            {
+                Company.Close();
+                try { Directory.Delete(dir, true); } catch (Exception) { }
+            }
+        }
+
+        [Fact]
+        public void NewCompanyIsCreatedAndOpens()
+        {
+            WithOpenCompany(() =>
+            {
+                Assert.Equal("Test Traders", Company.info.name);
+                Assert.NotEqual(Guid.Empty, OLManager.Groups.GetId("Cash-in-hand"));
+                Assert.Equal(2, OLManager.TaxCalcs.GetCount());
+                Assert.Equal(1, DataBase.IntQuery("select count(*) from tblopSession"));
+            });
+        }
+
+        static Guid NewAccount(string name, Guid parent)
+        {
+            AccountInfo a = new AccountInfo();
+            a.SetDefaults();
+            a.name = name;
+            a.parent = parent;
+            a.prList = plHeaderList.defaultPrListId;
+            OLManager.Accounts.gcAdd(a);
+            return a.id;
+        }
+
+        [Fact]
+        public void JournalIsSavedReadBackAndDeleted()
+        {
+            WithOpenCompany(() =>
+            {
+                VoucherInfo vou = new VoucherInfo(const_voutype.journal, Guid.Empty);
+                vou.hdr.date = new DateTime(2024, 5, 10);
+                CashedASplitInfo rent = Split(500, false), owner = Split(-500, false);
+                rent.aSplit.id = Guid.NewGuid();
+                rent.aSplit.acc = NewAccount("Rent", GroupList.PDG_INDIRECT_EXP);
+                owner.aSplit.id = Guid.NewGuid();
+                owner.aSplit.acc = NewAccount("Owner", GroupList.PDG_CAP);
+                vou.aSplit.Add(rent);
+                vou.aSplit.Add(owner);
+                VoucherList.Add(vou, true, true, false, false, false);
+
+                VoucherInfo back = VoucherList.Read(vou.hdr.id);
+                Assert.Equal(2, back.aSplit.Count);
+                Assert.Equal(500m, VoucherList.GetVoucherTotal(back));
+                Assert.NotEqual("", back.hdr.vounum);
+                Assert.Equal(vou.hdr.id, RecentVou.List[0].id);
+                Assert.True(VoucherList.Delete(vou.hdr.id, false, false, false));
+                Assert.True(VoucherList.Read(vou.hdr.id).hdr.deleted);
+            });
         }
     }
 }

@@ -1,12 +1,34 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Threading;
+using GARTEVEX.Core.Common;
 using GARTEVEX.Core.Database;
 using GARTEVEX.Core.ObjList;
+using Gartevex.Core.UIProvider;
 using Xunit;
 
 namespace Gartevex.Tests.Core
 {
+    // The engine starts once per process, as in Program.Main, with UI callbacks that answer yes
+    // and run background jobs in place.
+    static class ObjListEngine
+    {
+        public static void Start()
+        {
+            UIProvider.ShowMessage = (id, vals) => MessageResponce.yes;
+            UIProvider.ShowBackgroundProgress = bt =>
+            {
+                bt.RunWorkerAsync(bt.param);
+                while (bt.IsBusy) Thread.Sleep(10);
+            };
+            UIProvider.ScreenCaptureInitialize = () => { };
+            UIProvider.ScreenCaptureBeginSession = () => { };
+            if (OLManager.Accounts == null)
+                eng.Initialize();
+        }
+    }
+
     // A new company gets its tables from OLManager.Create; the lists then read and write them.
     [Collection("Database")]
     public class ObjListTests
@@ -14,7 +36,7 @@ namespace Gartevex.Tests.Core
         [Fact]
         public void BufferedListsAreTheOnesGetObjListResolves()
         {
-            OLManager.Initialize();
+            ObjListEngine.Start();
             Assert.Equal(OLManager.bufferedTables.Length, OLManager.bufferedLists.Length);
             foreach (string name in OLManager.bufferedTables)
             {
@@ -34,7 +56,7 @@ namespace Gartevex.Tests.Core
             DataBase.Open();
             try
             {
-                OLManager.Initialize();
+                ObjListEngine.Start();
                 OLManager.Create();
                 body();
             }

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.OLHelper;
+using Gartevex.Core.OLHelper;
 using Gartevex.LorroVik.Forms.ObjInfo;
 using Gartevex.LorroVik.Forms.VouEdit;
 using Xunit;

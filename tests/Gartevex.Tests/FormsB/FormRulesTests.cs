@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using GARTEVEX.Core.Common;
 using GARTEVEX.Core.ObjList;
 using Gartevex.Core.OLHelper;
 using Gartevex.LorroVik.Forms.Comp;

@@ -7,10 +7,25 @@ using Xunit;
 
 namespace Gartevex.Tests.Printing
 {
-    [Collection("Printing")]
+    // In the database collection: the printer's variables read the open company's year.
+    [Collection("Database")]
     public class VoucherPrinterTests
     {
         const string Margins = "left-margin:100\r\ntop-margin:50\r\nright-margin:100\r\nbottom-margin:50\r\n";
+
+        // Vouchers are printed with a company open: its accounting year dates the variables.
+        public VoucherPrinterTests()
+        {
+            if (Company.info == null)
+            {
+                CompanyInfo info = new CompanyInfo();
+                info.SetDefaults();
+                info.firstYear = 2024;
+                info.numYears = 1;
+                Company.info = info;
+                UserConfigManager.config.curYear = 2024;
+            }
+        }
 
         static RecordingSurface Print(string src, VoucherInfo vou, out int pages)
         {

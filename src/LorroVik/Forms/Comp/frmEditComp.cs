@@ -325,7 +325,7 @@ namespace Gartevex.LorroVik.Forms.Comp
                     fldInvRoundMethod.Set(CompSettingManager.settings.invoiceRoundMethod);
                     fldInvRoundTo.Set(CompSettingManager.settings.invoiceRoundTo);
 
-                    fldRoundAccount.sc = new SelectionCriteria(scType.sundry_entry) { vouType = VouType.Journal };
+                    fldRoundAccount.sc = new SelectionCriteria(scType.sundry_entry) { vouType = const_voutype.journal };
                     fldRoundAccount.Set(CompSettingManager.settings.roundingAcc);
                 }
             }

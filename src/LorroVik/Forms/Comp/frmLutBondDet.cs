@@ -5,6 +5,7 @@ using Gartevex.LorroVik.Engine.Forms;
 using Gartevex.Core.OLHelper;
 
 using GARTEVEX.Core.Common;
+using Gartevex.Core.Common;
 
 namespace Gartevex.LorroVik.Forms.Comp
 {

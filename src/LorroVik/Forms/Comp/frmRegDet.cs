@@ -39,7 +39,7 @@ namespace Gartevex.LorroVik.Forms.Comp
         {
             // A company rate applies only to regular registration, so the field is shown only for
             // that type.
-            fldGstRate.Visible = fldPartType.GetInt() == (int)gstRegType.GstRegular;
+            fldGstRate.Visible = fldPartType.GetInt() == iePartyType.registered;
         }
     }
 }

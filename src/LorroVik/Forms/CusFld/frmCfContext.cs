@@ -70,7 +70,7 @@ namespace Gartevex.LorroVik.Forms.CusFld
 
                 // Kinds 3 and 4 are reused under different captions for each voucher kind. Kind 6
                 // marks item entries.
-                if (GARTEVEX.Core.OLHelper.VouDef.def[i].kind == GARTEVEX.Core.OLHelper.VouKind.normal)
+                if (GARTEVEX.Core.OLHelper.VouDef.def[i].kind == GARTEVEX.Core.OLHelper.VouKind.acc)
                 {
                     nd = tmp1.Nodes.Add("Debit Entries");
                     nd.Tag = new CFContextId(3, Guid.Empty, i);

@@ -187,7 +187,7 @@ namespace Gartevex.LorroVik.Forms.Other {
 			lblDate.Text = "Date: " + Util.DateToStringDisp(vou.hdr.date);
 			lblRef.Text = "ref: " + vou.hdr.refer;
 			lblRem.Text = "remark: " + vou.hdr.remark;
-			if (VouDef.def[vou.hdr.type].kind == VouKind.Transfer) {
+			if (VouDef.def[vou.hdr.type].kind == VouKind.gtr) {
 				lblAmt.Text = (vou.aSplit[0].aSplit.Amount).uAmt();
 			} else
 				lblAmt.Text = vou.aSplit[0].aSplit.Amount.uAmt();

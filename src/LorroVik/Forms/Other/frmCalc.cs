@@ -38,6 +38,15 @@ namespace Gartevex.LorroVik.Forms.Other
             lblAnswer.Text = TryEvaluate(txtExpr.Text, out answer) ? "= " + answer.ToString(CultureInfo.InvariantCulture) : "";
         }
 
+        /// <summary>
+        /// Return accepts at once rather than moving to the next control.
+        /// </summary>
+        protected override bool ProcessReturnKey()
+        {
+            AcceptDialog();
+            return true;
+        }
+
         public override bool ValidateValues()
         {
             if (!TryEvaluate(txtExpr.Text, out result_answer))

@@ -59,6 +59,15 @@ namespace Gartevex.LorroVik.Forms.Other
                 AcceptDialog();
         }
 
+        /// <summary>
+        /// Return accepts at once rather than moving to the next control.
+        /// </summary>
+        protected override bool ProcessReturnKey()
+        {
+            AcceptDialog();
+            return true;
+        }
+
         public override bool ValidateValues()
         {
             if (lstCmds.SelectedItem == null)

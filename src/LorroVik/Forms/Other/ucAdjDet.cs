@@ -44,7 +44,7 @@ namespace Gartevex.LorroVik.Forms.Other
                 lblAmount.Visible =true;
                 lblAmount.Text = amt.aAmt();
             }
-            if (VouDef.def[info.hdr.type].kind == VouKind.sales)
+            if (VouDef.def[info.hdr.type].kind == VouKind.sale)
             {
                 // Requires info.aSplit to have at least one entry.
                 lblAmt.Text = info.aSplit[0].aSplit.Amount.uAmt();

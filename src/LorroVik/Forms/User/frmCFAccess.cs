@@ -1,6 +1,7 @@
 using Gartevex.LorroVik.Engine.Controls.acEditGrid;
 using Gartevex.LorroVik.Engine.Fields;
 using GARTEVEX.Core.Common;
+using GARTEVEX.Core.OLHelper;
 using Gartevex.UI.other;
 
 namespace Gartevex.LorroVik.Forms.User

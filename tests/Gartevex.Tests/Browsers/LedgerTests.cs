@@ -1,0 +1,131 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using GARTEVEX.Core.Browsers;
+using GARTEVEX.Core.Common;
+using GARTEVEX.Core.Database;
+using GARTEVEX.Core.ObjList;
+using GARTEVEX.Core.OLHelper;
+using Xunit;
+
+namespace Gartevex.Tests.Browsers
+{
+    // The running balance of an account's ledger ("br:AccLedger"): it starts at the opening
+    // balance and each voucher line adds its amount, in date order, over a company made in a new
+    // database with two journals.
+    [Collection("Database")]
+    public class LedgerTests
+    {
+        static bool engineStarted;
+
+        static CashedASplitInfo Line(Guid acc, decimal amount)
+        {
+            aSplitInfo a = new aSplitInfo();
+            a.SetDefaults();
+            a.id = Guid.NewGuid();
+            a.acc = acc;
+            a.Amount = amount;
+            return new CashedASplitInfo(a);
+        }
+
+        static Guid NewAccount(string name, Guid parent, decimal opening)
+        {
+            AccountInfo a = new AccountInfo();
+            a.SetDefaults();
+            a.name = name;
+            a.parent = parent;
+            a.openingbalance = opening;
+            a.prList = plHeaderList.defaultPrListId;
+            OLManager.Accounts.gcAdd(a);
+            return a.id;
+        }
+
+        static void Journal(DateTime date, Guid debit, Guid credit, decimal amount)
+        {
+            VoucherInfo vou = new VoucherInfo(const_voutype.journal, Guid.Empty);
+            vou.hdr.date = date;
+            vou.aSplit.Add(Line(debit, amount));
+            vou.aSplit.Add(Line(credit, -amount));
+            VoucherList.Add(vou, true, true, false, false, false);
+        }
+
+        [Fact]
+        public void LedgerBalanceRunsFromTheOpeningThroughEachVoucher()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "gvx-led-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            DataPath.DataDirectory = dir;
+            if (!engineStarted)
+            {
+                OLManager.Initialize();
+                spTypeList.Initialize();
+                Company.Initialize();
+                engineStarted = true;
+            }
+            try
+            {
+                CompanyInfo info = new CompanyInfo();
+                info.SetDefaults();
+                info.name = "Ledger Traders";
+                info.startMonth = 3;
+                info.firstYear = 2024;
+                info.numYears = 1;
+                info.backedupOn = DataBase.MinDate;
+                info.gtrPrList = plHeaderList.defaultPrListId;
+                Company.Create(info, false, false);
+                Assert.True(Company.Open(false));
+
+                Guid owner = NewAccount("Owner", GroupList.PDG_CAP, -2000m);
+                Guid rent = NewAccount("Rent", GroupList.PDG_INDIRECT_EXP, 0m);
+                // Entered out of date order: the ledger lists by date.
+                Journal(new DateTime(2024, 6, 1), rent, owner, 300m);
+                Journal(new DateTime(2024, 5, 10), rent, owner, 500m);
+
+                Gartevex.Core.UIProvider.UIProvider.ShowBackgroundProgress = bt =>
+                {
+                    bt.RunWorkerAsync(bt.param);
+                    while (bt.IsBusy)
+                        System.Threading.Thread.Sleep(10);
+                };
+                UserConfigManager.config.showMS = false;
+
+                LoadedBrowser ledger = BrowserManager.Create(new brCreateParams
+                {
+                    id = "AccLedger",
+                    accId = owner,
+                    dr = new dateRange(new DateTime(2024, 4, 1), new DateTime(2025, 3, 31))
+                }, null);
+                try
+                {
+                    // Columns of the ledger: 2 date, 8 amount, 9 balance (AccLedHelper.InitData).
+                    List<decimal> amounts = new List<decimal>(), balances = new List<decimal>();
+                    List<object> dates = new List<object>();
+                    for (int r = 0; r < ledger.numVisibleLines; r++)
+                    {
+                        object bal = ledger.GetAbsCellData(r, 9);
+                        if (bal is decimal)
+                        {
+                            balances.Add((decimal)bal);
+                            amounts.Add((decimal)ledger.GetAbsCellData(r, 8));
+                            dates.Add(ledger.GetAbsCellData(r, 2));
+                        }
+                    }
+                    Assert.Equal(new decimal[] { -2000m, -500m, -300m }, amounts.ToArray());
+                    Assert.Equal(new decimal[] { -2000m, -2500m, -2800m }, balances.ToArray());
+                    Assert.Equal(new DateTime(2024, 5, 10), dates[1]);
+                    Assert.Equal(new DateTime(2024, 6, 1), dates[2]);
+                }
+                finally
+                {
+                    ledger.Destroy();
+                }
+            }
+            finally
+            {
+                Company.isOpen = false;
+                DataBase.Close();
+                try { Directory.Delete(dir, true); } catch (Exception) { }
+            }
+        }
+    }
+}

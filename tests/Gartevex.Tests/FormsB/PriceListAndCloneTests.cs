@@ -1,0 +1,84 @@
+using System;
+using System.IO;
+using GARTEVEX.Core.Database;
+using GARTEVEX.Core.ObjList;
+using Gartevex.Core.OLHelper;
+using Gartevex.LorroVik.Forms.Comp;
+using Xunit;
+
+namespace Gartevex.Tests.FormsB
+{
+    // Editing a price list (frmEditPrices keeps its rows in PlEditGridData) and cloning the open
+    // company's data file.
+    [Collection("Database")]
+    public class PriceListAndCloneTests
+    {
+        static void WithNewDatabase(Action<string> body)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "gvx-formsb-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(dir);
+            DataPath.DataDirectory = dir;
+            DataPath.CurrentDatabase = "prices";
+            DataBase.Create();
+            DataBase.Open();
+            try
+            {
+                OLManager.Initialize();
+                OLManager.Create();
+                body(dir);
+            }
+            finally
+            {
+                DataBase.Close();
+                try { Directory.Delete(dir, true); } catch (Exception) { }
+            }
+        }
+
+        [Fact]
+        public void EditedPricesAreSavedAndZeroPricesRemoveTheRow()
+        {
+            WithNewDatabase(dir =>
+            {
+                OLManager.Items.CacheList();
+                ItemInfo item = new ItemInfo();
+                item.SetDefaults();
+                item.name = "Soap";
+                item.prUnit = "Nos";
+                OLManager.Items.gcAdd(item);
+                OLManager.Items.EnableAll(true);
+                Guid list = Guid.NewGuid();
+
+                PlEditGridData data = new PlEditGridData(list);
+                data.GetPricesForItem(item.id).SetDefaultPurcUnitPrice(80);
+                data.GetPricesForItem(item.id).SetDefaultSaleUnitPrice(100);
+                data.Save();
+
+                data = new PlEditGridData(list);
+                Assert.Equal(80m, data.GetPricesForItem(item.id).GetDefaultPurcUnitPrice());
+                Assert.Equal(100m, data.GetEditUnitInfo(item.id)[0].sale);
+                // Another price list keeps its own prices.
+                Assert.Equal(0m, new PlEditGridData(Guid.NewGuid()).GetPricesForItem(item.id).GetDefaultSaleUnitPrice());
+
+                var units = data.GetEditUnitInfo(item.id);
+                units[0].purc = 0;
+                units[0].sale = 0;
+                data.SetEditUnitInfo(item.id, units);
+                data.Save();
+                Assert.Equal(0, DataBase.IntQuery("select count(*) from tblplData where item='" + item.id + "'"));
+            });
+        }
+
+        [Fact]
+        public void CloneCopiesTheCompanyFileUnderAFreeName()
+        {
+            WithNewDatabase(dir =>
+            {
+                File.WriteAllText(dir + "Copy.cmp", "taken");
+                string name = CloneComp.Clone("Copy");
+                Assert.NotEqual("Copy", name);
+                Assert.True(DataPath.DatabaseExsists(name));
+                Assert.Equal(new FileInfo(dir + "prices.cmp").Length, new FileInfo(dir + name + ".cmp").Length);
+            });
+        }
+    }
+}
