@@ -16,8 +16,6 @@ namespace Gartevex.Tests.Browsers
     [Collection("Database")]
     public class LedgerTests
     {
-        static bool engineStarted;
-
         static CashedASplitInfo Line(Guid acc, decimal amount)
         {
             aSplitInfo a = new aSplitInfo();
@@ -52,41 +50,14 @@ namespace Gartevex.Tests.Browsers
         [Fact]
         public void LedgerBalanceRunsFromTheOpeningThroughEachVoucher()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "gvx-led-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            DataPath.DataDirectory = dir;
-            if (!engineStarted)
+            using (TestEngine.NewCompany("Ledger Traders"))
             {
-                OLManager.Initialize();
-                spTypeList.Initialize();
-                Company.Initialize();
-                engineStarted = true;
-            }
-            try
-            {
-                CompanyInfo info = new CompanyInfo();
-                info.SetDefaults();
-                info.name = "Ledger Traders";
-                info.startMonth = 3;
-                info.firstYear = 2024;
-                info.numYears = 1;
-                info.backedupOn = DataBase.MinDate;
-                info.gtrPrList = plHeaderList.defaultPrListId;
-                Company.Create(info, false, false);
-                Assert.True(Company.Open(false));
-
                 Guid owner = NewAccount("Owner", GroupList.PDG_CAP, -2000m);
                 Guid rent = NewAccount("Rent", GroupList.PDG_INDIRECT_EXP, 0m);
                 // Entered out of date order: the ledger lists by date.
                 Journal(new DateTime(2024, 6, 1), rent, owner, 300m);
                 Journal(new DateTime(2024, 5, 10), rent, owner, 500m);
 
-                Gartevex.Core.UIProvider.UIProvider.ShowBackgroundProgress = bt =>
-                {
-                    bt.RunWorkerAsync(bt.param);
-                    while (bt.IsBusy)
-                        System.Threading.Thread.Sleep(10);
-                };
                 UserConfigManager.config.showMS = false;
 
                 LoadedBrowser ledger = BrowserManager.Create(new brCreateParams
@@ -119,12 +90,6 @@ namespace Gartevex.Tests.Browsers
                 {
                     ledger.Destroy();
                 }
-            }
-            finally
-            {
-                Company.isOpen = false;
-                DataBase.Close();
-                try { Directory.Delete(dir, true); } catch (Exception) { }
             }
         }
     }

@@ -36,36 +36,12 @@ namespace Gartevex.Tests.Browsers
         /// </summary>
         static void WithTrialBalance(string layout, Action<LoadedBrowser, Guid, Guid> check)
         {
-            string dir = Path.Combine(Path.GetTempPath(), "gvx-tb-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            DataPath.DataDirectory = dir;
-            DataPath.CurrentDatabase = "tb";
-            DataBase.Create();
-            DataBase.Open();
-            LoadedBrowser data = null;
-            try
+            using (TestEngine.NewCompany("Small Co"))
             {
-                OLManager.Initialize();
-                OLManager.Create();
-                CompanyInfo info = new CompanyInfo();
-                info.SetDefaults();
-                info.id = Guid.NewGuid();
-                info.name = "Small Co";
-                info.firstYear = 2024;
-                info.numYears = 1;
-                info.startMonth = 3;
-                info.bksStartDate = new DateTime(2024, 4, 1);
-                OLManager.Companys.AddNew(info);
-                Company.info = info;
-                OLManager.Open();
-                OLManager.Groups.CreateBuiltinGroups();
-                OLManager.Accounts.CreateBuiltinAccount();
-                OLManager.Users.CreateAdmin(0);
-                OLManager.Users.Select(OLManager.Users.GetDefaultUser());
                 Guid capital = AddAccount("Capital", GroupList.PDG_CAP, -5000m);
                 Guid cash = AddAccount("Cash in Hand", GroupList.PDG_CASH, 5000m);
 
-                data = new LoadedBrowser(new brCreateParams { id = "tb", dr = new dateRange(new DateTime(2024, 4, 1), new DateTime(2025, 3, 31)) }, null);
+                LoadedBrowser data = new LoadedBrowser(new brCreateParams { id = "tb", dr = new dateRange(new DateTime(2024, 4, 1), new DateTime(2025, 3, 31)) }, null);
                 data.optVals.SetValue("accgrp", layout);
                 data.prog = new AqProgress("tb", new string[] { "tb" }, null, false);
                 // The report class is internal; it is run as BrowserManager runs it, without the
@@ -73,14 +49,14 @@ namespace Gartevex.Tests.Browsers
                 typeof(LoadedBrowser).Assembly.GetType("Gartevex.Core.Browsers.Logic.tb").GetMethod("Generate").Invoke(null, new object[] { data });
                 data.EndRec();
                 data.DoneGeneration();
-                check(data, capital, cash);
-            }
-            finally
-            {
-                if (data != null)
+                try
+                {
+                    check(data, capital, cash);
+                }
+                finally
+                {
                     data.Destroy();
-                DataBase.Close();
-                try { Directory.Delete(dir, true); } catch (Exception) { }
+                }
             }
         }
 
@@ -157,14 +133,6 @@ namespace Gartevex.Tests.Browsers
         {
             WithTrialBalance("acc", (data, capital, cash) =>
             {
-                // Report data is made behind the progress window; here the work runs to its end
-                // before the call returns, as the window does.
-                Gartevex.Core.UIProvider.UIProvider.ShowBackgroundProgress = bt =>
-                {
-                    bt.RunWorkerAsync(bt.param);
-                    while (bt.IsBusy)
-                        System.Threading.Thread.Sleep(10);
-                };
                 UserConfigManager.config.showMS = false;
                 for (int r = 0; r < data.numVisibleLines; r++)
                 {
@@ -194,12 +162,6 @@ namespace Gartevex.Tests.Browsers
         {
             WithTrialBalance("acc", (data, capital, cash) =>
             {
-                Gartevex.Core.UIProvider.UIProvider.ShowBackgroundProgress = bt =>
-                {
-                    bt.RunWorkerAsync(bt.param);
-                    while (bt.IsBusy)
-                        System.Threading.Thread.Sleep(10);
-                };
                 data.sortOpt.AddColumn(0);
                 data.sortOpt.AddColumn(0);
                 SavedBrowInfo info = SavedBrowInfo.Create(data);

@@ -1,12 +1,9 @@
 using System;
-using System.ComponentModel;
 using System.IO;
-using System.Threading;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.Database;
 using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.OLHelper;
-using Gartevex.Core.UIProvider;
 using Gartevex.Engine;
 using Xunit;
 
@@ -59,28 +56,16 @@ End";
 
         static void ImportAndCheck(string name, string content, Action<string> import, string company, int firstYear)
         {
-            string dir = Path.Combine(Path.GetTempPath(), "gvx-import-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
+            TestEngine.Start();
+            string dir = TestEngine.NewDirectory("import");
             string file = Path.Combine(dir, name);
             File.WriteAllText(file, content);
-            string error = null;
-            UIProvider.ShowError = msg => error = msg;
-            UIProvider.ShowMessage = (id, vals) => MessageResponce.yes;
-            UIProvider.ShowBackgroundProgress = bt =>
-            {
-                bt.RunWorkerAsync(bt.param);
-                while (bt.IsBusy) Thread.Sleep(10);
-            };
-            UIProvider.ScreenCaptureInitialize = () => { };
-            UIProvider.ScreenCaptureBeginSession = () => { };
-            // The engine starts once per process, as in Program.Main.
-            if (OLManager.Accounts == null)
-                eng.Initialize();
+            TestEngine.LastError = null;
             DataPath.DataDirectory = dir;
             try
             {
                 import(file);
-                Assert.Null(error);
+                Assert.Null(TestEngine.LastError);
                 Assert.False(Company.IsImporting);
                 Assert.True(Company.Open(false));
                 Assert.Equal(company, Company.info.name);

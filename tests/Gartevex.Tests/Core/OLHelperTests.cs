@@ -114,43 +114,18 @@ namespace Gartevex.Tests.Core
             Assert.False(back.Contains(b));
         }
 
-        static void WithOpenCompany(Action body)
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "gvx-company-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            ObjListEngine.Start();
-            DataPath.DataDirectory = dir;
-            try
-            {
-                CompanyInfo info = new CompanyInfo();
-                info.SetDefaults();
-                info.name = "Test Traders";
-                info.startMonth = 3;
-                info.firstYear = 2024;
-                info.numYears = 1;
-                info.backedupOn = DataBase.MinDate;
-                info.gtrPrList = plHeaderList.defaultPrListId;
-                Company.Create(info, false, false);
-                Assert.True(Company.Open(false));
-                body();
-            }
-            finally
-            {
-                Company.Close();
-                try { Directory.Delete(dir, true); } catch (Exception) { }
-            }
-        }
-
         [Fact]
         public void NewCompanyIsCreatedAndOpens()
         {
-            WithOpenCompany(() =>
+            using (TestEngine.NewCompany("O'Neil & Co"))
             {
-                Assert.Equal("Test Traders", Company.info.name);
+                Assert.Equal("O'Neil & Co", Company.info.name);
+                foreach (string name in OLManager.allTables)
+                    Assert.True(DataBase.IntQuery("select count(*) FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME='tbl" + name + "'") > 0, "tbl" + name);
                 Assert.NotEqual(Guid.Empty, OLManager.Groups.GetId("Cash-in-hand"));
                 Assert.Equal(2, OLManager.TaxCalcs.GetCount());
                 Assert.Equal(1, DataBase.IntQuery("select count(*) from tblopSession"));
-            });
+            }
         }
 
         static Guid NewAccount(string name, Guid parent)
@@ -164,10 +139,12 @@ namespace Gartevex.Tests.Core
             return a.id;
         }
 
+        // Through the SQL Server Compact stand-in: what is saved is read back after the company
+        // is closed and opened again from its data directory.
         [Fact]
-        public void JournalIsSavedReadBackAndDeleted()
+        public void JournalIsSavedReadBackAfterReopeningAndDeleted()
         {
-            WithOpenCompany(() =>
+            using (TestEngine.OpenCompany company = TestEngine.NewCompany("Test Traders"))
             {
                 VoucherInfo vou = new VoucherInfo(const_voutype.journal, Guid.Empty);
                 vou.hdr.date = new DateTime(2024, 5, 10);
@@ -179,15 +156,22 @@ namespace Gartevex.Tests.Core
                 vou.aSplit.Add(rent);
                 vou.aSplit.Add(owner);
                 VoucherList.Add(vou, true, true, false, false, false);
+                Assert.Equal(vou.hdr.id, RecentVou.List[0].id);
 
+                Company.Close();
+                DataPath.DataDirectory = company.Dir;
+                DataPath.CurrentDatabase = company.Database;
+                Assert.True(Company.Open(false));
+                Assert.Equal(rent.aSplit.acc, OLManager.Accounts.GetId("Rent"));
                 VoucherInfo back = VoucherList.Read(vou.hdr.id);
                 Assert.Equal(2, back.aSplit.Count);
+                Assert.Equal(owner.aSplit.acc, back.aSplit.Find(s => s.aSplit.Amount == -500m).aSplit.acc);
                 Assert.Equal(500m, VoucherList.GetVoucherTotal(back));
+                Assert.Equal(new DateTime(2024, 5, 10), back.hdr.date);
                 Assert.NotEqual("", back.hdr.vounum);
-                Assert.Equal(vou.hdr.id, RecentVou.List[0].id);
                 Assert.True(VoucherList.Delete(vou.hdr.id, false, false, false));
                 Assert.True(VoucherList.Read(vou.hdr.id).hdr.deleted);
-            });
+            }
         }
     }
 }

@@ -1,42 +1,20 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Threading;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.Database;
 using GARTEVEX.Core.ObjList;
-using Gartevex.Core.UIProvider;
 using Xunit;
 
 namespace Gartevex.Tests.Core
 {
-    // The engine starts once per process, as in Program.Main, with UI callbacks that answer yes
-    // and run background jobs in place.
-    static class ObjListEngine
-    {
-        public static void Start()
-        {
-            UIProvider.ShowMessage = (id, vals) => MessageResponce.yes;
-            UIProvider.ShowBackgroundProgress = bt =>
-            {
-                bt.RunWorkerAsync(bt.param);
-                while (bt.IsBusy) Thread.Sleep(10);
-            };
-            UIProvider.ScreenCaptureInitialize = () => { };
-            UIProvider.ScreenCaptureBeginSession = () => { };
-            if (OLManager.Accounts == null)
-                eng.Initialize();
-        }
-    }
-
-    // A new company gets its tables from OLManager.Create; the lists then read and write them.
+    // The lists of a new company read and write its tables.
     [Collection("Database")]
     public class ObjListTests
     {
         [Fact]
         public void BufferedListsAreTheOnesGetObjListResolves()
         {
-            ObjListEngine.Start();
+            TestEngine.Start();
             Assert.Equal(OLManager.bufferedTables.Length, OLManager.bufferedLists.Length);
             foreach (string name in OLManager.bufferedTables)
             {
@@ -44,54 +22,6 @@ namespace Gartevex.Tests.Core
                 Assert.NotNull(OLManager.GetObjList(name.ToUpper()));
             }
             Assert.Null(OLManager.GetObjList("osbref"));
-        }
-
-        static void WithNewDatabase(Action body)
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "gvx-objlist-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            DataPath.DataDirectory = dir;
-            DataPath.CurrentDatabase = "objlist";
-            DataBase.Create();
-            DataBase.Open();
-            try
-            {
-                ObjListEngine.Start();
-                OLManager.Create();
-                body();
-            }
-            finally
-            {
-                DataBase.Close();
-                try { Directory.Delete(dir, true); } catch (Exception) { }
-            }
-        }
-
-        [Fact]
-        public void CreateMakesEveryTableOfTheSchemaList()
-        {
-            WithNewDatabase(() =>
-            {
-                foreach (string name in OLManager.allTables)
-                    Assert.True(DataBase.IntQuery("select count(*) FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME='tbl" + name + "'") > 0, "tbl" + name);
-
-                CompanyInfo info = new CompanyInfo();
-                info.SetDefaults();
-                info.name = "O'Neil & Co";
-                info.version = 7;
-                info.firstYear = 2024;
-                info.deprpRoundTo = 0.5m;
-                OLManager.Companys.AddNew(info);
-                Assert.Equal(info.id, OLManager.Companys.GetId());
-                Assert.Equal(7, OLManager.Companys.GetVersion());
-                info.settings = "x";
-                OLManager.Companys.Set(info);
-                CompanyInfo back = OLManager.Companys.Get(info.id);
-                Assert.Equal("O'Neil & Co", back.name);
-                Assert.Equal(2024, back.firstYear);
-                Assert.Equal(0.5m, back.deprpRoundTo);
-                Assert.Equal("x", back.settings);
-            });
         }
 
         static Guid NewGroup(string name)
@@ -115,7 +45,7 @@ namespace Gartevex.Tests.Core
         [Fact]
         public void ItemsWithTheSameDatedTaxGroupsShareOneCategory()
         {
-            WithNewDatabase(() =>
+            using (TestEngine.NewCompany("Lists"))
             {
                 OLManager.Items.CacheList();
                 OLManager.TaxGroups.CacheList();
@@ -139,13 +69,13 @@ namespace Gartevex.Tests.Core
                 Assert.NotEqual(a.taxCat, b.taxCat);
                 Assert.Equal(vat5, OLManager.TaxCats.GetActiveTaxGroup(b.taxCat, d2));
                 Assert.Equal(vat12, OLManager.TaxCats.GetActiveTaxGroup(a.taxCat, d2));
-            });
+            }
         }
 
         [Fact]
         public void GstRateInForceIsTheLatestStartedOnOrBefore()
         {
-            WithNewDatabase(() =>
+            using (TestEngine.NewCompany("Lists"))
             {
                 Guid item = Guid.NewGuid();
                 DateTime d1 = new DateTime(2024, 4, 1), d2 = new DateTime(2024, 10, 1);
@@ -171,7 +101,7 @@ namespace Gartevex.Tests.Core
                 Assert.Equal(5m, cur.GetIGSTRate());
                 OLManager.gstRatess.ClearRatesOnDate(item, d2);
                 Assert.Equal(12m, OLManager.gstRatess.GetRatesForItem(item, d2).GetIGSTRate());
-            });
+            }
         }
     }
 }

@@ -17,8 +17,6 @@ namespace Gartevex.Tests.FormsA
     [Collection("Database")]
     public class PosBillTests
     {
-        static bool engineStarted;
-
         static Guid NewAccount(string name, Guid parent)
         {
             AccountInfo a = new AccountInfo();
@@ -33,31 +31,8 @@ namespace Gartevex.Tests.FormsA
         [Fact]
         public void ASavedBillIsASaleWithAReceiptForEachOtherPayment()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "gvx-pos-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            DataPath.DataDirectory = dir;
-            if (!engineStarted)
+            using (TestEngine.NewCompany("Counter Traders"))
             {
-                OLManager.Initialize();
-                spTypeList.Initialize();
-                Company.Initialize();
-                engineStarted = true;
-            }
-            string createError = null;
-            Gartevex.Core.UIProvider.UIProvider.ShowError = msg => createError = msg;
-            try
-            {
-                CompanyInfo info = new CompanyInfo();
-                info.SetDefaults();
-                info.name = "Counter Traders";
-                info.startMonth = 3;
-                info.firstYear = 2024;
-                info.numYears = 1;
-                info.backedupOn = DataBase.MinDate;
-                info.gtrPrList = plHeaderList.defaultPrListId;
-                Company.Create(info, false, false);
-                Assert.Null(createError);
-                Assert.True(Company.Open(false));
                 UserConfigManager.config.CurDate = new DateTime(2024, 6, 1);
 
                 Guid cash = NewAccount("Counter Cash", GroupList.PDG_CASH);
@@ -105,12 +80,6 @@ namespace Gartevex.Tests.FormsA
                 Assert.Equal(20m, rcpt.aSplit[0].aSplit.Amount);
                 Assert.Equal(cash, rcpt.aSplit[1].aSplit.acc);
                 Assert.Equal(-20m, rcpt.aSplit[1].aSplit.Amount);
-            }
-            finally
-            {
-                Company.isOpen = false;
-                DataBase.Close();
-                try { Directory.Delete(dir, true); } catch (Exception) { }
             }
         }
     }

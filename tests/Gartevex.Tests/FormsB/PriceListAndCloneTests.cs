@@ -13,33 +13,11 @@ namespace Gartevex.Tests.FormsB
     [Collection("Database")]
     public class PriceListAndCloneTests
     {
-        static void WithNewDatabase(Action<string> body)
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "gvx-formsb-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
-            Directory.CreateDirectory(dir);
-            DataPath.DataDirectory = dir;
-            DataPath.CurrentDatabase = "prices";
-            DataBase.Create();
-            DataBase.Open();
-            try
-            {
-                OLManager.Initialize();
-                OLManager.Create();
-                body(dir);
-            }
-            finally
-            {
-                DataBase.Close();
-                try { Directory.Delete(dir, true); } catch (Exception) { }
-            }
-        }
-
         [Fact]
         public void EditedPricesAreSavedAndZeroPricesRemoveTheRow()
         {
-            WithNewDatabase(dir =>
+            using (TestEngine.NewCompany("Prices"))
             {
-                OLManager.Items.CacheList();
                 ItemInfo item = new ItemInfo();
                 item.SetDefaults();
                 item.name = "Soap";
@@ -65,20 +43,21 @@ namespace Gartevex.Tests.FormsB
                 data.SetEditUnitInfo(item.id, units);
                 data.Save();
                 Assert.Equal(0, DataBase.IntQuery("select count(*) from tblplData where item='" + item.id + "'"));
-            });
+            }
         }
 
         [Fact]
         public void CloneCopiesTheCompanyFileUnderAFreeName()
         {
-            WithNewDatabase(dir =>
+            using (TestEngine.OpenCompany company = TestEngine.NewCompany("Prices"))
             {
+                string dir = company.Dir + Path.DirectorySeparatorChar;
                 File.WriteAllText(dir + "Copy.cmp", "taken");
                 string name = CloneComp.Clone("Copy");
                 Assert.NotEqual("Copy", name);
                 Assert.True(DataPath.DatabaseExsists(name));
-                Assert.Equal(new FileInfo(dir + "prices.cmp").Length, new FileInfo(dir + name + ".cmp").Length);
-            });
+                Assert.Equal(new FileInfo(dir + company.Database + ".cmp").Length, new FileInfo(dir + name + ".cmp").Length);
+            }
         }
     }
 }

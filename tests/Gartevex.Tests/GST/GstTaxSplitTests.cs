@@ -31,30 +31,10 @@ namespace Gartevex.Tests.GST
 
         static void WithGstBooks(Action<Guid, Guid, Guid> body)
         {
-            string dir = Path.Combine(Path.GetTempPath(), "gvx-gst-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            DataPath.DataDirectory = dir;
-            DataPath.CurrentDatabase = "gst";
-            DataBase.Create();
-            DataBase.Open();
-            try
+            using (TestEngine.NewCompany("GST Co"))
             {
-                OLManager.Initialize();
-                OLManager.Create();
-                CompanyInfo info = new CompanyInfo();
-                info.SetDefaults();
-                info.id = Guid.NewGuid();
-                info.name = "GST Co";
-                info.firstYear = 2024;
-                info.numYears = 1;
-                info.startMonth = 3;
-                info.bksStartDate = new DateTime(2024, 4, 1);
-                info.addrstate = "Maharashtra";
-                OLManager.Companys.AddNew(info);
-                Company.info = info;
-                OLManager.Open();
-                OLManager.Groups.CreateBuiltinGroups();
-                OLManager.Accounts.CreateBuiltinAccount();
+                Company.info.addrstate = "Maharashtra";
+                OLManager.Companys.Set(Company.info);
                 CompSettingManager.settings = new CompSettings();
                 CompSettingManager.settings.IsIndiaGST = true;
                 CompSettingManager.settings.gstRegDet.Add(new GstRegDetails { regType = 1, startDate = new DateTime(2017, 7, 1) });
@@ -70,12 +50,7 @@ namespace Gartevex.Tests.GST
                 OLManager.gstRatess.Apply(purc, r.GetCopy(), new DateTime(2024, 4, 1));
                 body(party, sales, purc);
             }
-            finally
-            {
-                CompSettingManager.settings = new CompSettings();
-                DataBase.Close();
-                try { Directory.Delete(dir, true); } catch (Exception) { }
-            }
+            CompSettingManager.Reset();
         }
 
         static VoucherInfo Voucher(int type, int partyType, string state, Guid party, Guid line, decimal amount)

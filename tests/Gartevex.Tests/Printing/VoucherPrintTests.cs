@@ -15,8 +15,6 @@ namespace Gartevex.Tests.Printing
     [Collection("Database")]
     public class VoucherPrintTests
     {
-        static bool engineStarted;
-
         static CashedASplitInfo Line(Guid acc, decimal amount)
         {
             aSplitInfo a = new aSplitInfo();
@@ -41,28 +39,8 @@ namespace Gartevex.Tests.Printing
         [Fact]
         public void AJournalPrintsItsEntriesAndTotalsThroughTheGeneratedFormat()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "gvx-vpf-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            DataPath.DataDirectory = dir;
-            if (!engineStarted)
+            using (TestEngine.NewCompany("Print Traders"))
             {
-                OLManager.Initialize();
-                spTypeList.Initialize();
-                Company.Initialize();
-                engineStarted = true;
-            }
-            try
-            {
-                CompanyInfo info = new CompanyInfo();
-                info.SetDefaults();
-                info.name = "Print Traders";
-                info.startMonth = 3;
-                info.firstYear = 2024;
-                info.numYears = 1;
-                info.backedupOn = DataBase.MinDate;
-                info.gtrPrList = plHeaderList.defaultPrListId;
-                Company.Create(info, false, false);
-                Assert.True(Company.Open(false));
 
                 Guid rent = NewAccount("Rent", GroupList.PDG_INDIRECT_EXP);
                 Guid owner = NewAccount("Owner", GroupList.PDG_CAP);
@@ -86,12 +64,6 @@ namespace Gartevex.Tests.Printing
                 Assert.Contains("Journal", texts);
                 // One row per entry (debit and credit columns), the totals, then the page footer.
                 Assert.Equal("Rent|750||Owner||750|Total|750|750|Page : 1 / 1", string.Join("|", texts.SkipWhile(t => t != "Rent")));
-            }
-            finally
-            {
-                Company.isOpen = false;
-                DataBase.Close();
-                try { Directory.Delete(dir, true); } catch (Exception) { }
             }
         }
     }
