@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Threading;
 using GARTEVEX.Core.Common;
@@ -47,8 +48,23 @@ namespace Gartevex.Tests
             string root = Environment.GetEnvironmentVariable("GARTEVEX_TEST_ROOT");
             if (string.IsNullOrEmpty(root))
             {
+                // Folders of earlier runs whose process has ended (the test host may be ended
+                // before ProcessExit runs).
+                foreach (string old in Directory.GetDirectories(Path.GetTempPath(), "gvx-tests-*"))
+                {
+                    try
+                    {
+                        Process.GetProcessById(int.Parse(File.ReadAllText(Path.Combine(old, "pid"))));
+                    }
+                    catch (ArgumentException)
+                    {
+                        try { Directory.Delete(old, true); } catch (Exception) { }
+                    }
+                    catch (Exception) { }
+                }
                 root = Path.Combine(Path.GetTempPath(), "gvx-tests-" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(root);
+                File.WriteAllText(Path.Combine(root, "pid"), Process.GetCurrentProcess().Id.ToString());
                 Environment.SetEnvironmentVariable("GARTEVEX_TEST_ROOT", root);
                 Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(root, "settings"));
                 AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { Directory.Delete(root, true); } catch (Exception) { } };

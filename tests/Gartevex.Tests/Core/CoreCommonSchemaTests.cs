@@ -39,8 +39,7 @@ namespace Gartevex.Tests.Core
         [Fact]
         public void SchemaStepRunsOnlyWhenItsConditionHolds()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "gvx-schema-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
+            string dir = TestEngine.NewDirectory("schema");
             DataPath.DataDirectory = dir;
             DataPath.CurrentDatabase = "schema";
             DataBase.Create();

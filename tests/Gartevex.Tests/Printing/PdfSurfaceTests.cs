@@ -16,7 +16,7 @@ namespace Gartevex.Tests.Printing
         [Fact]
         public void APrintedPageIsSavedAsAPdfThatReadsBack()
         {
-            string file = Path.Combine(Path.GetTempPath(), "gartevex-pdfsurface-test.pdf");
+            string file = Path.Combine(TestEngine.NewDirectory("pdf"), "page.pdf");
             using (Bitmap bmp = new Bitmap(1, 1))
             using (Graphics g = Graphics.FromImage(bmp))
             {

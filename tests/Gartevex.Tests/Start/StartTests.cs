@@ -24,7 +24,8 @@ namespace Gartevex.Tests.Start
             domain.SetData("data", TestEngine.NewDirectory("start-data"));
             domain.SetData("backup", TestEngine.NewDirectory("start-backup"));
             domain.DoCallBack(RunMain);
-            Assert.Null(domain.GetData("failure"));
+            string failure = (string)domain.GetData("failure");
+            Assert.True(failure == null, failure);
             Assert.Equal("GARTEVEX - Accounting Software", domain.GetData("title"));
             Assert.Equal(true, domain.GetData("firstScreenShown"));
             // No dialog (data path, message) stands in front of the main window.
@@ -34,15 +35,39 @@ namespace Gartevex.Tests.Start
         static void RunMain()
         {
             AppDomain d = AppDomain.CurrentDomain;
+            // As the data path dialog leaves them (written to the settings of the test run).
             DataPath.DataDirectory = (string)d.GetData("data");
             Config.BackupPath = (string)d.GetData("backup");
+            DataPath.Save();
             Thread t = new Thread(() =>
             {
                 System.Windows.Forms.Timer poll = new System.Windows.Forms.Timer { Interval = 200 };
+                DateTime giveUp = DateTime.Now.AddSeconds(60);
+                bool watching = false, shown = false;
                 poll.Tick += (s, e) =>
                 {
                     MainForm f = Program.mainform;
-                    if (f == null || !f.Visible)
+                    if (DateTime.Now > giveUp)
+                    {
+                        // A dialog waits for an answer: name it and close every window.
+                        poll.Stop();
+                        string open = "";
+                        foreach (Form o in Application.OpenForms)
+                            open += o.GetType().Name + " '" + o.Text + "' ";
+                        d.SetData("failure", "no first screen; open: " + open);
+                        Program.installNewVersion = true;
+                        for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
+                            Application.OpenForms[i].Close();
+                        return;
+                    }
+                    if (f != null && !watching)
+                    {
+                        // The first tick comes while the first screen loads (behind the progress
+                        // window reading the companies): the window is closed only once shown.
+                        watching = true;
+                        f.Shown += (s2, e2) => shown = true;
+                    }
+                    if (!shown || Application.OpenForms.Count != 1)
                         return;
                     poll.Stop();
                     d.SetData("title", f.Text);
@@ -64,7 +89,7 @@ namespace Gartevex.Tests.Start
             t.SetApartmentState(ApartmentState.STA);
             t.Start();
             if (!t.Join(120000))
-                d.SetData("failure", "the main window did not close");
+                d.SetData("failure", "Program.Main did not return");
         }
     }
 }

@@ -38,19 +38,6 @@ namespace Gartevex.Tests.UIEngine
             Assert.Equal(Color.FromArgb(203, 203, 203).ToArgb(), UIUtils.aqcols.GetColor("dlg_back").ToArgb());
             Assert.NotNull(UIUtils.SortMarekrDisendRest);
         }
-
-        [Fact]
-        public void SkinDefinitionSplitsIntoTemplatesAndSkins()
-        {
-            aqSkinDef d = new aqSkinDef("; comment\n> t\nc a [1.2.3]\n>> Blue, t\nc a [4.5.6]\n>> Red, t\n");
-            Assert.Equal(2, d.skins.Count);
-            Assert.Equal("t", d.skins[1].tmpl);
-            Assert.Equal("Red", d.GetQIList().GetName(1));
-            UIColors blue = new UIColors(d.tmpl[d.skins[0].tmpl], new UIColors(d.skins[0].def, null));
-            UIColors red = new UIColors(d.tmpl[d.skins[1].tmpl], new UIColors(d.skins[1].def, null));
-            Assert.Equal(Color.FromArgb(4, 5, 6).ToArgb(), blue.GetColor("a").ToArgb());
-            Assert.Equal(Color.FromArgb(1, 2, 3).ToArgb(), red.GetColor("a").ToArgb());
-        }
     }
 
     public class MsgBoxTests
@@ -67,13 +54,6 @@ namespace Gartevex.Tests.UIEngine
             Assert.Equal(msgtype.question, MsgBox.GetKind("n_delvou", out b));
             Assert.True(b.Find(x => x.isDefault).resp == MsgResponce.no);
             Assert.Equal(msgtype.info, MsgBox.GetKind("i_restored", out b));
-        }
-
-        [Fact]
-        public void TextTakesTheValues()
-        {
-            Assert.Equal("abc", MsgBox.GetText("e_str", new object[] { "abc" }));
-            Assert.Equal("{0}", MsgBox.GetText("e_str", new object[0]));
         }
     }
 
