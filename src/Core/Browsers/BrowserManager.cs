@@ -182,7 +182,7 @@ namespace GARTEVEX.Core.Browsers
             d.UserInputSaveWarning = (w is bool) && (bool)w;
             string accessId = (Field(t, "accessId") as string) ?? (Field(t, "accessName") as string);
             d.accessId = string.IsNullOrEmpty(accessId) ? id : accessId;
-            d.title = (Field(t, "menuTitle") as string) ?? id;
+            d.title = (Field(t, "menuTitle") as string) ?? (Gartevex.Core.Common.StrTable.HasString("rm_" + id) ? Gartevex.Core.Common.StrTable.GetString("rm_" + id) : id);
             e.def = d;
 
             MethodInfo gen = Method(t, "Generate", typeof(LoadedBrowser));
@@ -536,6 +536,9 @@ namespace GARTEVEX.Core.Browsers
                     e.generate(br);
                     br.EndRec();
                     br.DoneGeneration();
+                    // A report that names no title of its own shows its menu title.
+                    if (br.title == "")
+                        br.title = e.def.title;
                 }, false);
             }
             finally

@@ -708,6 +708,8 @@ Make sure that the file is not already opened in Excel.";
 			strlables[languages.english]["frmchinvou"] = @"Challan In";
 			strlables[languages.english]["frmchotvou"] = @"Challan Out";
 			strlables[languages.english]["frmCloneComp"] = @"Clone Company";
+			strlables[languages.english]["frmCalc"] = @"Calculator";
+			strlables[languages.english]["frmAbout"] = @"About GARTEVEX";
 			strlables[languages.english]["frmCnfTblRegCol"] = @"Configurable Tabular Register";
 			strlables[languages.english]["frmCnfTblRegEditCol"] = @"Configurable Register Column";
 			strlables[languages.english]["frmCompColInfo"] = @"Edit Computed Column";

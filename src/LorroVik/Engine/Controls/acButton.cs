@@ -160,7 +160,7 @@ namespace Gartevex.LorroVik.Engine.Controls
                 else
                     ControlPaint.DrawImageDisabled(g, Image, ir.X, ir.Y, Color.Transparent);
                 // Text keeps clear of an image placed on its left or right side.
-                if (!string.IsNullOrEmpty(Text))
+                if (!string.IsNullOrEmpty(Text) && Text != StrTable.GetString(null))
                 {
                     if (IsLeft(ImageAlign) && !IsLeft(TextAlign))
                     {
@@ -173,7 +173,8 @@ namespace Gartevex.LorroVik.Engine.Controls
                     }
                 }
             }
-            if (!string.IsNullOrEmpty(Text))
+            // "<NULL>" is the text of a null string id: such a button shows only its image.
+            if (!string.IsNullOrEmpty(Text) && Text != StrTable.GetString(null))
             {
                 TextFormatFlags tf = TextFlags(TextAlign) | TextFormatFlags.WordBreak;
                 if (AutoEllipsis) tf |= TextFormatFlags.EndEllipsis;

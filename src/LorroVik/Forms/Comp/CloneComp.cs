@@ -24,6 +24,26 @@ namespace Gartevex.LorroVik.Forms.Comp
 
             string dname = Company.GetDatabaseName(newName);
             File.Copy(DataPath.GetDatabaseFileName() + ".cmp", DataPath.DataDirectory + dname + ".cmp", false);
+
+            // The copy gets its own id and the new name, so it is listed as a company of its own
+            // and not as another version of the open one.
+            string cur = DataPath.GetCurrentDatabase();
+            DataPath.SetCurrentDatabase(dname);
+            string connStr = DataPath.GetConnectionString();
+            DataPath.SetCurrentDatabase(cur);
+            using (System.Data.SqlServerCe.SqlCeConnection conn = new System.Data.SqlServerCe.SqlCeConnection(connStr))
+            {
+                conn.Open();
+                System.Data.Common.DbCommand cmd = conn.CreateCommand();
+                cmd.CommandText = HCSQL.ChangeCompanyID(Company.info.id, Guid.NewGuid());
+                cmd.ExecuteNonQuery();
+                cmd.CommandText = "update tblCompany set name=@name";
+                System.Data.Common.DbParameter p = cmd.CreateParameter();
+                p.ParameterName = "@name";
+                p.Value = newName;
+                cmd.Parameters.Add(p);
+                cmd.ExecuteNonQuery();
+            }
             return dname;
         }
     }

@@ -264,7 +264,7 @@ namespace Gartevex.LorroVik.Forms.ObjList
             this.ClientSize = new System.Drawing.Size(759, 482);
             this.ControlBox = false;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-            this.Name = "frmStdRenGrid";
+            this.Name = "frmStdRemGrid";
             this.Load += new System.EventHandler(this.frmStdRenGrid_Load);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmStdRenGrid_FormClosing);
             this.panExHelp.ResumeLayout(false);

@@ -159,7 +159,8 @@ namespace Gartevex.LorroVik.Forms.VouEdit
             }
         }
 
-        private Guid prevGodown = Guid.Empty;
+        // The first new line goes to the main godown (the field is locked while it is the only one).
+        private Guid prevGodown = OLManager.Godowns.GetId("Main Godown");
 
         public frmEditVouSP(VoucherInfo vou, bool CanNextPrev, bool HasPrev, bool HasNext, VoucherPullInfo pullInfo, Guid spType, Guid pasteVouId)
             : base(vou, CanNextPrev, HasPrev, HasNext, pasteVouId)
