@@ -33,6 +33,9 @@ namespace Gartevex.Tests.FormsA
         [Fact]
         public void ItemLinesOfAStockSaleNeedRateAmountAndGodown()
         {
+            // Amounts compare at the company's currency digits, as with a company open.
+            Company.info = new CompanyInfo();
+            Company.info.SetDefaults();
             Options.splitFields = new SplitFieldConfig("");
             VoucherInfo vou = new VoucherInfo(const_voutype.sales, Guid.Empty);
             vou.hdr.postItems = true;
