@@ -101,7 +101,7 @@ namespace GARTEVEX.Core.ObjList
                 {
                     CSVList on = new CSVList();
                     foreach (Guid a in e.ascsValAcc)
-                        on.Add(OLManager.Accounts.GetName(a));
+                        on.Add(a == Guid.Empty ? Gartevex.Core.Common.StrTable.GetString("t_ases_val") : OLManager.Accounts.GetName(a));
                     s += " on " + on.GetListString();
                 }
                 if (e.isReverse)

@@ -216,6 +216,11 @@ new GridColumn() {Title = "ct_descr", type = ColumnType.CT_STRING, Width = 140, 
                 visibleList = list.FindAll(x => x.spType == sc.saletype && (sc.ShowInactive || !x.inactive));
                 return;
             }
+            if (sc.type == scType.spType)
+            {
+                visibleList = list.FindAll(x => OLManager.spTypes.IsPurc(x.spType) == sc.isPurc && (sc.ShowInactive || !x.inactive));
+                return;
+            }
             EnableAll(sc.ShowInactive);
         }
 

@@ -103,5 +103,31 @@ namespace Gartevex.Tests.Core
                 Assert.Equal(12m, OLManager.gstRatess.GetRatesForItem(item, d2).GetIGSTRate());
             }
         }
+
+        // Data > Taxes opens the sale and the purchase calculations each with its own side.
+        [Fact]
+        public void TaxCalcListOfASideShowsOnlyItsCalculations()
+        {
+            using (TestEngine.NewCompany("Lists"))
+            {
+                OLManager.TaxCalcs.Enable(new SelectionCriteria(scType.spType) { isPurc = true });
+                Assert.Equal(1, OLManager.TaxCalcs.GetVisibleCount());
+                Assert.Equal("No Tax (Purchase)", OLManager.TaxCalcs.GetCellData(0, 0));
+            }
+        }
+
+        [Fact]
+        public void TaxCalcPreviewNamesTheAssessableValue()
+        {
+            using (TestEngine.NewCompany("Lists"))
+            {
+                TaxCalcInfo info = new TaxCalcInfo();
+                info.SetDefaults();
+                TaxCalcEnrty e = new TaxCalcEnrty() { percent = 9 };
+                e.ascsValAcc.Add(Guid.Empty);
+                info.taxCalc.entries.Add(e);
+                Assert.Contains("@ 9% on Assessable Value\n", info.GetPreviewSML());
+            }
+        }
     }
 }
