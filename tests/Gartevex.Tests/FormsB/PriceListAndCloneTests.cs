@@ -1,8 +1,10 @@
 using System;
 using System.IO;
+using System.Reflection;
 using GARTEVEX.Core.Database;
 using GARTEVEX.Core.ObjList;
 using Gartevex.Core.OLHelper;
+using Gartevex.LorroVik.Engine.Fields;
 using Gartevex.LorroVik.Forms.Comp;
 using Xunit;
 
@@ -57,6 +59,22 @@ namespace Gartevex.Tests.FormsB
                 Assert.NotEqual("Copy", name);
                 Assert.True(DataPath.DatabaseExsists(name));
                 Assert.Equal(new FileInfo(dir + company.Database + ".cmp").Length, new FileInfo(dir + name + ".cmp").Length);
+            }
+        }
+
+        [Fact]
+        public void CloneNameWithoutALetterOrDigitIsRefused()
+        {
+            using (TestEngine.NewCompany("Prices"))
+            {
+                foreach (string name in new[] { "!!!", "A & B" })
+                    using (frmCloneComp f = new frmCloneComp())
+                    {
+                        AqString fld = (AqString)typeof(frmCloneComp).GetField("fldName", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                        fld.Set(name);
+                        f.ValidateValues();
+                        Assert.Equal(name == "!!!", fld.Error != "");
+                    }
             }
         }
     }

@@ -1,3 +1,4 @@
+using System.Linq;
 using Gartevex.LorroVik.Engine.Forms;
 
 using GARTEVEX.Core.Database;
@@ -26,7 +27,7 @@ namespace Gartevex.LorroVik.Forms.Comp
         {
             if (!DataPath.IsSQLCE)
                 fldName.Error = "A company can be cloned only in a local data folder.";
-            else if (Company.GetDefaultFileName(fldName.Get()) == "")
+            else if (!fldName.Get().Any(char.IsLetterOrDigit))
                 fldName.Error = "The name needs at least one letter or digit.";
             return true;
         }
