@@ -70,11 +70,12 @@ namespace Gartevex.POS
         }
 
         /// <summary>
-        /// payments is refilled with the methods that take a part of the bill, in row order.
+        /// payments becomes a new list of the methods that take a part of the bill, in row order;
+        /// the caller's list is left as it was.
         /// </summary>
         public override void ReadData()
         {
-            payments.Clear();
+            payments = new List<VouPayments>();
             foreach (Control c in panPymt.Controls)
             {
                 ucPosPymtSplit row = c as ucPosPymtSplit;

@@ -74,6 +74,9 @@ namespace Gartevex.POS
             // The item list is taken here, as the company's lists exist only once it is open.
             fldItem.DataSource = "item";
             fldItem.sc = new SelectionCriteria(scType.all);
+            fldItem.SetDataSource();
+            fldItem.SetDefaultValue();
+            fldItem.InitComplete();
             if (vou == null)
                 NewBill();
             fldItem.Focus();
@@ -275,7 +278,8 @@ namespace Gartevex.POS
         private void EditPayments()
         {
             frmPOSMultPay f = new frmPOSMultPay(payments, Total);
-            f.ShowDialog();
+            if (f.ShowDialog() == DialogResult.OK)
+                payments = f.payments;
         }
 
         /// <summary>

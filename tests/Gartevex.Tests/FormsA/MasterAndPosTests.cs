@@ -56,10 +56,15 @@ namespace Gartevex.Tests.FormsA
                 new VouPayments { pymt = cash, amount = 60 },
                 new VouPayments { pymt = upi, amount = 40 },
             };
+            List<VouPayments> before = new List<VouPayments>(payments);
             using (frmPOSMultPay f = new frmPOSMultPay(payments, 100))
             {
                 Assert.True(f.CanAcceptData());
                 f.ReadData();
+                // The caller's list stays as it was: it takes f.payments only when the dialog is
+                // accepted.
+                Assert.Equal(before, payments);
+                payments = f.payments;
             }
             Assert.Equal(2, payments.Count);
             Assert.Same(cash, payments[0].pymt);

@@ -1,11 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.Database;
 using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.OLHelper;
 using Gartevex.Core.OLHelper;
+using Gartevex.LorroVik.Engine.Fields;
 using Gartevex.POS;
 using Xunit;
 
@@ -28,29 +31,67 @@ namespace Gartevex.Tests.FormsA
             return a.id;
         }
 
+        // A counter of the company open: Soap at 25, sale account, Cash and Card.
+        static ItemInfo SetUpCounter(out Guid cash, out Guid card, out Guid sales, out posPaymentMethod cashPay, out posPaymentMethod cardPay)
+        {
+            UserConfigManager.config.CurDate = new DateTime(2024, 6, 1);
+            cash = NewAccount("Counter Cash", GroupList.PDG_CASH);
+            card = NewAccount("Card Bank", GroupList.PDG_BANK);
+            sales = NewAccount("Counter Sales", GroupList.PDG_SALE);
+            ItemInfo soap = new ItemInfo();
+            soap.SetDefaults();
+            soap.name = "Soap";
+            soap.parent = IGroupList.PDG_ITEMROOT;
+            OLManager.Items.gcAdd(soap);
+            OLManager.plHeaders.SetDefaultPrices(soap.id, 25m, null);
+
+            cashPay = new posPaymentMethod { account = cash, name = "Cash" };
+            cardPay = new posPaymentMethod { account = card, name = "Card" };
+            CompSettingManager.settings.posSaleAcc = sales;
+            CompSettingManager.settings.posDefPayment = cashPay;
+            CompSettingManager.settings.posAltPayments = new List<posPaymentMethod> { cardPay };
+            Assert.True(POSUtil.IsConfigComplete());
+            return soap;
+        }
+
+        // The item field of the shown counter takes typed names, and a bill line opens in its edit
+        // dialog with its own quantity and amount.
+        [Fact]
+        public void ATypedItemIsAddedAndItsLineOpensForEditing()
+        {
+            using (TestEngine.NewCompany("Counter Traders"))
+            using (Form f = new Form())
+            {
+                Guid cash, card, sales;
+                posPaymentMethod cashPay, cardPay;
+                SetUpCounter(out cash, out card, out sales, out cashPay, out cardPay);
+                ucPOS pos = new ucPOS();
+                f.Controls.Add(pos);
+                f.Show();
+                pos.Shown();
+                const BindingFlags priv = BindingFlags.NonPublic | BindingFlags.Instance;
+                ((AqPosItem)typeof(ucPOS).GetField("fldItem", priv).GetValue(pos)).SetDumpVal("Soap");
+                Assert.Equal(25m, pos.Total);
+
+                CashedASplitInfo line = ((VoucherInfo)typeof(ucPOS).GetField("vou", priv).GetValue(pos)).aSplit[1];
+                using (frmEditPOSEntry edit = new frmEditPOSEntry(line))
+                {
+                    edit.Show();
+                    edit.ReadData();
+                }
+                Assert.Equal(-1m, line.aSplit.qty);
+                Assert.Equal(-25m, line.aSplit.Amount);
+            }
+        }
+
         [Fact]
         public void ASavedBillIsASaleWithAReceiptForEachOtherPayment()
         {
             using (TestEngine.NewCompany("Counter Traders"))
             {
-                UserConfigManager.config.CurDate = new DateTime(2024, 6, 1);
-
-                Guid cash = NewAccount("Counter Cash", GroupList.PDG_CASH);
-                Guid card = NewAccount("Card Bank", GroupList.PDG_BANK);
-                Guid sales = NewAccount("Counter Sales", GroupList.PDG_SALE);
-                ItemInfo soap = new ItemInfo();
-                soap.SetDefaults();
-                soap.name = "Soap";
-                soap.parent = IGroupList.PDG_ITEMROOT;
-                OLManager.Items.gcAdd(soap);
-                OLManager.plHeaders.SetDefaultPrices(soap.id, 25m, null);
-
-                posPaymentMethod cashPay = new posPaymentMethod { account = cash, name = "Cash" };
-                posPaymentMethod cardPay = new posPaymentMethod { account = card, name = "Card" };
-                CompSettingManager.settings.posSaleAcc = sales;
-                CompSettingManager.settings.posDefPayment = cashPay;
-                CompSettingManager.settings.posAltPayments = new List<posPaymentMethod> { cardPay };
-                Assert.True(POSUtil.IsConfigComplete());
+                Guid cash, card, sales;
+                posPaymentMethod cashPay, cardPay;
+                ItemInfo soap = SetUpCounter(out cash, out card, out sales, out cashPay, out cardPay);
 
                 using (ucPOS pos = new ucPOS())
                 {
