@@ -1,6 +1,7 @@
 using System;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.ObjList;
+using Gartevex.Core.Common;
 using Gartevex.Core.ObjList;
 
 namespace GARTEVEX.Core.Browsers
@@ -31,6 +32,45 @@ namespace GARTEVEX.Core.Browsers
                 c.intSet.Add(i);
             }
             return c;
+        }
+
+        /// <summary>
+        /// The condition as the filter dialog lists it beside its column, e.g. "> 50,000.00" or
+        /// "Contains "rent""; no condition gives "".
+        /// </summary>
+        public override string ToString()
+        {
+            switch (this.type)
+            {
+                case FilterCondition.str_contains: return StrTable.GetString("t_contains") + " \"" + this.valStrDisp + "\"";
+                case FilterCondition.str_notcontains: return StrTable.GetString("t_not_contain") + " \"" + this.valStrDisp + "\"";
+                case FilterCondition.str_begins: return StrTable.GetString("t_begins") + " \"" + this.valStrDisp + "\"";
+                case FilterCondition.str_ends: return StrTable.GetString("t_ends") + " \"" + this.valStrDisp + "\"";
+                case FilterCondition.str_eq: return "= \"" + this.valStrDisp + "\"";
+                case FilterCondition.blank: return StrTable.GetString("t_blank");
+                case FilterCondition.notblank: return StrTable.GetString("t_not_blank");
+                case FilterCondition.amt_eq: return "= " + this.valAmt1.uAmt();
+                case FilterCondition.amt_gt: return "> " + this.valAmt1.uAmt();
+                case FilterCondition.amt_ge: return ">= " + this.valAmt1.uAmt();
+                case FilterCondition.amt_lt: return "< " + this.valAmt1.uAmt();
+                case FilterCondition.amt_le: return "<= " + this.valAmt1.uAmt();
+                case FilterCondition.amt_gtlt: return "> " + this.valAmt1.uAmt() + " and < " + this.valAmt2.uAmt();
+                case FilterCondition.amt_gtle: return "> " + this.valAmt1.uAmt() + " and <= " + this.valAmt2.uAmt();
+                case FilterCondition.amt_gelt: return ">= " + this.valAmt1.uAmt() + " and < " + this.valAmt2.uAmt();
+                case FilterCondition.amt_gele: return ">= " + this.valAmt1.uAmt() + " and <= " + this.valAmt2.uAmt();
+                case FilterCondition.date_eq: return "= " + this.valDate1.DateToStringDisp();
+                case FilterCondition.date_gt: return "> " + this.valDate1.DateToStringDisp();
+                case FilterCondition.date_ge: return ">= " + this.valDate1.DateToStringDisp();
+                case FilterCondition.date_lt: return "< " + this.valDate1.DateToStringDisp();
+                case FilterCondition.date_le: return "<= " + this.valDate1.DateToStringDisp();
+                case FilterCondition.date_gtlt: return "> " + this.valDate1.DateToStringDisp() + " and < " + this.valDate2.DateToStringDisp();
+                case FilterCondition.date_gtle: return "> " + this.valDate1.DateToStringDisp() + " and <= " + this.valDate2.DateToStringDisp();
+                case FilterCondition.date_gelt: return ">= " + this.valDate1.DateToStringDisp() + " and < " + this.valDate2.DateToStringDisp();
+                case FilterCondition.date_gele: return ">= " + this.valDate1.DateToStringDisp() + " and <= " + this.valDate2.DateToStringDisp();
+                case FilterCondition.grplist: return StrTable.GetString("t_under_grp") + ": " + this.grpSet.ToString();
+                case FilterCondition.voutype: return StrTable.GetString("t_vou_types") + ": " + this.intSet.ToVouTypeList();
+                default: return "";
+            }
         }
 
         /// <summary>

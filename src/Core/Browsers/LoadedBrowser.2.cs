@@ -1,4 +1,5 @@
 using GARTEVEX.Core.Common;
+using GARTEVEX.Core.Database;
 using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.OLHelper;
 using System;
@@ -136,13 +137,20 @@ namespace GARTEVEX.Core.Browsers
 
         /// <summary>
         /// Text of a cell as the report shows it. A cell never written, or one carrying
-        /// attribute bit 4, is blank; zero amounts and quantities are blank when the user asked
+        /// attribute bit 4, is blank; so is a date never set (DataBase.MinDate) and a date or
+        /// voucher type cell given Guid.Empty, which reports write to keep a cell empty, as
+        /// lists show such values. Zero amounts and quantities are blank when the user asked
         /// for that. Amounts are shown as a percentage of percRef in percentage mode.
         /// </summary>
         public string GetAbsCellString(int row, int col, out uint lineAttr, out uint cellAttr)
         {
             object val = this.GetAbsCellData(row, col, out lineAttr, out cellAttr);
             if ((cellAttr & 1u) == 0u || (cellAttr & 4u) != 0u || val == null)
+            {
+                return "";
+            }
+            if ((val is DateTime && ((DateTime)val == DataBase.MinDate || ((DateTime)val).Ticks == 0L))
+                || (this.cols[col].type == ColumnType.CT_VOUTYPE && (int)val == const_voutype.unknown))
             {
                 return "";
             }

@@ -1,11 +1,12 @@
 using System.Collections.Generic;
+using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.OLHelper;
 
 namespace GARTEVEX.Core.Browsers
 {
     /// <summary>
     /// Walks the vouchers added or edited in this run (RecentVou.List), newest first. Vouchers
-    /// deleted since are passed over.
+    /// deleted since (gone, or kept with their header marked deleted) are passed over.
     /// </summary>
     public class RecVoucherLoop
     {
@@ -25,7 +26,8 @@ namespace GARTEVEX.Core.Browsers
             while (this.next < this.list.Count)
             {
                 this.info = this.list[this.next++];
-                if (VoucherList.Read(this.info.id) != null)
+                VouHeaderInfo hdr = OLManager.VouHeaders.Get(this.info.id);
+                if (hdr != null && !hdr.deleted)
                 {
                     return true;
                 }

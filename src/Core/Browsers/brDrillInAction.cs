@@ -5,7 +5,8 @@ namespace GARTEVEX.Core.Browsers
     /// <summary>
     /// What opening a line of a report does: open another report (brParams), edit the voucher,
     /// account, item or reminder with the given id, or nothing. The new report starts with the
-    /// date range of the one it is opened from.
+    /// parameters of the one it is opened from (date range, account, item, group ...) in its
+    /// first mode; DrillIn sets what differs.
     /// </summary>
     public class brDrillInAction
     {
@@ -20,7 +21,8 @@ namespace GARTEVEX.Core.Browsers
             this.brParams = new brCreateParams();
             if (data != null && data.prms != null)
             {
-                this.brParams.dr = data.prms.dr;
+                this.brParams = data.prms.GetCopy();
+                this.brParams.ModeName = "";
             }
         }
     }

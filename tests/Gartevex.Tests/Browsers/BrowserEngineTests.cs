@@ -130,6 +130,31 @@ namespace Gartevex.Tests.Browsers
         }
 
         [Fact]
+        public void DatesNeverSetAndCellsKeptEmptyWithGuidEmptyShowBlank()
+        {
+            data = new LoadedBrowser(new brCreateParams { id = "engine_test", dr = new dateRange(new DateTime(2024, 4, 1), new DateTime(2025, 3, 31)) }, null);
+            data.prog = new AqProgress("test", new string[] { "test" }, null, false);
+            data.Init(new LoadedBrInitParams { colDef = new brColumnLayout("test", new List<ColDef>
+            {
+                new ColDef(new BrColId(new Guid("5a0e7a77-0000-4000-8000-000000000004")), "Type", ColumnType.CT_VOUTYPE),
+                new ColDef(new BrColId(new Guid("5a0e7a77-0000-4000-8000-000000000005")), "Date", ColumnType.CT_DATE),
+                new ColDef(new BrColId(new Guid("5a0e7a77-0000-4000-8000-000000000006")), "Closed On", ColumnType.CT_DATE),
+            }) });
+            data.BeginRec();
+            data.BeginLine();
+            data.SetCell(0, Guid.Empty, 0u);
+            data.SetCell(1, Guid.Empty, 0u);
+            data.SetCell(2, GARTEVEX.Core.Database.DataBase.MinDate);
+            data.EndLine();
+            data.EndRec();
+            data.DoneGeneration();
+            uint la, ca;
+            Assert.Equal("", data.GetAbsCellString(0, 0, out la, out ca));
+            Assert.Equal("", data.GetAbsCellString(0, 1, out la, out ca));
+            Assert.Equal("", data.GetAbsCellString(0, 2, out la, out ca));
+        }
+
+        [Fact]
         public void RecordsOfSeveralLinesMoveTogetherWhenSorted()
         {
             Load("b", 1m);

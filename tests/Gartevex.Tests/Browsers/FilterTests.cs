@@ -87,6 +87,20 @@ namespace Gartevex.Tests.Browsers
         }
 
         [Fact]
+        public void ConditionReadsAsTheFilterDialogListsIt()
+        {
+            if (GARTEVEX.Core.OLHelper.Company.info == null)
+            {
+                GARTEVEX.Core.ObjList.CompanyInfo info = new GARTEVEX.Core.ObjList.CompanyInfo();
+                info.SetDefaults();
+                GARTEVEX.Core.OLHelper.Company.info = info;
+            }
+            // As amounts show in the company, e.g. "> 50,000.00".
+            Assert.Equal("> " + 50000m.uAmt(), new ColumnCondition { type = FilterCondition.amt_gt, valAmt1 = 50000m }.ToString());
+            Assert.Equal("", new ColumnCondition().ToString());
+        }
+
+        [Fact]
         public void SavedFilterComesBackOnTheSameColumns()
         {
             data.filter = Filter(true, false, new ColumnCondition(), new ColumnCondition { type = FilterCondition.amt_lt, valAmt1 = 100m });

@@ -16,7 +16,7 @@ namespace Gartevex.Tests.Browsers
     [Collection("Database")]
     public class LedgerTests
     {
-        static CashedASplitInfo Line(Guid acc, decimal amount)
+        internal static CashedASplitInfo Line(Guid acc, decimal amount)
         {
             aSplitInfo a = new aSplitInfo();
             a.SetDefaults();
@@ -26,7 +26,7 @@ namespace Gartevex.Tests.Browsers
             return new CashedASplitInfo(a);
         }
 
-        static Guid NewAccount(string name, Guid parent, decimal opening)
+        internal static Guid NewAccount(string name, Guid parent, decimal opening)
         {
             AccountInfo a = new AccountInfo();
             a.SetDefaults();
@@ -38,13 +38,14 @@ namespace Gartevex.Tests.Browsers
             return a.id;
         }
 
-        static void Journal(DateTime date, Guid debit, Guid credit, decimal amount)
+        internal static Guid Journal(DateTime date, Guid debit, Guid credit, decimal amount)
         {
             VoucherInfo vou = new VoucherInfo(const_voutype.journal, Guid.Empty);
             vou.hdr.date = date;
             vou.aSplit.Add(Line(debit, amount));
             vou.aSplit.Add(Line(credit, -amount));
             VoucherList.Add(vou, true, true, false, false, false);
+            return vou.hdr.id;
         }
 
         [Fact]

@@ -229,6 +229,8 @@ namespace Gartevex.Core.Browsers.Logic
                                         data.Skip();
                                         data.Skip();
                                         data.Skip();
+                                        data.Skip();
+                                        data.Skip();
                                         data.Write(info.aSplit[j].aSplit.Amount, eAttrib);
                                         data.EndLine();
                                     }

@@ -1,0 +1,85 @@
+using System;
+using GARTEVEX.Core.Browsers;
+using GARTEVEX.Core.Common;
+using GARTEVEX.Core.ObjList;
+using GARTEVEX.Core.OLHelper;
+using Xunit;
+
+namespace Gartevex.Tests.Browsers
+{
+    // Reports over a company made in a new database: drilling in, Recent Vouchers and the sales
+    // register with profitability.
+    [Collection("Database")]
+    public class ReportTests
+    {
+        static readonly dateRange year = new dateRange(new DateTime(2024, 4, 1), new DateTime(2025, 3, 31));
+
+        [Fact]
+        public void MonthOfTheAccountBalancesOpensThatAccountsLedger()
+        {
+            using (TestEngine.NewCompany("Summary Traders"))
+            {
+                Guid owner = LedgerTests.NewAccount("Owner", GroupList.PDG_CAP, 0m);
+                Guid rent = LedgerTests.NewAccount("Rent", GroupList.PDG_INDIRECT_EXP, 0m);
+                LedgerTests.Journal(new DateTime(2024, 5, 10), rent, owner, 500m);
+
+                LoadedBrowser summary = BrowserManager.Create(new brCreateParams { id = "AccMonthlySummary", accId = rent, dr = year }, null);
+                summary.curRow = 1;     // May 2024
+                brDrillInAction da = BrowserManager.GetDrillInAction(summary);
+                summary.Destroy();
+                Assert.Equal("AccLedger", da.brParams.id);
+                Assert.Equal(rent, da.brParams.accId);
+                Assert.Equal(new DateTime(2024, 5, 1), da.brParams.dr.From);
+            }
+        }
+
+        [Fact]
+        public void DeletedVoucherLeavesRecentVouchers()
+        {
+            using (TestEngine.NewCompany("Recent Traders"))
+            {
+                Guid owner = LedgerTests.NewAccount("Owner", GroupList.PDG_CAP, 0m);
+                Guid rent = LedgerTests.NewAccount("Rent", GroupList.PDG_INDIRECT_EXP, 0m);
+                Guid kept = LedgerTests.Journal(new DateTime(2024, 5, 10), rent, owner, 500m);
+                Guid gone = LedgerTests.Journal(new DateTime(2024, 5, 11), rent, owner, 300m);
+                Assert.True(VoucherList.Delete(gone, false, false, false));
+
+                RecVoucherLoop loop = new RecVoucherLoop();
+                Assert.True(loop.Read());
+                Assert.Equal(kept, loop.info.id);
+                Assert.False(loop.Read());
+            }
+        }
+
+        [Fact]
+        public void TaxLineOfTheProfitRegisterStandsUnderSaleAmount()
+        {
+            using (TestEngine.NewCompany("Profit Traders"))
+            {
+                Guid party = LedgerTests.NewAccount("Party", GroupList.PDG_SUNDRY_DEBT, 0m);
+                Guid sales = LedgerTests.NewAccount("Sales", GroupList.PDG_SALE, 0m);
+                Guid cgst = LedgerTests.NewAccount("CGST", GroupList.PDG_DUTIES_TAXES, 0m);
+                VoucherInfo vou = new VoucherInfo(const_voutype.sales, Guid.Empty);
+                vou.hdr.date = new DateTime(2024, 5, 10);
+                vou.aSplit.Add(LedgerTests.Line(party, 118m));
+                vou.aSplit.Add(LedgerTests.Line(sales, -100m));
+                vou.aSplit.Add(LedgerTests.Line(cgst, -18m));
+                VoucherList.Add(vou, true, true, false, false, false);
+
+                LoadedBrowser reg = BrowserManager.Create(new brCreateParams { id = "sale_profit_reg", dr = year }, null);
+                try
+                {
+                    // Columns 5 account, 10 sale rate, 12 sale amount.
+                    int r = 0;
+                    while (!cgst.Equals(reg.GetAbsCellData(r, 5)))
+                        r++;
+                    Assert.Equal(-18m, reg.GetAbsCellData(r, 12));
+                }
+                finally
+                {
+                    reg.Destroy();
+                }
+            }
+        }
+    }
+}
