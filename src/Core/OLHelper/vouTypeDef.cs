@@ -18,7 +18,7 @@ namespace GARTEVEX.Core.OLHelper
         public bool postItemsOnFlag;
         public Guid vnumSerId;
         public string vnumSerFormat = "";
-        public string partyDocStrId = "";
+        public string partyDocStrId;
         public bool exItems;
         public bool exExpItems;
         public bool exAssetItems;

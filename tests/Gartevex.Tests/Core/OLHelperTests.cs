@@ -48,6 +48,16 @@ namespace Gartevex.Tests.Core
             Assert.False(VouDef.IsSPVou(const_voutype.gtr));
         }
 
+        // A type whose party gives no document number has no id for it, so the voucher form
+        // hides that field; a purchase asks for the party's bill number.
+        [Fact]
+        public void OnlyTypesWithAPartyDocumentNameIt()
+        {
+            Assert.Null(VouDef.def[const_voutype.sales].partyDocStrId);
+            Assert.Null(VouDef.def[const_voutype.receipt].partyDocStrId);
+            Assert.Equal("t_party_billnum", VouDef.def[const_voutype.purchase].partyDocStrId);
+        }
+
         [Fact]
         public void CashAndBankInJournalFollowsTheCompanySetting()
         {
