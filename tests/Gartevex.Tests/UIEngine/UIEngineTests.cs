@@ -176,4 +176,21 @@ namespace Gartevex.Tests.UIEngine
             Assert.Equal(1, changed);
         }
     }
+
+    public class SmlTests
+    {
+        // The lines that open and close a voucher preview's table set its columns and take no
+        // room of their own.
+        [Fact]
+        public void TableDirectivesAreNotShownAsText()
+        {
+            using (Gartevex.LorroVik.Engine.PanelFields.pfSML p = new Gartevex.LorroVik.Engine.PanelFields.pfSML())
+            {
+                p.SMLText = "Widget|3\nTotal|300";
+                int rows = p.GetContentHeight(400);
+                p.SMLText = ">table Item~~~~~~|>Qty~~\nWidget|3\nTotal|300\n>endtable\n";
+                Assert.Equal(rows, p.GetContentHeight(400));
+            }
+        }
+    }
 }

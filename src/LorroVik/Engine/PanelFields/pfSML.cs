@@ -20,6 +20,10 @@ namespace Gartevex.LorroVik.Engine.PanelFields
     ///   "title" bold and larger, "error" red, "warning" orange, "dim" grey, "note" italic.
     /// A line whose text holds '|' is a table row: its cells get columns of equal width after a
     /// first column that takes the rest; the cells after the first are right-aligned.
+    /// Lines from "&gt;table COL|COL|..." to "&gt;endtable" are rows of a table whose columns the
+    /// "&gt;table" line gives: each COL's length (text and '~') sets its share of the width, and a
+    /// leading '&gt;' right-aligns it. "&gt;blank" is an empty row; "&gt;&gt;" starts a line that is
+    /// not cut into cells and is indented under the row before it (an entry's remark).
     /// Inside a line, "[.STYLE text]" shows the text in that style ("hl" is highlighted bold).
     /// With IsMsgParsing set, the heading and list markers are recognised (message text from the
     /// string table); without it every tag is a style.
@@ -34,10 +38,31 @@ namespace Gartevex.LorroVik.Engine.PanelFields
         const int PadX = 4, PadY = 3, ColWidth = 90;
 
         class Span { public string text; public string style; }
+        class Table
+        {
+            public int[] widths;
+            public bool[] right;
+            public int total;
+
+            public Table(string spec)
+            {
+                string[] cols = spec.Split('|');
+                widths = new int[cols.Length];
+                right = new bool[cols.Length];
+                for (int i = 0; i < cols.Length; i++)
+                {
+                    right[i] = cols[i].StartsWith(">");
+                    widths[i] = Math.Max(1, cols[i].Length - (right[i] ? 1 : 0));
+                    total += widths[i];
+                }
+            }
+        }
         class Row
         {
             public List<List<Span>> cells = new List<List<Span>>();
             public HashSet<string> tags = new HashSet<string>();
+            public Table table;     // the columns of the table the row belongs to
+            public bool detail;     // a ">>" line
             public int y, height;
             public List<string[]> wrapped;  // single-cell rows: the words of each wrapped line
         }
@@ -122,10 +147,30 @@ namespace Gartevex.LorroVik.Engine.PanelFields
         void Parse()
         {
             rows.Clear();
+            Table table = null;
             foreach (string raw in sml.Replace("\r", "").Split('\n'))
             {
                 Row r = new Row();
                 string line = raw;
+                if (line.StartsWith(">table"))
+                {
+                    table = new Table(line.Substring(6).TrimStart(' '));
+                    continue;
+                }
+                if (line == ">endtable")
+                {
+                    table = null;
+                    continue;
+                }
+                if (line == ">blank")
+                    line = "";
+                else if (line.StartsWith(">>"))
+                {
+                    line = line.Substring(2);
+                    r.detail = true;
+                }
+                else
+                    r.table = table;
                 if (line.StartsWith("[") && !line.StartsWith("[.") && line.IndexOf(']') > 0)
                 {
                     foreach (string t in line.Substring(1, line.IndexOf(']') - 1).Split(','))
@@ -135,7 +180,7 @@ namespace Gartevex.LorroVik.Engine.PanelFields
                 string style = "";
                 foreach (string t in r.tags)
                     if (!IsMarker(t)) style = t;
-                foreach (string cell in line.Split('|'))
+                foreach (string cell in r.detail ? new string[] { line } : line.Split('|'))
                     r.cells.Add(ParseSpans(cell, style));
                 rows.Add(r);
             }
@@ -192,9 +237,9 @@ namespace Gartevex.LorroVik.Engine.PanelFields
             {
                 bool heading = isMsgParsing && r.tags.Contains("l");
                 int h;
-                if (r.cells.Count == 1)
+                if (r.cells.Count == 1 && r.table == null)
                 {
-                    int indent = IsListItem(r) ? 14 : 0;
+                    int indent = Indent(r);
                     r.wrapped = Wrap(g, r.cells[0], width - 2 * PadX - indent, heading);
                     h = Math.Max(1, r.wrapped.Count) * LineHeight(g, r.cells[0], heading);
                 }
@@ -220,6 +265,11 @@ namespace Gartevex.LorroVik.Engine.PanelFields
         bool IsListItem(Row r)
         {
             return isMsgParsing && (r.tags.Contains("li") || r.tags.Contains("lir"));
+        }
+
+        int Indent(Row r)
+        {
+            return IsListItem(r) || r.detail ? 14 : 0;
         }
 
         int LineHeight(Graphics g, List<Span> spans, bool heading)
@@ -320,7 +370,7 @@ namespace Gartevex.LorroVik.Engine.PanelFields
                 TextFormatFlags tf = TextFormatFlags.NoPadding | TextFormatFlags.NoPrefix | TextFormatFlags.SingleLine;
                 if (r.wrapped != null)
                 {
-                    int indent = IsListItem(r) ? 14 : 0;
+                    int indent = Indent(r);
                     int y = rr.Y;
                     int lh = LineHeight(g, r.cells[0], heading);
                     if (IsListItem(r))
@@ -356,16 +406,27 @@ namespace Gartevex.LorroVik.Engine.PanelFields
                     int n = r.cells.Count;
                     int cw = Math.Min(ColWidth, width / n);
                     int firstW = width - cw * (n - 1);
+                    int before = 0;     // in a table, the widths of the columns before c
                     for (int c = 0; c < n; c++)
                     {
-                        Rectangle cr = c == 0 ? new Rectangle(PadX, rr.Y + 1, firstW - 4, r.height - 2)
-                                              : new Rectangle(PadX + firstW + (c - 1) * cw, rr.Y + 1, cw - 4, r.height - 2);
+                        Rectangle cr;
+                        bool right = c > 0;
+                        if (r.table != null)
+                        {
+                            if (c >= r.table.widths.Length) break;
+                            cr = new Rectangle(PadX + width * before / r.table.total, rr.Y + 1, width * r.table.widths[c] / r.table.total - 4, r.height - 2);
+                            before += r.table.widths[c];
+                            right = r.table.right[c];
+                        }
+                        else
+                            cr = c == 0 ? new Rectangle(PadX, rr.Y + 1, firstW - 4, r.height - 2)
+                                        : new Rectangle(PadX + firstW + (c - 1) * cw, rr.Y + 1, cw - 4, r.height - 2);
                         string text = "";
                         string cs = style;
                         foreach (Span s in r.cells[c]) { text += s.text; cs = s.style; }
                         using (Font f = FontOf(cs, heading))
                             TextRenderer.DrawText(g, text, f, cr, ColorOf(cs),
-                                (c == 0 ? TextFormatFlags.Left : TextFormatFlags.Right) | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
+                                (right ? TextFormatFlags.Right : TextFormatFlags.Left) | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
                     }
                 }
             }
