@@ -105,5 +105,17 @@ namespace Gartevex.Tests.FormsA
             Assert.Equal(new[] { a, b }, frmVouSearch.Search(new[] { b, c, a }, "", from, to));
             Assert.Equal(new[] { b }, frmVouSearch.Search(new[] { b, c, a }, "po 7", DateTime.MinValue, DateTime.MinValue));
         }
+
+        // A text field with no maximum length shows "Max Width not set" in the status line.
+        [Fact]
+        public void VoucherSearchTextHasAMaximumLength()
+        {
+            using (frmVouSearch f = new frmVouSearch())
+            {
+                var text = (Gartevex.LorroVik.Engine.Fields.AqString)typeof(frmVouSearch)
+                    .GetField("fldText", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+                Assert.InRange(text.MaxLength, 1, 30000);
+            }
+        }
     }
 }

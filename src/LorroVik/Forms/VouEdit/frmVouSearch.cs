@@ -44,6 +44,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
             panButtons.Size = new Size(83, 445);
             fldText.aqStrID = "t_search_text";
             fldText.aqLabelPos = LabelPos.Top;
+            fldText.MaxLength = 500;
             fldText.Location = new Point(4, 4);
             fldText.Size = new Size(400, 46);
             fldText.TabIndex = 0;
