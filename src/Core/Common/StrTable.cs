@@ -73,6 +73,7 @@ namespace Gartevex.Core.Common
         /// </summary>
         static private void Init()
         {
+			strlables[languages.english]["AskAccount"] = @"Ask for the account while opening the report";
 			strlables[languages.english]["b_acc_det_rules"] = @"Account Detection Rules";
 			strlables[languages.english]["b_add"] = @"Add";
 			strlables[languages.english]["b_add_cb_vou"] = @"Add Cash / Bank Vouchers";
@@ -420,6 +421,7 @@ Force closed {1} voucher(s).";
 			strlables[languages.english]["e_impcol_nosel"] = @"Please select either a field or custom field.";
 			strlables[languages.english]["e_invalid_amt"] = @"Invalid amount";
 			strlables[languages.english]["e_invalid_data"] = @"Invalid date";
+			strlables[languages.english]["e_invalid_qty"] = @"Invalid quantity";
 			strlables[languages.english]["e_lock_fail"] = @"Could not lock {0} voucher(s) as you do not have access rights,";
 			strlables[languages.english]["e_lock_fail_succ"] = @"Could not lock {0} voucher(s) as you do not have access rights.
 Locked {1} voucher(s).";
@@ -471,6 +473,7 @@ Cannot delete the {0}.";
 			strlables[languages.english]["e_no_file_access"] = @"GARTEVEX encountered error writing a file in folder '{0}'. Make sure that the current user has full access to this folder.";
 			strlables[languages.english]["e_no_gst"] = @"For this company, GST is not enabled. Cannot {0}.";
 			strlables[languages.english]["e_no_gst_dr"] = @"For this company, GST is enabled from {0}. Cannot {1} for selected date range.";
+			strlables[languages.english]["e_no_inet"] = @"Could not connect to the Internet. Please make sure that you are connected to the Internet, and try again.";
 			strlables[languages.english]["e_no_next_year"] = @"Books  for the next accounting year do not exist.
 Please use the 'Create Next Accounting Year' command from the company menu to create these books.";
 			strlables[languages.english]["e_no_prev_year"] = @"Books for the previous year do not exist.";
@@ -721,6 +724,8 @@ Make sure that the file is not already opened in Excel.";
 			strlables[languages.english]["frmCopyVou"] = @"Copy Voucher";
 			strlables[languages.english]["frmcrastvou"] = @"Asset Purchase Voucher";
 			strlables[languages.english]["frmcrexpvou"] = @"Credit Expense Voucher";
+			strlables[languages.english]["frmceretvou"] = @"Credit Expense Return Voucher";
+			strlables[languages.english]["frmastretvou"] = @"Asset Purchase Return Voucher";
 			strlables[languages.english]["frmCsDef"] = @"Default Cost Center Distribution";
 			strlables[languages.english]["frmcsDefGrid"] = @"Cost Centers";
 			strlables[languages.english]["frmcsDefInfo"] = @"Cost Center Details";
@@ -876,6 +881,7 @@ Make sure that the file is not already opened in Excel.";
 			strlables[languages.english]["frmScriptGrid"] = @"Scripts";
 			strlables[languages.english]["frmSearchAddr"] = @"Search Address";
 			strlables[languages.english]["frmSearchCmd"] = @"Search";
+			strlables[languages.english]["frm_sel_bank"] = @"Select Bank Account";
 			strlables[languages.english]["frmSelBatch"] = @"Select Batch";
 			strlables[languages.english]["frmSelBrowser"] = @"Select Report";
 			strlables[languages.english]["frmSelCFToAdd"] = @"Select Custom Field";
@@ -1288,6 +1294,7 @@ Are you sure you want to accept the dialog?";
 			strlables[languages.english]["prev_f_cbvou"] = @"Cash Bank Vouchers";
 			strlables[languages.english]["prev_f_impstat"] = @"Import Bank Statement";
 			strlables[languages.english]["pw_chaned"] = @"Your password is changed. Please remember the new password.";
+			strlables[languages.english]["Registration Types"] = @"Registration Types";
 			strlables[languages.english]["r_all"] = @"All";
 			strlables[languages.english]["rm_AccAbstract"] = @"Account Abstract";
 			strlables[languages.english]["rm_AccBalSlabs"] = @"Account Balance Slabs";
@@ -2130,6 +2137,7 @@ At Dalveto, we are continuously improving GARTEVEX. Click the Check for Upgrades
 			strlables[languages.english]["TaxCalcMatrix"] = @"Tax Calculations Matrix";
 			strlables[languages.english]["ua_lock"] = @"Can Lock";
 			strlables[languages.english]["ua_unlock"] = @"Can Unlock";
+			strlables[languages.english]["UseAccount"] = @"Always open for the selected account";
 			strlables[languages.english]["y_add_vpf"] = @"There is no Voucher Printing Formats added for voucher '{0}'.
 Do you wish to add it now?";
 			strlables[languages.english]["y_bku_err"] = @"Cannot backup following {0} company / companies for various reasons.

@@ -711,7 +711,7 @@ namespace GARTEVEX.Core.OLHelper
             }
             if (AmIAlone() == false)
             {
-                MsgBox.Show("e_exopr_not_alone");
+                MsgBox.Show("e_excl_not_alone");
                 return false;
             }
             if (OLManager.objLocks.LockObject(Company.info.id, false, "company", reason))
@@ -723,7 +723,7 @@ namespace GARTEVEX.Core.OLHelper
                 }
                 else
                 {
-                    MsgBox.Show("e_exopr_not_alone");
+                    MsgBox.Show("e_excl_not_alone");
                     // The lock is released when another user slipped in, so a failed attempt
                     // leaves no lock behind. The call then still falls through to the no-lock
                     // message.

@@ -125,5 +125,18 @@ namespace Gartevex.Tests.Core
             Assert.Equal("e_x", d.GetRowError(0));
             Assert.Equal(1, d.Find(1));
         }
+
+        // Texts the program looks up by id: the voucher forms' titles (built from the type) and
+        // the bank, saved report, quantity, Internet and registration type texts.
+        [Fact]
+        public void LookedUpTextsAreInTheStringTable()
+        {
+            List<string> ids = new List<string> { "frm_sel_bank", "UseAccount", "AskAccount", "e_invalid_qty", "e_no_inet", "Registration Types" };
+            for (int t = 0; t < const_voutype.numTypes; t++)
+                if (const_voutype.GetShortName(t) != "unknown")
+                    ids.Add("frm" + const_voutype.GetShortName(t) + "vou");
+            foreach (string id in ids)
+                Assert.True(Gartevex.Core.Common.StrTable.HasString(id), id);
+        }
     }
 }

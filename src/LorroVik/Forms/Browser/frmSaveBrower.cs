@@ -102,7 +102,7 @@ namespace Gartevex.LorroVik.Forms.Browser
             {
                 // Button 0 keeps the account in info.accId; button 1 asks for it, matching the
                 // check in CanAcceptData.
-                fAskAccount.aqButtons = "Always open for account " + OLManager.Accounts.GetName(info.accId) + "|Ask for the account while opening the browser";
+                fAskAccount.aqButtons = "@Always open for account " + OLManager.Accounts.GetName(info.accId) + "|@Ask for the account while opening the browser";
                 if (cursbr != null)
                 {
                     if (cursbr.accId == Guid.Empty)
