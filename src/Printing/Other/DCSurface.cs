@@ -51,9 +51,9 @@ namespace Gartevex.Printing.Other
 
         /// <summary>
         /// The box is drawn round the text rectangle, borderGap outside it on every side. The
-        /// text is wrapped to the width and drawn a line at a time as glyph outlines; lines below
-        /// the rectangle are cut off. (Mono's GDI+ places DrawString text in pixels whatever the
-        /// page unit, and draws nothing into a layout rectangle, while paths follow the page unit.)
+        /// text is wrapped to the width and drawn a line at a time; lines below the rectangle are
+        /// cut off. (Mono's GDI+ draws DrawString text in device units whatever the page unit, so
+        /// it is drawn under a scale from document units with its font sized in document units.)
         /// </summary>
         public virtual void AddText(string text, AqFont font, Color col, int x, int y, int width, int height, HorizontalAlignment alignment, int borderGap, VPBoxInfo box)
         {
@@ -64,22 +64,27 @@ namespace Gartevex.Printing.Other
             Font f = UIUtils.GetGdiFont(font);
             float lineHeight = LineHeight(f);
             float top = y;
-            SmoothingMode smoothing = gr.SmoothingMode;
-            gr.SmoothingMode = SmoothingMode.AntiAlias;
+            GraphicsState state = gr.Save();
+            gr.ScaleTransform(DeviceUnitsPerUnit, DeviceUnitsPerUnit, MatrixOrder.Append);
+            using (Font df = new Font(f.FontFamily, f.SizeInPoints * 300f / 72f, f.Style, GraphicsUnit.Pixel))
             using (SolidBrush br = new SolidBrush(col))
                 foreach (string line in Wrap(text, f, width))
                 {
                     if (top >= y + height)
                         break;
-                    float lx = x + AlignOffset(line, f, width, alignment);
-                    using (GraphicsPath path = new GraphicsPath())
-                    {
-                        path.AddString(line, f.FontFamily, (int)f.Style, f.SizeInPoints * 300f / 72f, new PointF(lx + xOff, top + yOff), StringFormat.GenericTypographic);
-                        gr.FillPath(br, path);
-                    }
+                    gr.DrawString(line, df, br, x + AlignOffset(line, f, width, alignment) + xOff, top + yOff, StringFormat.GenericTypographic);
                     top += lineHeight;
                 }
-            gr.SmoothingMode = smoothing;
+            gr.Restore(state);
+        }
+
+        /// <summary>
+        /// Device units per document unit: pixels on a screen or bitmap, points on a printer page
+        /// (Mono prints in points; a printer page's DpiX is the printer's resolution, not the screen's).
+        /// </summary>
+        float DeviceUnitsPerUnit
+        {
+            get { return (gr.DpiX == Measurer.DpiX ? gr.DpiX : 72f) / 300f; }
         }
 
         internal static float AlignOffset(string line, Font f, int width, HorizontalAlignment alignment)

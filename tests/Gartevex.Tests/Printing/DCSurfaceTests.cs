@@ -1,4 +1,12 @@
+using System;
+using System.Diagnostics;
 using System.Drawing;
+using System.Drawing.Printing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Forms;
 using Gartevex.Printing.Other;
 using GARTEVEX.Core.Browsers.Printing;
@@ -33,6 +41,38 @@ namespace Gartevex.Tests.Printing
                         }
                 Assert.True(dark > 50);
             }
+        }
+
+        // The page goes to the default printer, the PDF queue of stubs/PdfPrinter, which writes
+        // it into ~/PDF: its text reads back with pdftotext, where AddText put it (72 points to
+        // 300 units).
+        [Fact]
+        public void TextPrintedToThePdfQueueReadsBackInItsPlace()
+        {
+            string token = "Tok" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            DateTime start = DateTime.Now.AddSeconds(-1);
+            PrintDocument doc = new PrintDocument();
+            doc.PrintPage += (s, e) =>
+            {
+                e.Graphics.PageUnit = GraphicsUnit.Document;
+                new DCSurface(e.Graphics).AddText("Total " + token, new AqFont("Arial", 12), Color.Black, 600, 300, 1200, 100, HorizontalAlignment.Left, 0, null);
+            };
+            doc.Print();
+
+            string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            Match word = Match.Empty;
+            for (int i = 0; i < 60 && !word.Success; i++, Thread.Sleep(500))
+                foreach (string pdf in Directory.Exists(dir) ? Directory.GetFiles(dir, "*.pdf").Where(f => File.GetLastWriteTime(f) > start) : new string[0])
+                {
+                    Process p = Process.Start(new ProcessStartInfo("pdftotext", "-bbox \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+                    Match m = Regex.Match(p.StandardOutput.ReadToEnd(), "xMin=\"([\\d.]+)\" yMin=\"([\\d.]+)\"[^>]*>Total</word>\\s*<word[^>]*>" + token);
+                    p.WaitForExit();
+                    if (m.Success)
+                        word = m;
+                }
+            Assert.True(word.Success, "no PDF in " + dir + " holds " + token);
+            Assert.InRange(double.Parse(word.Groups[1].Value, CultureInfo.InvariantCulture), 143, 145);
+            Assert.InRange(double.Parse(word.Groups[2].Value, CultureInfo.InvariantCulture), 71, 74);
         }
     }
 }
