@@ -217,7 +217,7 @@ namespace Gartevex.Printing.Other
             if (gr == null || img == null)
                 return;
             rect.Offset(xOff, yOff);
-            gr.DrawImage(img, rect, 0, 0, img.Width, img.Height, GraphicsUnit.Pixel);
+            gr.DrawImage(img, rect);
         }
 
         /// <summary>

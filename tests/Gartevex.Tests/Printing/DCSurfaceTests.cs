@@ -43,6 +43,27 @@ namespace Gartevex.Tests.Printing
             }
         }
 
+        [Fact]
+        public void AnImageFillsItsRectangleShiftedByThePageOffset()
+        {
+            using (Bitmap img = new Bitmap(40, 20))
+            using (Bitmap bmp = new Bitmap(300, 200))
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                using (Graphics gi = Graphics.FromImage(img))
+                    gi.Clear(Color.Black);
+                g.Clear(Color.White);
+                g.PageUnit = GraphicsUnit.Document;
+                DCSurface ds = new DCSurface(g) { xOff = 100, yOff = 50 };
+                // 200..500 x 100..250 in document units, moved by the offset: 300..600 x 150..300.
+                ds.AddImage(img, new Rectangle(200, 100, 300, 150));
+
+                float px = g.DpiX / 300f;
+                Assert.True(bmp.GetPixel((int)(450 * px), (int)(225 * px)).GetBrightness() < 0.5f);
+                Assert.True(bmp.GetPixel((int)(620 * px), (int)(320 * px)).GetBrightness() > 0.5f);
+            }
+        }
+
         // The page goes to the default printer, the PDF queue of stubs/PdfPrinter, which writes
         // it into ~/PDF: its text reads back with pdftotext, where AddText put it (72 points to
         // 300 units).
