@@ -19,6 +19,19 @@ namespace Gartevex.LorroVik.Engine.Panels
             AutoScaleMode = AutoScaleMode.None;
         }
 
+        /// <summary>
+        /// Mono lays out only visible children, so a panel docked while hidden (the first screen
+        /// is set to width 0 and docked to fill before it is shown) would create its windows, and
+        /// its anchored controls take their distances, at its old size. It takes its parent's
+        /// area before it is first shown.
+        /// </summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            if (value && !IsHandleCreated && Dock == DockStyle.Fill && Parent != null)
+                Bounds = Parent.DisplayRectangle;
+            base.SetVisibleCore(value);
+        }
+
         public void PrepairControl()
         {
             UpdateTextRec(this);

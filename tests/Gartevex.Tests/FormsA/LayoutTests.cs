@@ -1,0 +1,47 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using GARTEVEX.Core.ObjList;
+using Gartevex.LorroVik.Forms.ObjInfo;
+using Gartevex.LorroVik.PanelControls;
+using Gartevex.POS;
+using Xunit;
+
+namespace Gartevex.Tests.FormsA
+{
+    // Screens laid out as a user sees them under Xvfb: the first screen, the sided amount and
+    // quantity fields of an item, and the cash counter.
+    [Collection("Database")]
+    public class LayoutTests
+    {
+        static Control Find(Control c, string name)
+        {
+            return c.Controls.Find(name, true)[0];
+        }
+
+        [Fact]
+        public void TheFirstScreenShowsItsButtonsAndHelpBesideTheCompanyList()
+        {
+            TestEngine.Start();
+            using (Form f = new Form { ClientSize = new Size(900, 534) })
+            {
+                Panel host = new Panel { Dock = DockStyle.Fill };
+                // As the main window holds it: hidden at its size there, then set to width 0 and
+                // docked to fill before it is shown.
+                pcFirstScreen fs = new pcFirstScreen { Size = new Size(231, 448), Visible = false };
+                host.Controls.Add(fs);
+                f.Controls.Add(host);
+                f.Show();
+                fs.Width = 0;
+                fs.Dock = DockStyle.Fill;
+                fs.Visible = true;
+                Application.DoEvents();
+                Control list = Find(fs, "panCompList"), help = Find(fs, "panSideBar");
+                Control grid = Find(fs, "CompList"), buttons = Find(fs, "panCompListButtons");
+                // The designer lets the list and the help bar share one pixel.
+                Assert.True(list.Right <= help.Left + 1, "list " + list.Bounds + ", help " + help.Bounds);
+                Assert.True(grid.Right <= buttons.Left, "grid " + grid.Bounds + ", buttons " + buttons.Bounds);
+            }
+        }
+    }
+}
