@@ -43,5 +43,28 @@ namespace Gartevex.Tests.FormsA
                 Assert.True(grid.Right <= buttons.Left, "grid " + grid.Bounds + ", buttons " + buttons.Bounds);
             }
         }
+
+        [Fact]
+        public void AnItemsOpeningQuantityAndValueShowDrAndCrBesideTheirBoxes()
+        {
+            using (TestEngine.NewCompany("Layout Traders"))
+            {
+                ItemInfo item = new ItemInfo();
+                item.SetDefaults();
+                item.id = Guid.Empty;
+                using (frmItemInfo f = new frmItemInfo(item))
+                {
+                    f.Show();
+                    Application.DoEvents();
+                    foreach (string field in new[] { "fldOpBal", "fldOpVal" })
+                    {
+                        Control fld = Find(f, field);
+                        Control box = Find(fld, "textbox"), dr = Find(fld, "rbDr"), cr = Find(fld, "rbCr");
+                        Assert.True(dr.Left >= box.Right - 4, field + ": Dr at " + dr.Bounds + ", box " + box.Bounds);
+                        Assert.True(cr.Left >= dr.Right - 1, field + ": Cr at " + cr.Bounds + ", Dr " + dr.Bounds);
+                    }
+                }
+            }
+        }
     }
 }

@@ -222,9 +222,9 @@ namespace Gartevex.LorroVik.Engine.Fields {
       this.rbDr.aqStrID = "t_dr_short";
       this.rbDr.AutoSize = true;
       this.rbDr.FlatStyle = FlatStyle.Flat;
-      this.rbDr.Location = new Point(-26, 3);
+      this.rbDr.Location = new Point(85, 3);
       this.rbDr.Name = "rbDr";
-      this.rbDr.Size = new Size(150, 17);
+      this.rbDr.Size = new Size(39, 17);
       this.rbDr.TabIndex = 3;
       this.rbDr.Text = "<t_dr_short NOT FOUND>";
       this.rbDr.UseVisualStyleBackColor = true;
@@ -233,9 +233,9 @@ namespace Gartevex.LorroVik.Engine.Fields {
       this.rbCr.aqStrID = "t_cr_short";
       this.rbCr.AutoSize = true;
       this.rbCr.FlatStyle = FlatStyle.Flat;
-      this.rbCr.Location = new Point(16, 3);
+      this.rbCr.Location = new Point(124, 3);
       this.rbCr.Name = "rbCr";
-      this.rbCr.Size = new Size(150, 17);
+      this.rbCr.Size = new Size(42, 17);
       this.rbCr.TabIndex = 3;
       this.rbCr.Text = "<t_cr_short NOT FOUND>";
       this.rbCr.UseVisualStyleBackColor = true;
