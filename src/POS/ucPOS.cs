@@ -35,6 +35,9 @@ namespace Gartevex.POS
         public ucPOS()
         {
             BackColor = Color.White;
+            // The size the controls below are placed for. Their anchor distances are taken from
+            // it, and a smaller counter would squeeze them to nothing and lose them.
+            MinimumSize = new Size(780, 460);
 
             lblParty = new Label { AutoSize = false, Location = new Point(10, 20), Size = new Size(500, 20) };
             fldItem = new AqPosItem { aqStrID = "t_item", aqLabelPos = LabelPos.Top, Location = new Point(10, 64), Size = new Size(500, 46) };

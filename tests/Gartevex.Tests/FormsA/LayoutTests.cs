@@ -66,5 +66,28 @@ namespace Gartevex.Tests.FormsA
                 }
             }
         }
+
+        [Fact]
+        public void TheCashCounterKeepsItsButtonsOnScreenBesideTheBill()
+        {
+            TestEngine.Start();
+            using (Form f = new Form { ClientSize = new Size(900, 506) })
+            {
+                // As the main window holds it: at its small size there until it is brought forward.
+                ucPOS pos = new ucPOS { Location = new Point(28, 252), Size = new Size(132, 110) };
+                f.Controls.Add(pos);
+                f.Show();
+                Application.DoEvents();
+                pos.Bounds = new Rectangle(0, 0, 900, 506);
+                Application.DoEvents();
+                Control buttons = Find(pos, "b_close").Parent;
+                Control bill = null;
+                foreach (Control c in pos.Controls)
+                    if (c is Gartevex.LorroVik.Engine.Controls.acEditGrid.acEditGrid)
+                        bill = c;
+                Assert.True(buttons.Right <= pos.ClientSize.Width, "buttons at " + buttons.Bounds);
+                Assert.True(bill.Right <= buttons.Left, "bill at " + bill.Bounds + ", buttons " + buttons.Bounds);
+            }
+        }
     }
 }
