@@ -1,0 +1,93 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using GARTEVEX.Core.ObjList;
+using Gartevex.LorroVik.Forms.ObjInfo;
+using Gartevex.LorroVik.PanelControls;
+using Gartevex.POS;
+using Xunit;
+
+namespace Gartevex.Tests.FormsA
+{
+    // Screens laid out as a user sees them under Xvfb: the first screen, the sided amount and
+    // quantity fields of an item, and the cash counter.
+    [Collection("Database")]
+    public class LayoutTests
+    {
+        static Control Find(Control c, string name)
+        {
+            return c.Controls.Find(name, true)[0];
+        }
+
+        [Fact]
+        public void TheFirstScreenShowsItsButtonsAndHelpBesideTheCompanyList()
+        {
+            TestEngine.Start();
+            using (Form f = new Form { ClientSize = new Size(900, 534) })
+            {
+                Panel host = new Panel { Dock = DockStyle.Fill };
+                // As the main window holds it: hidden at its size there, then set to width 0 and
+                // docked to fill before it is shown.
+                pcFirstScreen fs = new pcFirstScreen { Size = new Size(231, 448), Visible = false };
+                host.Controls.Add(fs);
+                f.Controls.Add(host);
+                f.Show();
+                fs.Width = 0;
+                fs.Dock = DockStyle.Fill;
+                fs.Visible = true;
+                Application.DoEvents();
+                Control list = Find(fs, "panCompList"), help = Find(fs, "panSideBar");
+                Control grid = Find(fs, "CompList"), buttons = Find(fs, "panCompListButtons");
+                // The designer lets the list and the help bar share one pixel.
+                Assert.True(list.Right <= help.Left + 1, "list " + list.Bounds + ", help " + help.Bounds);
+                Assert.True(grid.Right <= buttons.Left, "grid " + grid.Bounds + ", buttons " + buttons.Bounds);
+            }
+        }
+
+        [Fact]
+        public void AnItemsOpeningQuantityAndValueShowDrAndCrBesideTheirBoxes()
+        {
+            using (TestEngine.NewCompany("Layout Traders"))
+            {
+                ItemInfo item = new ItemInfo();
+                item.SetDefaults();
+                item.id = Guid.Empty;
+                using (frmItemInfo f = new frmItemInfo(item))
+                {
+                    f.Show();
+                    Application.DoEvents();
+                    foreach (string field in new[] { "fldOpBal", "fldOpVal" })
+                    {
+                        Control fld = Find(f, field);
+                        Control box = Find(fld, "textbox"), dr = Find(fld, "rbDr"), cr = Find(fld, "rbCr");
+                        Assert.True(dr.Left >= box.Right - 4, field + ": Dr at " + dr.Bounds + ", box " + box.Bounds);
+                        Assert.True(cr.Left >= dr.Right - 1, field + ": Cr at " + cr.Bounds + ", Dr " + dr.Bounds);
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void TheCashCounterKeepsItsButtonsOnScreenBesideTheBill()
+        {
+            TestEngine.Start();
+            using (Form f = new Form { ClientSize = new Size(900, 506) })
+            {
+                // As the main window holds it: at its small size there until it is brought forward.
+                ucPOS pos = new ucPOS { Location = new Point(28, 252), Size = new Size(132, 110) };
+                f.Controls.Add(pos);
+                f.Show();
+                Application.DoEvents();
+                pos.Bounds = new Rectangle(0, 0, 900, 506);
+                Application.DoEvents();
+                Control buttons = Find(pos, "b_close").Parent;
+                Control bill = null;
+                foreach (Control c in pos.Controls)
+                    if (c is Gartevex.LorroVik.Engine.Controls.acEditGrid.acEditGrid)
+                        bill = c;
+                Assert.True(buttons.Right <= pos.ClientSize.Width, "buttons at " + buttons.Bounds);
+                Assert.True(bill.Right <= buttons.Left, "bill at " + bill.Bounds + ", buttons " + buttons.Bounds);
+            }
+        }
+    }
+}
