@@ -937,7 +937,7 @@ namespace GARTEVEX.Core.ObjList
                 if (p == null)
                     continue; // system dlls for instance
                 if (p.Length > 7 && p.Substring(0, 8) == "file:///")
-                    p = p.Substring(8);
+                    p = new Uri(p).LocalPath;
                 name2path[a.FullName] = p;
             }
             // Only direct references of the entry assembly are added, and only when they are

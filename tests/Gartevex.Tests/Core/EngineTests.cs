@@ -40,6 +40,25 @@ namespace Gartevex.Tests.Core
             return info;
         }
 
+        /// <summary>
+        /// scriptInfo.Compile run by a small program's Main (so that an entry assembly exists), in
+        /// an application domain of its own.
+        /// </summary>
+        [Fact]
+        public void ScriptCompilesAgainstTheEntryAssemblysReferences()
+        {
+            string exe = System.IO.Path.Combine(TestEngine.NewDirectory("script"), "compile.exe");
+            string main = "public static class P { public static void Main() { var info = new GARTEVEX.Core.ObjList.scriptInfo(); info.SetDefaults();"
+                + " info.src = \"public static class S { public static bool DoCommand(System.Collections.Generic.Dictionary<string, object> p) { return true; } }\";"
+                + " info.Compile(); System.AppDomain.CurrentDomain.SetData(\"error\", info.errorMessage ?? \"none\"); } }";
+            var cp = new System.CodeDom.Compiler.CompilerParameters(new[] { typeof(scriptInfo).Assembly.Location }, exe) { GenerateExecutable = true };
+            Assert.False(new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(cp, main).Errors.HasErrors);
+            AppDomain domain = AppDomain.CreateDomain("script", null, AppDomain.CurrentDomain.SetupInformation);
+            domain.ExecuteAssembly(exe);
+            Assert.Equal("none", domain.GetData("error"));
+            AppDomain.Unload(domain);
+        }
+
         [Fact]
         public void CompiledScriptAnswersCallsUntilUnregistered()
         {
