@@ -8,6 +8,7 @@ using Gartevex.LorroVik.Engine.Forms;
 using GARTEVEX.Core.Browsers.Printing;
 using Gartevex.Browsers.Printing;
 using Gartevex.Printing.VouPrn;
+using Gartevex.Printing.Other;
 using Gartevex.UI.other;
 
 namespace Gartevex.LorroVik.Forms.Browser.Printing {
@@ -324,6 +325,9 @@ namespace Gartevex.LorroVik.Forms.Browser.Printing {
             float scaleFactor = panPreview.Width / 96.0F * 300.0F / 2400.0F;
             e.Graphics.PageUnit = GraphicsUnit.Document;
             e.Graphics.ScaleTransform(scaleFactor,scaleFactor);
+            // Mono's GDI+ keeps the paint clip in pixels while drawing in document units, which
+            // cuts the page off at a third of its width; the panel is its own surface anyway.
+            e.Graphics.ResetClip();
             hdrftr.ComputeHeight();
             // The page is 2400 by 3300 units with a margin of 160 on each side, so the printable
             // width passed below is 2400 - 2 * 160 = 2080. A footer is placed so that its bottom
@@ -332,7 +336,9 @@ namespace Gartevex.LorroVik.Forms.Browser.Printing {
             // AddText and AddImage draw through PreviewDC, so it must be set before
             // HdrFtrPrinter.Print is called.
             PreviewDC = e.Graphics;
-            PreviewDC.DrawRectangle(System.Drawing.Pens.Black,0,0,2400,1100*3-10);
+            // A pen one pixel wide: Mono's GDI+ leaves out thinner lines on the panel's edges.
+            using (Pen pen = new Pen(Color.Black,300.0F / 96.0F / scaleFactor))
+                PreviewDC.DrawRectangle(pen,0,0,2400,1100*3-10);
             HdrFtrPrinter.Print(hdrftr,this,context,160,fromY,2080);
         }
 
@@ -347,15 +353,11 @@ namespace Gartevex.LorroVik.Forms.Browser.Printing {
         }
 
         public void AddText(string text,GARTEVEX.Core.Browsers.Printing.AqFont font,Color col,int x,int y,int width,int height,HorizontalAlignment alignment,int borderGap,VPBoxInfo box) {
-            Rectangle r = new Rectangle();
             // AddBox draws nothing on this surface, so only the text is shown.
             AddBox(x + borderGap,y + borderGap,width + (borderGap * 2),height + (borderGap * 2),box);
-            r.X = x;
-            r.Y = y;
-            r.Width = width;
-            r.Height = height;
-            PreviewDC.DrawString(text,UIUtils.GetGdiFont(font),new SolidBrush(col),r,
-                    alignment == HorizontalAlignment.Center?UIUtils.sfCenter : (alignment == HorizontalAlignment.Right?UIUtils.sfRight : UIUtils.sfLeft));
+            // Drawn as DCSurface draws it: Mono's GDI+ draws nothing for DrawString into a layout
+            // rectangle in document units.
+            new DCSurface(PreviewDC).AddText(text,font,col,x,y,width,height,alignment,0,null);
         }
 
         public int GetTextHeight(string text,int width,GARTEVEX.Core.Browsers.Printing.AqFont font) {
