@@ -115,10 +115,12 @@ namespace Gartevex.LorroVik.Forms.ObjInfo
 			GARTEVEX.Core.Common.AqProgress aqProgress = (GARTEVEX.Core.Common.AqProgress)sender;
 			ImportHelper importHelper = (ImportHelper)((Dictionary<string, object>)e.Argument)["helper"];
 			bool isValidated = (bool)((Dictionary<string, object>)e.Argument)["isValidated"];
+			// A first line ticked as header is neither checked nor imported.
+			bool hasHeaders = (bool)((Dictionary<string, object>)e.Argument)["hasHeaders"];
 			aqProgress.BeginStep(importHelper.data.list.Count);
 			// Clears errors left by the previous pass before each row is processed again.
 			importHelper.data.Reset();
-			foreach (ImpEntry current in importHelper.data.list)
+			foreach (ImpEntry current in importHelper.data.list.Skip(hasHeaders ? 1 : 0))
 			{
 				// Sized to the widest row, not this row, so every grid column has an error flag.
 				// Rows of 3 and 5 cells both get 5 flags.
@@ -142,6 +144,7 @@ namespace Gartevex.LorroVik.Forms.ObjInfo
 				Dictionary<string, object> args = new Dictionary<string, object>();
 				args.Add("helper", this.helper);
 				args.Add("isValidated", this.isValidated);
+				args.Add("hasHeaders", this.chkHasHeaders.Checked);
 				GARTEVEX.Core.Common.eng.BGProc(stepTitle, steps, args, new DoWorkEventHandler(BGCreateAccounts), false);
 				// This pass ran with isValidated true, so records were written and the dialog
 				// closes.
@@ -152,6 +155,7 @@ namespace Gartevex.LorroVik.Forms.ObjInfo
 					return;
 				}
 				this.isValidated = true;
+				int rows = helper.data.list.Count - (this.chkHasHeaders.Checked ? 1 : 0);
 				this.lblStat.Visible = true;
 				this.cmdCreate.aqStrID = (helper.IsUpdate ? helper.stridUpdateBtn : helper.stridCreate);
 				if (helper.data.ErrorCount == 0)
@@ -163,7 +167,7 @@ namespace Gartevex.LorroVik.Forms.ObjInfo
 				{
 					// Every row failed, so importing stays blocked until the data, mapping or mode
 					// changes.
-					if (helper.data.ErrorCount == helper.data.list.Count)
+					if (helper.data.ErrorCount == rows)
 					{
 						this.lblStat.Text = string.Format(Gartevex.Core.Common.StrTable.GetString("t_imp_err"), helper.data.ErrorCount);
 						this.cmdCreate.Enabled = false;
@@ -173,7 +177,7 @@ namespace Gartevex.LorroVik.Forms.ObjInfo
 					else
 					{
 						// Some rows passed. Create stays disabled until chkIgnore is checked.
-						this.lblStat.Text = string.Format(Gartevex.Core.Common.StrTable.GetString("t_imp_err_val"), helper.data.ErrorCount, helper.data.list.Count - helper.data.ErrorCount);
+						this.lblStat.Text = string.Format(Gartevex.Core.Common.StrTable.GetString("t_imp_err_val"), helper.data.ErrorCount, rows - helper.data.ErrorCount);
 						this.cmdCreate.Enabled = false;
 						this.chkIgnore.Visible = false;
 						this.chkIgnore.Visible = true;
