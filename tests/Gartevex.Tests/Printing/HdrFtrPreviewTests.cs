@@ -33,5 +33,20 @@ namespace Gartevex.Tests.Printing
                 }
             }
         }
+
+        [Fact]
+        public void FooterPreviewOpensScrolledToThePageBottom()
+        {
+            using (TestEngine.NewCompany("Preview"))
+            using (frmEditHdrFtr frm = new frmEditHdrFtr(new HeaderFooter(), "ft_edit_ftr", true))
+            {
+                frm.Show();
+                Application.DoEvents();
+                Control view = frm.Controls.Find("ScrollPanal", true)[0];
+                Control pan = frm.Controls.Find("panPreview", true)[0];
+                // The page's bottom edge is at the bottom of the view (above a scroll bar).
+                Assert.InRange(pan.Bottom, view.ClientSize.Height - 30, view.ClientSize.Height);
+            }
+        }
     }
 }

@@ -313,8 +313,10 @@ namespace Gartevex.LorroVik.Forms.Browser.Printing {
             // panPreview_Paint. For example, a width of 640 gives a height of 880.
             panPreview.Height = panPreview.Width * 11 / 8;
             // A footer is drawn at the bottom of the page, so the view scrolls down to show it.
+            // AutoScrollPosition stops at the bottom; a scroll value of Maximum scrolls the whole
+            // page out of view under Mono.
             if (isFooter)
-                this.ScrollPanal.VerticalScroll.Value = ScrollPanal.VerticalScroll.Maximum;
+                this.ScrollPanal.AutoScrollPosition = new Point(0,panPreview.Height);
         }
 
         private void panPreview_Paint(object sender,PaintEventArgs e) {
