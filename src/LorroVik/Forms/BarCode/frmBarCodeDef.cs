@@ -99,6 +99,9 @@ namespace Gartevex.LorroVik.Forms.BarCode
 
 			e.Graphics.PageUnit = GraphicsUnit.Document;
 			e.Graphics.ScaleTransform((float)zoom, (float)zoom);
+			// Mono's GDI+ keeps the paint clip in pixels while drawing in document units, which
+			// cuts the page off at a third of its width; the panel is its own surface anyway.
+			e.Graphics.ResetClip();
 			e.Graphics.FillRectangle(Brushes.DarkGreen, 0, 0, deskWidth, deskHeight);
 
 			int i;

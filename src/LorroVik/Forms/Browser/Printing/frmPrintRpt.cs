@@ -256,6 +256,9 @@ namespace Gartevex.LorroVik.Forms.Browser.Printing
 			if (this.isPrinting) return;
 			e.Graphics.PageUnit = GraphicsUnit.Document;
 			e.Graphics.ScaleTransform((float)(this.zoom), (float)this.zoom);
+			// Mono's GDI+ keeps the paint clip in pixels while drawing in document units, which
+			// cuts the page off at a third of its width; the panel is its own surface anyway.
+			e.Graphics.ResetClip();
 			e.Graphics.FillRectangle(Brushes.DarkGreen, 0, 0, this.deskWidth, this.deskHeight);
 			int i;
 
