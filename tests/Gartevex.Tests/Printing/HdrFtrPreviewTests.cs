@@ -35,6 +35,32 @@ namespace Gartevex.Tests.Printing
         }
 
         [Fact]
+        public void PreviewDrawsALogoInItsPlaceAtItsSize()
+        {
+            using (TestEngine.NewCompany("Preview"))
+            {
+                HeaderFooter hdr = new HeaderFooter();
+                hdr.left.Add(new HdrFtrItem() { isLogo = true, logoIndex = 0, logoHeight = 200 });
+                object old = ReportStationary.LogoStreams[0].img;
+                using (Bitmap logo = new Bitmap(200, 100))
+                using (Bitmap bmp = new Bitmap(640, 880))
+                {
+                    using (Graphics g = Graphics.FromImage(logo))
+                        g.Clear(Color.Black);
+                    ReportStationary.LogoStreams[0].img = logo;
+                    Control pan = new frmEditHdrFtr(hdr, "ft_edit_hdr", false).Controls.Find("panPreview", true)[0];
+                    pan.Size = new Size(640, 880);
+                    pan.DrawToBitmap(bmp, new Rectangle(0, 0, 640, 880));
+                    ReportStationary.LogoStreams[0].img = old;
+                    // 400 by 200 units at (160, 160), 0.27 pixels a unit: pixels 43 to 149 across
+                    // and 43 to 96 down.
+                    Assert.True(bmp.GetPixel(100, 70).GetBrightness() < 0.5f);
+                    Assert.True(bmp.GetPixel(200, 150).GetBrightness() > 0.5f);
+                }
+            }
+        }
+
+        [Fact]
         public void FooterPreviewOpensScrolledToThePageBottom()
         {
             using (TestEngine.NewCompany("Preview"))

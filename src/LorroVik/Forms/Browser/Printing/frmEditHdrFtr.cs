@@ -377,7 +377,9 @@ namespace Gartevex.LorroVik.Forms.Browser.Printing {
                     case HorizontalAlignment.Center: rect.X += (rect.Width - w) / 2; break;
                 }
                 rect.Width = w;
-                PreviewDC.DrawImage(img,rect,0,0,img.Width,img.Height,GraphicsUnit.Pixel);
+                // Into the rectangle in page units: Mono's GDI+ draws a source rectangle given in
+                // pixels about three times too big and too far out with a document page unit.
+                PreviewDC.DrawImage(img,rect);
             }
         }
 
