@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using GARTEVEX.Core.Browsers;
 using GARTEVEX.Core.Common;
+using Gartevex.LorroVik.Forms.Browser;
 using Xunit;
 
 namespace Gartevex.Tests.Browsers
@@ -98,6 +99,31 @@ namespace Gartevex.Tests.Browsers
             // As amounts show in the company, e.g. "> 50,000.00".
             Assert.Equal("> " + 50000m.uAmt(), new ColumnCondition { type = FilterCondition.amt_gt, valAmt1 = 50000m }.ToString());
             Assert.Equal("", new ColumnCondition().ToString());
+        }
+
+        [Fact]
+        public void TheFilterDialogOpensWithNoConditionChosen()
+        {
+            TestEngine.Start();
+            if (GARTEVEX.Core.OLHelper.Company.info == null)
+            {
+                GARTEVEX.Core.ObjList.CompanyInfo info = new GARTEVEX.Core.ObjList.CompanyInfo();
+                info.SetDefaults();
+                GARTEVEX.Core.OLHelper.Company.info = info;
+            }
+            // A date column first: its first condition with an empty date would read "= 01 Jan 1800".
+            LoadedBrowser dates = new LoadedBrowser(new brCreateParams { id = "filter_dates", dr = data.prms.dr }, null);
+            dates.prog = data.prog;
+            dates.Init(new LoadedBrInitParams { colDef = new brColumnLayout("dates", new List<ColDef> {
+                new ColDef(new BrColId(new Guid("5a0e7a77-0000-4000-8000-000000000013")), "Date", ColumnType.CT_DATE) }) });
+            dates.DoneGeneration();
+            using (frmEditFilter dlg = new frmEditFilter(dates))
+            {
+                dlg.Show();
+                System.Windows.Forms.Application.DoEvents();
+                Assert.Equal(FilterCondition.none, dlg.condList[0].type);
+            }
+            dates.Destroy();
         }
 
         [Fact]

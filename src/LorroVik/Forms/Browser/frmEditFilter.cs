@@ -144,6 +144,10 @@ namespace Gartevex.LorroVik.Forms.Browser
 				HideVouListPanel();
 			}
 
+			// The dialog opens on the column list. Left without a control, the shown dialog
+			// selects the condition list, which enters its first radio, and entering a radio
+			// checks it: that column would get the first condition with an empty value.
+			this.ActiveControl = ColumnGrid;
 		}
 		private void ConditionChanged(Object sender, EventArgs e)
 		{
