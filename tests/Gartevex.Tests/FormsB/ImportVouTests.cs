@@ -47,5 +47,22 @@ namespace Gartevex.Tests.FormsB
                 Assert.Equal(1750.50m, DataBase.DecimalQuery("select sum(Amount) from tblaSplit where deleted=0 and acc='" + OLManager.Accounts.GetId("Office Rent") + "'", out found));
             }
         }
+
+        [Fact]
+        public void IgnoreErrorLinesShowsBelowTheErrorTextWhenTheDialogOpensLarger()
+        {
+            using (TestEngine.NewCompany("Import Layout Traders"))
+            using (frmImpCSV frm = new frmImpCSV(new ImportVouHelper()))
+            {
+                frm.Height += 60;
+                frm.Show();
+                Application.DoEvents();
+                Control chkIgnore = frm.Controls.Find("chkIgnore", true)[0], lblErr = frm.Controls.Find("lblErr", true)[0];
+                // As validation shows it when some lines have errors.
+                chkIgnore.Visible = true;
+                Application.DoEvents();
+                Assert.True(chkIgnore.Top >= lblErr.Bottom, "chkIgnore " + chkIgnore.Bounds + ", lblErr " + lblErr.Bounds);
+            }
+        }
     }
 }

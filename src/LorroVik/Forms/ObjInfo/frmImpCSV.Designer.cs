@@ -120,7 +120,6 @@ namespace Gartevex.LorroVik.Forms.ObjInfo
 			this.chkIgnore.TabIndex = 6;
 			this.chkIgnore.Text = "Import Ignoring Error Lines";
 			this.chkIgnore.UseVisualStyleBackColor = false;
-			this.chkIgnore.Visible = false;
 			this.chkIgnore.CheckedChanged += new System.EventHandler(this.chkIgnore_CheckedChanged);
 			// 
 			// lblStat
@@ -133,7 +132,6 @@ namespace Gartevex.LorroVik.Forms.ObjInfo
 			this.lblStat.TabIndex = 7;
 			this.lblStat.Text = "label1";
 			this.lblStat.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-			this.lblStat.Visible = false;
 			// 
 			// lblErr
 			// 

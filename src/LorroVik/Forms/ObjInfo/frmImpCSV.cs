@@ -237,6 +237,11 @@ namespace Gartevex.LorroVik.Forms.ObjInfo
 
 		private void frmImpCSV_Load(object sender, EventArgs e)
 		{
+			// Hidden only once the dialog has its size: Mono moves only visible controls with
+			// their anchors, and takes the anchor distances of all when the dialog shows, so
+			// controls hidden from the start would keep their designed place above the others.
+			this.chkIgnore.Visible = false;
+			this.lblStat.Visible = false;
 		}
 
 		private void cmdChangeGodown_Click(object sender, EventArgs e)
