@@ -49,6 +49,15 @@ namespace Gartevex.POS
         }
 
         /// <summary>
+        /// The rows show their amounts once the dialog's fields have their defaults.
+        /// </summary>
+        protected override void SetValues()
+        {
+            foreach (Control c in panPymt.Controls)
+                if (c is ucPosPymtSplit) ((ucPosPymtSplit)c).ShowAmount();
+        }
+
+        /// <summary>
         /// The amounts must add up to the bill total.
         /// </summary>
         public override bool CanAcceptData()

@@ -16,11 +16,13 @@ namespace Gartevex.POS
         public readonly bool isDefault;
         private readonly Label lblName;
         private readonly AqUAmt fldAmount;
+        private readonly decimal amount;
 
         public ucPosPymtSplit(posPaymentMethod pymt, bool isDefault, decimal amount, int number)
         {
             this.pymt = pymt;
             this.isDefault = isDefault;
+            this.amount = amount;
             BackColor = Color.Transparent;
             Size = new Size(380, 34);
             Margin = new Padding(2);
@@ -41,6 +43,13 @@ namespace Gartevex.POS
             fldAmount.Size = new Size(136, 30);
             fldAmount.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             Controls.Add(fldAmount);
+        }
+
+        /// <summary>
+        /// Shows the amount given to the constructor; the dialog calls it after its fields got their defaults.
+        /// </summary>
+        public void ShowAmount()
+        {
             fldAmount.Set(amount);
         }
 

@@ -59,14 +59,16 @@ namespace Gartevex.Tests.FormsA
             List<VouPayments> before = new List<VouPayments>(payments);
             using (frmPOSMultPay f = new frmPOSMultPay(payments, 100))
             {
-                Assert.True(f.CanAcceptData());
+                // Shown, as the counter shows it: the dialog's Load gives its fields their defaults.
+                f.Show();
                 f.ReadData();
                 // The caller's list stays as it was: it takes f.payments only when the dialog is
                 // accepted.
                 Assert.Equal(before, payments);
                 payments = f.payments;
+                Assert.Equal(2, payments.Count);
+                Assert.True(f.CanAcceptData());
             }
-            Assert.Equal(2, payments.Count);
             Assert.Same(cash, payments[0].pymt);
             Assert.Equal(60m, payments[0].amount);
             Assert.Same(upi, payments[1].pymt);
