@@ -50,6 +50,26 @@ namespace Gartevex.Tests.FormsA
             Assert.False(Options.splitFields.IsRateAmtMissing(vou, 3));
         }
 
+        // A line pulled into a sale without a sale account asks for one: the picker (and the add
+        // dialog's parent list it hands on) offers the sale groups of the voucher's type.
+        [Fact]
+        public void AMissingSaleAccountIsPickedFromTheSaleGroups()
+        {
+            using (TestEngine.NewCompany("MissingSaleAcc"))
+            {
+                VoucherInfo vou = new VoucherInfo(const_voutype.sales, Guid.Empty);
+                vou.hdr.postItems = true;
+                vou.aSplit.Add(Line(0, 0, 100, Guid.Empty));
+                vou.aSplit.Add(Line(1, 50, -50, Guid.NewGuid()));
+                vou.aSplit[1].aSplit.acc = Guid.Empty;
+                var acc = (Gartevex.LorroVik.Engine.Fields.AqObjSearch)typeof(ucMissingFld).GetField("fldAccount",
+                    System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(new ucMissingFld(vou, 1));
+                OLManager.Groups.Enable(acc.sc);
+                Guid id;
+                Assert.True(OLManager.Groups.FindMatchingList(null, "", out id).Contains(OLManager.Groups.gcGet(GroupList.PDG_SALE)));
+            }
+        }
+
         [Fact]
         public void ATypeKeyPressesOnlyItsOwnButton()
         {

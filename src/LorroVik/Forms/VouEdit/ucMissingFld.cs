@@ -46,7 +46,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
             fldAccount = NewObjField("t_sale_acc", "account", ref x, saleAccMissing);
             fldGodown = NewObjField("t_godown", "godown", ref x, godownMissing);
             if (saleAccMissing)
-                fldAccount.sc = new SelectionCriteria(scType.sp_entry);
+                fldAccount.sc = new SelectionCriteria(scType.sp_entry) { vouType = vou.hdr.type };
         }
 
         private AqUAmt NewAmtField(string strId, ref int x, bool show)
