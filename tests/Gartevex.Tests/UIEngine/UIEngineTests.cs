@@ -101,6 +101,25 @@ namespace Gartevex.Tests.UIEngine
             Assert.Equal(2, f.GetInt());
         }
 
+        // Showing a search field's list leaves the focus in the field's text box, so the keys
+        // typed next go on into it (Mono's Form takes the focus when shown).
+        [Fact]
+        public void DroppedListLeavesTheFocusInTheTextBox()
+        {
+            using (Form f = new Form())
+            using (PopupWindow list = new PopupWindow(new ListBox { TabStop = false }))
+            {
+                TextBox t = new TextBox();
+                f.Controls.Add(t);
+                f.Show();
+                t.Focus();
+                Application.DoEvents();
+                list.Show(new Point(0, 40));
+                Application.DoEvents();
+                Assert.True(t.Focused);
+            }
+        }
+
         // A burst of fast keys ended by Return is a scan; hand typing is not.
         [Fact]
         public void BarcodeScanIsAFastBurst()

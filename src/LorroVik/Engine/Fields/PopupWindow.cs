@@ -42,6 +42,19 @@ namespace Gartevex.LorroVik.Engine.Fields
         }
 
         /// <summary>
+        /// Mono's Form gives itself the focus when shown, whatever ShowWithoutActivation says: the
+        /// focus goes straight back to the control that lost it, so the keys typed next are kept.
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            Control from = m.Msg == 0x0007 ? Control.FromHandle(m.WParam) : null;   // WM_SETFOCUS
+            if (from != null)
+                from.Focus();
+            else
+                base.WndProc(ref m);
+        }
+
+        /// <summary>
         /// Shows the list with its top left corner at the given screen point.
         /// </summary>
         public void Show(Point screenLocation)
