@@ -120,6 +120,18 @@ namespace Gartevex.Tests.UIEngine
             }
         }
 
+        // In a sided quantity cell (the stock check's forced balance) D ticks the quantity's own
+        // Dr, not the hidden amount editor's.
+        [Fact]
+        public void SidedQuantityCellTakesItsSideFromD()
+        {
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            Gartevex.LorroVik.Engine.Controls.acEditGrid.ucInPlaceEdit ed = new Gartevex.LorroVik.Engine.Controls.acEditGrid.ucInPlaceEdit();
+            Func<string, Control> field = n => (Control)ed.GetType().GetField(n, flags).GetValue(ed);
+            typeof(Control).GetMethod("OnKeyPress", flags).Invoke(field("ipe_txtSQty_nulbl"), new object[] { new KeyPressEventArgs('d') });
+            Assert.True(((RadioButton)field("ipe_rbDrQty_nulbl")).Checked);
+        }
+
         // A burst of fast keys ended by Return is a scan; hand typing is not.
         [Fact]
         public void BarcodeScanIsAFastBurst()

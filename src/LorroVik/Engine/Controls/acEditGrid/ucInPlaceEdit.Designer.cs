@@ -273,6 +273,8 @@ namespace Gartevex.LorroVik.Engine.Controls.acEditGrid {
         }
 
         private void txtSAmt_KeyPress(object sender, KeyPressEventArgs e) {
+            // The quantity box shares this handler: its C and D tick its own Cr and Dr.
+            bool qty = sender == ipe_txtSQty_nulbl;
             bool dp = UIUtils.HasDecimalPointInTextField(ipe_txtSAmt);
             if (e.KeyChar == '+' || e.KeyChar == '-' || e.KeyChar == '/' || e.KeyChar == '*') {
                 e.Handled = true;
@@ -286,9 +288,9 @@ namespace Gartevex.LorroVik.Engine.Controls.acEditGrid {
                 }
             } else if (e.KeyChar == 'c' || e.KeyChar == 'C') {
                 e.Handled = true;
-                this.ipe_rbCr.Checked = true;
+                (qty ? this.ipe_rbCrQty_nulbl : this.ipe_rbCr).Checked = true;
             } else if (e.KeyChar == 'd' || e.KeyChar == 'D') {
-                this.ipe_rbDr.Checked = true;
+                (qty ? this.ipe_rbDrQty_nulbl : this.ipe_rbDr).Checked = true;
                 e.Handled = true;
             } else if (e.KeyChar >= '0' && e.KeyChar <= '9' || (e.KeyChar == 8 || e.KeyChar == '.') && !(e.KeyChar == '.' && dp == true)) {
 
