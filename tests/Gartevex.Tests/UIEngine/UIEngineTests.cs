@@ -101,6 +101,37 @@ namespace Gartevex.Tests.UIEngine
             Assert.Equal(2, f.GetInt());
         }
 
+        // Showing a search field's list leaves the focus in the field's text box, so the keys
+        // typed next go on into it (Mono's Form takes the focus when shown).
+        [Fact]
+        public void DroppedListLeavesTheFocusInTheTextBox()
+        {
+            using (Form f = new Form())
+            using (PopupWindow list = new PopupWindow(new ListBox { TabStop = false }))
+            {
+                TextBox t = new TextBox();
+                f.Controls.Add(t);
+                f.Show();
+                t.Focus();
+                Application.DoEvents();
+                list.Show(new Point(0, 40));
+                Application.DoEvents();
+                Assert.True(t.Focused);
+            }
+        }
+
+        // In a sided quantity cell (the stock check's forced balance) D ticks the quantity's own
+        // Dr, not the hidden amount editor's.
+        [Fact]
+        public void SidedQuantityCellTakesItsSideFromD()
+        {
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            Gartevex.LorroVik.Engine.Controls.acEditGrid.ucInPlaceEdit ed = new Gartevex.LorroVik.Engine.Controls.acEditGrid.ucInPlaceEdit();
+            Func<string, Control> field = n => (Control)ed.GetType().GetField(n, flags).GetValue(ed);
+            typeof(Control).GetMethod("OnKeyPress", flags).Invoke(field("ipe_txtSQty_nulbl"), new object[] { new KeyPressEventArgs('d') });
+            Assert.True(((RadioButton)field("ipe_rbDrQty_nulbl")).Checked);
+        }
+
         // A burst of fast keys ended by Return is a scan; hand typing is not.
         [Fact]
         public void BarcodeScanIsAFastBurst()
