@@ -278,21 +278,26 @@ namespace Gartevex.POS
             lblTotal.Text = total.aAmt();
         }
 
-        private void EditPayments()
+        private bool EditPayments()
         {
             frmPOSMultPay f = new frmPOSMultPay(payments, Total);
-            if (f.ShowDialog() == DialogResult.OK)
-                payments = f.payments;
+            if (f.ShowDialog() != DialogResult.OK) return false;
+            payments = f.payments;
+            return true;
         }
 
         /// <summary>
         /// Adds the sale and the receipts of the payments made by methods other than the party
-        /// account itself, then starts a new bill.
+        /// account itself, then starts a new bill. A split that no longer adds up to the bill (changed
+        /// after it was made) is made again in Payment Details first.
         /// </summary>
         public bool SaveBill()
         {
             if (edInfo.visibleSPSplits.Count == 0) return false;
             FillList();
+            decimal paid = 0;
+            foreach (VouPayments p in payments) paid += p.amount;
+            if (payments.Count > 0 && paid != Total && !EditPayments()) return false;
             if (!VoucherList.AddVoucherFromDlg(vou, edInfo, null, "", true))
                 return false;
             foreach (VouPayments p in payments)

@@ -123,5 +123,41 @@ namespace Gartevex.Tests.FormsA
                 Assert.Equal(-20m, rcpt.aSplit[1].aSplit.Amount);
             }
         }
+
+        // A split made before the bill changed is not posted: Save Bill opens Payment Details, and
+        // with it cancelled nothing is saved.
+        [Fact]
+        public void ABillChangedAfterItsSplitIsNotSavedWithTheOldSplit()
+        {
+            using (TestEngine.NewCompany("Counter Traders"))
+            {
+                Guid cash, card, sales;
+                posPaymentMethod cashPay, cardPay;
+                ItemInfo soap = SetUpCounter(out cash, out card, out sales, out cashPay, out cardPay);
+
+                using (ucPOS pos = new ucPOS())
+                {
+                    pos.NewBill();
+                    pos.AddItem(soap.id);
+                    pos.AddItem(soap.id);
+                    typeof(ucPOS).GetField("payments", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .SetValue(pos, new List<VouPayments> { new VouPayments { pymt = cashPay, amount = 30 }, new VouPayments { pymt = cardPay, amount = 20 } });
+                    pos.AddItem(soap.id);
+                    bool opened = false;
+                    using (Timer cancel = new Timer { Interval = 200 })
+                    {
+                        cancel.Tick += (s, e) =>
+                        {
+                            foreach (Form o in Application.OpenForms)
+                                if (o is frmPOSMultPay) { opened = true; o.Close(); return; }
+                        };
+                        cancel.Start();
+                        Assert.False(pos.SaveBill());
+                    }
+                    Assert.True(opened);
+                }
+                Assert.Empty(OLManager.VouHeaders.GetList(""));
+            }
+        }
     }
 }
