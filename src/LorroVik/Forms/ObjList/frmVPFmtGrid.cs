@@ -91,8 +91,8 @@ namespace Gartevex.LorroVik.Forms.ObjList
             Guid vID = list.GetSelectedGuid();
             if (vID == Guid.Empty)
             {
-                // With nothing selected, the button is disabled. With a selection it is hidden or
-                // shown instead.
+                // With nothing selected, the button is disabled. With a selection it is hidden, or
+                // shown and enabled again.
                 DisableButton("b_ena_scr");
                 return;
             }
@@ -105,6 +105,7 @@ namespace Gartevex.LorroVik.Forms.ObjList
             else
             {
                 ShowButton("b_ena_scr");
+                EnableButton("b_ena_scr");
             }
         }
 
