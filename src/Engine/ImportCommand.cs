@@ -147,7 +147,7 @@ namespace Gartevex.Engine
                             voutype = 10;
                             break;
                         case "Purchase Order In":
-                            voutype = 10;
+                            voutype = 9;
                             break;
                         case "Sales Return":
                             voutype = 16;

@@ -512,6 +512,7 @@ namespace Gartevex.Core.Common
                                 new AqCommand("mnu_users","mc:users"){isAdminOnlyTask =true},
                                 new AqCommand("mnu_roles","mc:roles"){isAdminOnlyTask =true},
                                 new AqCommand("mnu_impstat","mc:impstat"){featureAccess = "ImpStat"},
+                                new AqCommand("mnu_impvou","mc:impvou"),
                                 new AqCommand("-",""),
                                 new AqCommand("mnu_cusfld","mc:cusfld"){featureAccess = "CusFld"},
                                 new AqCommand("mnu_vnumSer","mc:vnumSer"){featureAccess = "VNumSer"},

@@ -45,16 +45,22 @@ End";
         [Fact]
         public void TallyExportBecomesACompany()
         {
-            ImportAndCheck("export.xml", tally, Import.ImportFromTallyFiles, "Tally Traders", 2024);
+            ImportAndCheck("export.xml", tally, Import.ImportFromTallyFiles, "Tally Traders", 2024, const_voutype.receipt);
         }
 
         [Fact]
         public void ImportCommandFileBecomesACompany()
         {
-            ImportAndCheck("import.txt", text, Import.ImportFromTextFile, "Text Traders", 2023);
+            ImportAndCheck("import.txt", text, Import.ImportFromTextFile, "Text Traders", 2023, const_voutype.journal);
         }
 
-        static void ImportAndCheck(string name, string content, Action<string> import, string company, int firstYear)
+        [Fact]
+        public void PurchaseOrderInFromATextFileStaysAPurchaseOrderIn()
+        {
+            ImportAndCheck("import.txt", text.Replace("vtype Journal", "vtype Purchase Order In"), Import.ImportFromTextFile, "Text Traders", 2023, const_voutype.poin);
+        }
+
+        static void ImportAndCheck(string name, string content, Action<string> import, string company, int firstYear, int vtype)
         {
             TestEngine.Start();
             string dir = TestEngine.NewDirectory("import");
@@ -75,6 +81,7 @@ End";
                 Assert.Equal(1500m, info.openingbalance);
                 Assert.Equal("Local Customers", OLManager.Groups.GetName(info.parent));
                 Assert.Equal(1, DataBase.IntQuery("select count(*) from tblVouHeader where deleted=0"));
+                Assert.Equal(vtype, DataBase.IntQuery("select type from tblVouHeader where deleted=0"));
             }
             finally
             {

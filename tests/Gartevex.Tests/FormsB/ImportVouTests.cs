@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
+using Gartevex.Core.Common;
 using GARTEVEX.Core.Database;
 using GARTEVEX.Core.ObjList;
 using Gartevex.LorroVik.Forms.ObjInfo;
@@ -46,6 +47,12 @@ namespace Gartevex.Tests.FormsB
                 Assert.Equal(2, DataBase.IntQuery("select count(*) from tblVouHeader where deleted=0"));
                 Assert.Equal(1750.50m, DataBase.DecimalQuery("select sum(Amount) from tblaSplit where deleted=0 and acc='" + OLManager.Accounts.GetId("Office Rent") + "'", out found));
             }
+        }
+
+        [Fact]
+        public void AdminToolsOffersImportVouchers()
+        {
+            Assert.Equal("mc:impvou", AqCommands.root.Find("mnu_admin").Find("mnu_impvou").cmd);
         }
 
         [Fact]
