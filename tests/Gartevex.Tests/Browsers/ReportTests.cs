@@ -81,5 +81,56 @@ namespace Gartevex.Tests.Browsers
                 }
             }
         }
+
+        static CashedASplitInfo BillLine(Guid acc, decimal amount, Guid refId)
+        {
+            CashedASplitInfo line = LedgerTests.Line(acc, amount);
+            osbSplitInfo osb = new osbSplitInfo();
+            osb.SetDefaults();
+            osb.refId = refId;
+            osb.amt = amount;
+            line.osbSplit.osbSplit.Add(osb);
+            return line;
+        }
+
+        [Fact]
+        public void OutstandingSaleBillsTotalTheBillsAndDrawThemBold()
+        {
+            using (TestEngine.NewCompany("Bill Traders"))
+            {
+                Guid party = LedgerTests.NewAccount("Party", GroupList.PDG_SUNDRY_DEBT, 0m);
+                Guid sales = LedgerTests.NewAccount("Sales", GroupList.PDG_SALE, 0m);
+                Guid cash = LedgerTests.NewAccount("Till", GroupList.PDG_CASH, 0m);
+                VoucherInfo sale = new VoucherInfo(const_voutype.sales, Guid.Empty);
+                sale.hdr.date = new DateTime(2024, 5, 10);
+                CashedASplitInfo bill = BillLine(party, 1200m, Guid.Empty);
+                sale.aSplit.Add(bill);
+                sale.aSplit.Add(LedgerTests.Line(sales, -1200m));
+                VoucherList.Add(sale, true, true, false, false, false);
+                VoucherInfo rcpt = new VoucherInfo(const_voutype.receipt, Guid.Empty);
+                rcpt.hdr.date = new DateTime(2024, 5, 20);
+                rcpt.aSplit.Add(BillLine(party, -600m, bill.osbSplit.osbSplit[0].refId));
+                rcpt.aSplit.Add(LedgerTests.Line(cash, 600m));
+                VoucherList.Add(rcpt, true, true, false, false, false);
+
+                LoadedBrowser osb = BrowserManager.Create(new brCreateParams { id = "osbSale", dr = year }, null);
+                try
+                {
+                    // Columns 8 amount, 9 received, 11 outstanding; line 0 the bill, line 1 the receipt.
+                    Assert.Equal(new decimal[] { 1200m, -600m, 600m }, new decimal[] {
+                        osb.cols[8].allTotals.drTotal - osb.cols[8].allTotals.crTotal,
+                        osb.cols[9].allTotals.drTotal - osb.cols[9].allTotals.crTotal,
+                        osb.cols[11].allTotals.drTotal - osb.cols[11].allTotals.crTotal });
+                    uint lineAttr, billAttr, rcptAttr;
+                    osb.GetAbsCellData(0, 2, out lineAttr, out billAttr);
+                    osb.GetAbsCellData(1, 2, out lineAttr, out rcptAttr);
+                    Assert.Equal(new uint[] { 2, 0 }, new uint[] { billAttr & 2, rcptAttr & 2 });
+                }
+                finally
+                {
+                    osb.Destroy();
+                }
+            }
+        }
     }
 }
