@@ -83,10 +83,13 @@ namespace Gartevex.LorroVik.PanelControls
 				if (curData.FitColumnRequired)
 				{
 					Graphics g = panRows.CreateGraphics();
-					// Average pixel width of one character: a "0" measured in the browser font,
-					// scaled by 10/13 and rounded to nearest. At 13.0 px per "0" this gives 10 px,
-					// so a column of 8 default characters gets 80 px.
-					int defsize = (int)(g.MeasureString("0", brFont).Width * 10 / 13 + 0.5f);
+					// Average pixel width of one character: a "0" in the browser font as GDI+ on
+					// Windows measures it, its glyph plus 1/6 em of padding at each end (Mono
+					// measures the glyph alone, so the padding is added here), scaled by 10/13 and
+					// rounded to nearest. At 13.0 px per "0" this gives 10 px, so a column of 8
+					// default characters gets 80 px.
+					float zero = g.MeasureString("0", brFont, PointF.Empty, StringFormat.GenericTypographic).Width + brFont.SizeInPoints * g.DpiX / 72 / 3;
+					int defsize = (int)(zero * 10 / 13 + 0.5f);
 					for (int i = 0; i < curData.config.colCnf.Length; i++)
 					{
 						curData.config.colCnf[i].pixWidth = curData.cols[i].defCharWidth * defsize;

@@ -1,11 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
+using System.Windows.Forms;
 using GARTEVEX.Core.Browsers;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.Database;
 using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.OLHelper;
+using Gartevex.LorroVik.PanelControls;
 using Xunit;
 
 namespace Gartevex.Tests.Browsers
@@ -86,6 +89,43 @@ namespace Gartevex.Tests.Browsers
                     Assert.Equal(new decimal[] { -2000m, -2500m, -2800m }, balances.ToArray());
                     Assert.Equal(new DateTime(2024, 5, 10), dates[1]);
                     Assert.Equal(new DateTime(2024, 6, 1), dates[2]);
+                }
+                finally
+                {
+                    ledger.Destroy();
+                }
+            }
+        }
+
+        [Fact]
+        public void TheLedgersAmountColumnHoldsAnAmountInLakhs()
+        {
+            using (TestEngine.NewCompany("Lakh Traders"))
+            {
+                Guid buyer = NewAccount("Buyer", GroupList.PDG_SUNDRY_DEBT, 150000m);
+                UserConfigManager.config.showMS = false;
+                LoadedBrowser ledger = BrowserManager.Create(new brCreateParams
+                {
+                    id = "AccLedger",
+                    accId = buyer,
+                    dr = new dateRange(new DateTime(2024, 4, 1), new DateTime(2025, 3, 31))
+                }, null);
+                try
+                {
+                    using (Form f = new Form { ClientSize = new Size(900, 500) })
+                    {
+                        pBrPanel panel = new pBrPanel { Dock = DockStyle.Fill };
+                        f.Controls.Add(panel);
+                        f.Show();
+                        Application.DoEvents();
+                        panel.CreateNewTab(ledger);
+                        Application.DoEvents();
+                        // The report panel draws in Tahoma 11, a cell's text 3 px in from each side.
+                        using (Graphics g = panel.CreateGraphics())
+                        using (Font font = new Font("Tahoma", 11))
+                            Assert.True(ledger.config.colCnf[8].pixWidth - 6 >= g.MeasureString("1,50,000.00 Dr", font).Width,
+                                "amount column " + ledger.config.colCnf[8].pixWidth + " px");
+                    }
                 }
                 finally
                 {
