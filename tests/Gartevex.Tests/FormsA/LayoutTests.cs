@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using GARTEVEX.Core.ObjList;
+using Gartevex.LorroVik.Forms.Browser;
 using Gartevex.LorroVik.Forms.ObjInfo;
 using Gartevex.LorroVik.PanelControls;
 using Gartevex.POS;
@@ -10,7 +11,7 @@ using Xunit;
 namespace Gartevex.Tests.FormsA
 {
     // Screens laid out as a user sees them under Xvfb: the first screen, the sided amount and
-    // quantity fields of an item, and the cash counter.
+    // quantity fields of an item, the cash counter and the sort dialog.
     [Collection("Database")]
     public class LayoutTests
     {
@@ -87,6 +88,22 @@ namespace Gartevex.Tests.FormsA
                         bill = c;
                 Assert.True(buttons.Right <= pos.ClientSize.Width, "buttons at " + buttons.Bounds);
                 Assert.True(bill.Right <= buttons.Left, "bill at " + bill.Bounds + ", buttons " + buttons.Bounds);
+            }
+        }
+
+        [Fact]
+        public void TheSortDialogShowsAscendingAndDescendingOnOneRow()
+        {
+            TestEngine.Start();
+            using (Form f = new Form())
+            {
+                ucSortColumn col = new ucSortColumn();
+                f.Controls.Add(col);
+                f.Show();
+                Application.DoEvents();
+                Control buttons = Find(col, "panButtons");
+                Control asc = buttons.Controls[0], desc = buttons.Controls[1];
+                Assert.True(desc.Top == asc.Top && desc.Right <= buttons.ClientSize.Width, "Descending at " + desc.Bounds + " in " + buttons.ClientSize);
             }
         }
     }

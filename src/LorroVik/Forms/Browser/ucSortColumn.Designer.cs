@@ -61,7 +61,7 @@ namespace Gartevex.LorroVik.Forms.Browser
             this.fldSortOrder.Location = new System.Drawing.Point(9, 52);
             this.fldSortOrder.Margin = new System.Windows.Forms.Padding(1);
             this.fldSortOrder.Name = "fldSortOrder";
-            this.fldSortOrder.Size = new System.Drawing.Size(187, 59);
+            this.fldSortOrder.Size = new System.Drawing.Size(191, 59);
             this.fldSortOrder.TabIndex = 2;
             // 
             // fldGrouping
@@ -73,10 +73,10 @@ namespace Gartevex.LorroVik.Forms.Browser
             this.fldGrouping.Error = "";
             this.fldGrouping.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.fldGrouping.LableAlignID = null;
-            this.fldGrouping.Location = new System.Drawing.Point(198, 56);
+            this.fldGrouping.Location = new System.Drawing.Point(202, 56);
             this.fldGrouping.Margin = new System.Windows.Forms.Padding(1);
             this.fldGrouping.Name = "fldGrouping";
-            this.fldGrouping.Size = new System.Drawing.Size(176, 55);
+            this.fldGrouping.Size = new System.Drawing.Size(172, 55);
             this.fldGrouping.TabIndex = 1;
             // 
             // ucSortColumn
