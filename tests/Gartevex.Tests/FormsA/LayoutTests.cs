@@ -2,8 +2,10 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using GARTEVEX.Core.ObjList;
+using GARTEVEX.Core.OLHelper;
 using Gartevex.LorroVik.Forms.Browser;
 using Gartevex.LorroVik.Forms.ObjInfo;
+using Gartevex.LorroVik.Forms.VouEdit;
 using Gartevex.LorroVik.PanelControls;
 using Gartevex.POS;
 using Xunit;
@@ -11,7 +13,8 @@ using Xunit;
 namespace Gartevex.Tests.FormsA
 {
     // Screens laid out as a user sees them under Xvfb: the first screen, the sided amount and
-    // quantity fields of an item, the cash counter and the sort dialog.
+    // quantity fields of an item, the cash counter, the sort dialog, and a figure in the
+    // designers' font (stubs/Fonts/setup.sh) in its fixed-size label.
     [Collection("Database")]
     public class LayoutTests
     {
@@ -104,6 +107,19 @@ namespace Gartevex.Tests.FormsA
                 Control buttons = Find(col, "panButtons");
                 Control asc = buttons.Controls[0], desc = buttons.Controls[1];
                 Assert.True(desc.Top == asc.Top && desc.Right <= buttons.ClientSize.Width, "Descending at " + desc.Bounds + " in " + buttons.ClientSize);
+            }
+        }
+
+        [Fact]
+        public void TheAdjustAmountDialogsFiguresFitTheirLabelsInTheDesignersFont()
+        {
+            using (TestEngine.NewCompany("Font Traders"))
+            using (frmOSBAmount f = new frmOSBAmount(1200m, 0m, -600m, 0m, VouEditOSBAction.none))
+            {
+                // Mono draws no line of a label that is shorter than the line.
+                Control bal = Find(f, "lblBal");
+                Size text = TextRenderer.MeasureText("1,200.00", bal.Font);
+                Assert.True(text.Height <= bal.ClientSize.Height && text.Width <= bal.ClientSize.Width, bal.Font.Name + ": " + text + " in " + bal.ClientSize);
             }
         }
     }
