@@ -112,7 +112,7 @@ namespace Gartevex.Tests.Browsers
                 }, null);
                 try
                 {
-                    using (Form f = new Form { ClientSize = new Size(900, 500) })
+                    using (Form f = new Form())
                     {
                         pBrPanel panel = new pBrPanel { Dock = DockStyle.Fill };
                         f.Controls.Add(panel);
