@@ -93,7 +93,9 @@ namespace Gartevex.Tests.Printing
                 }
             Assert.True(word.Success, "no PDF in " + dir + " holds " + token);
             Assert.InRange(double.Parse(word.Groups[1].Value, CultureInfo.InvariantCulture), 143, 145);
-            Assert.InRange(double.Parse(word.Groups[2].Value, CultureInfo.InvariantCulture), 71, 74);
+            // The word's box starts below the line's top by the font's ascent as pdftotext reads
+            // it: Arial, Liberation Sans once stubs/Fonts/setup.sh has installed it, at 74.2.
+            Assert.InRange(double.Parse(word.Groups[2].Value, CultureInfo.InvariantCulture), 71, 75);
         }
     }
 }
