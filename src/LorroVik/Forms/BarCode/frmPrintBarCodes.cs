@@ -107,9 +107,9 @@ namespace Gartevex.LorroVik.Forms.BarCode {
 			// create a surface & stuff it in a barcode printer
 			DCSurface surface = new DCSurface(null);
 			BarcodeStickerPrinter rp = new BarcodeStickerPrinter(list, surface);
-			StickerDoc label = new StickerDoc(rp, fldPrinter.GetName());
 
 			try {
+				StickerDoc label = new StickerDoc(rp, fldPrinter.GetName());
 				// attempt to actually print (don't think there's a way to verify if we're
 				// successful or not until we call print on the doc, previewing won't help)
 				label.Print();
