@@ -223,5 +223,37 @@ namespace Gartevex.Tests.UIEngine
                 Assert.Equal(rows, p.GetContentHeight(400));
             }
         }
+
+        // A word's last letter, and a right-aligned cell's, is drawn whole: as far right as the
+        // same text drawn unclipped.
+        [Fact]
+        public void LastLettersAreDrawnWhole()
+        {
+            using (Gartevex.LorroVik.Engine.PanelFields.pfSML p = new Gartevex.LorroVik.Engine.PanelFields.pfSML())
+            {
+                p.Size = new Size(200, 40);
+                const TextFormatFlags nc = TextFormatFlags.NoPrefix | TextFormatFlags.NoClipping;
+                p.SMLText = "debit";
+                Assert.Equal(Ink(b => TextRenderer.DrawText(Graphics.FromImage(b), "debit", p.Font, new Point(4, 3), Color.Black, nc | TextFormatFlags.NoPadding)),
+                    Ink(b => p.DrawToBitmap(b, new Rectangle(0, 0, 200, 40))));
+                p.SMLText = "Credit|90.00";    // the cell is 86 px wide after a first column of 102
+                Assert.Equal(Ink(b => TextRenderer.DrawText(Graphics.FromImage(b), "90.00", p.Font, new Rectangle(106, 0, 86, 40), Color.Black, nc | TextFormatFlags.Right)),
+                    Ink(b => p.DrawToBitmap(b, new Rectangle(0, 0, 200, 40))));
+            }
+        }
+
+        // The rightmost column with dark ink.
+        static int Ink(Action<Bitmap> draw)
+        {
+            using (Bitmap bm = new Bitmap(200, 40))
+            {
+                using (Graphics g = Graphics.FromImage(bm)) g.Clear(Color.White);
+                draw(bm);
+                for (int x = bm.Width - 1; x >= 0; x--)
+                    for (int y = 0; y < bm.Height; y++)
+                        if (bm.GetPixel(x, y).GetBrightness() < 0.5f) return x;
+                return -1;
+            }
+        }
     }
 }

@@ -367,7 +367,7 @@ namespace Gartevex.LorroVik.Engine.PanelFields
                 if (!rr.IntersectsWith(e.ClipRectangle)) continue;
                 if (!r.tags.Contains("nobackground") && (style ?? "").Contains("hdr"))
                     UIUtils.aqcols.FillRect(g, rr, "list_hdrftr");
-                TextFormatFlags tf = TextFormatFlags.NoPadding | TextFormatFlags.NoPrefix | TextFormatFlags.SingleLine;
+                TextFormatFlags tf = TextFormatFlags.NoPadding | TextFormatFlags.NoPrefix | TextFormatFlags.SingleLine | TextFormatFlags.NoClipping;
                 if (r.wrapped != null)
                 {
                     int indent = Indent(r);
@@ -426,7 +426,7 @@ namespace Gartevex.LorroVik.Engine.PanelFields
                         foreach (Span s in r.cells[c]) { text += s.text; cs = s.style; }
                         using (Font f = FontOf(cs, heading))
                             TextRenderer.DrawText(g, text, f, cr, ColorOf(cs),
-                                (right ? TextFormatFlags.Right : TextFormatFlags.Left) | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
+                                (right ? TextFormatFlags.Right : TextFormatFlags.Left) | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix | TextFormatFlags.NoClipping);
                     }
                 }
             }
