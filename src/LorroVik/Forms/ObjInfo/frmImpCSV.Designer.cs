@@ -211,7 +211,7 @@ namespace Gartevex.LorroVik.Forms.ObjInfo
 			this.chkHasHeaders.TabIndex = 11;
 			this.chkHasHeaders.Text = "First Line is header";
 			this.chkHasHeaders.UseVisualStyleBackColor = false;
-			this.chkHasHeaders.CheckedChanged += new System.EventHandler(this.chkHasHeaders_CheckedChanged);
+			this.chkHasHeaders.CheckedChanged += new System.EventHandler(this.chkUpdate_CheckedChanged);
 			// 
 			// frmImpCSV
 			// 

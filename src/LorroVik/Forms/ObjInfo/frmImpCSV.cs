@@ -230,23 +230,6 @@ namespace Gartevex.LorroVik.Forms.ObjInfo
 			this.cmdCreate.Enabled = true;
 		}
 
-		private void chkHasHeaders_CheckedChanged(object sender, EventArgs e)
-		{
-			// Ticking or unticking the header line invalidates the earlier results, as chkUpdate does.
-			helper.data.ShowErrorColumn = false;
-			helper.data.ErrorCount = 0;
-			if (helper.data.list != null)
-			{
-				this.listRaw.Init(helper.data, null);
-			}
-			this.cmdCreate.aqStrID = "t_val";
-			this.isValidated = false;
-			this.chkIgnore.Visible = false;
-			this.chkIgnore.Checked = false;
-			this.lblStat.Visible = false;
-			this.cmdCreate.Enabled = true;
-		}
-
 		private void listRaw_Load(object sender, EventArgs e)
 		{
 			this.chkUpdate.Visible = helper.canUpdate;
