@@ -1,12 +1,16 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
+using GARTEVEX.Core.Common;
 using GARTEVEX.Core.ObjList;
 using Gartevex.BelsaRen;
 using Gartevex.Core.GST;
 using Gartevex.Core.GST.GSTR2A;
 using Gartevex.LorroVik.Engine.Common;
+using Gartevex.LorroVik.Engine.Controls.acEditGrid;
 using OfficeOpenXml;
 using Xunit;
 
@@ -14,6 +18,7 @@ namespace Gartevex.Tests.GST
 {
     // The GST screen and the return exports rest on the return entries (GstrEntry): the statements
     // split them by the return's filters and group them by state or HSN.
+    [Collection("Database")]
     public class GstReturnTests
     {
         static GstrEntry Sale(string state, int partyType, int location, string hsn, decimal igstRate, decimal ases, decimal igst)
@@ -154,6 +159,27 @@ namespace Gartevex.Tests.GST
             // Another supplier's invoice of the same number stays unmatched.
             Assert.Equal(Guid.Empty, b3.matchedTo);
             Assert.Equal(Guid.Empty, g2[2].matchedTo);
+        }
+
+        [Fact]
+        public void EntryListFittedToTheGstScreenHoldsAnAmountInEachAmountColumn()
+        {
+            using (TestEngine.NewCompany("GST Fit"))
+            using (frmGSTScreen f = new frmGSTScreen())
+            {
+                f.Show();
+                Application.DoEvents();
+                acEditGrid grid = (acEditGrid)f.Controls.Find("grid", true)[0];
+                typeof(acEditGrid).GetMethod("Init", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null,
+                    new[] { typeof(IGridData), typeof(List<LccDef>), typeof(GridSnap) }, null)
+                    .Invoke(grid, new object[] { new GSTEntryList("b2b", new List<GstrEntry>(), null), null, null });
+                GridConfig cnf = GridConfig.strtoobj(grid.GetConfig());
+                // A cell's text is inset 4 px each side; the selected row is drawn in bold.
+                using (Graphics g = grid.CreateGraphics())
+                using (Font font = new Font("Microsoft Sans Serif", grid.aqFontSize, FontStyle.Bold))
+                    foreach (int c in new[] { 12, 16, 17, 18, 19 })
+                        Assert.True(cnf.colcnf[c].Width - 8 >= g.MeasureString("40,000.00 Cr", font).Width, "column " + c + ": " + cnf.colcnf[c].Width + " px");
+            }
         }
     }
 }
