@@ -61,7 +61,7 @@ namespace Gartevex.LorroVik.PanelControls
             | System.Windows.Forms.AnchorStyles.Right)));
             this.lblReminder.Location = new System.Drawing.Point(78, 5);
             this.lblReminder.Name = "lblReminder";
-            this.lblReminder.Size = new System.Drawing.Size(172, 13);
+            this.lblReminder.Size = new System.Drawing.Size(172, 15);
             this.lblReminder.TabIndex = 2;
             this.lblReminder.Text = "label3";
             // 
@@ -115,7 +115,7 @@ namespace Gartevex.LorroVik.PanelControls
             | System.Windows.Forms.AnchorStyles.Right)));
             this.lblNote.Location = new System.Drawing.Point(52, 6);
             this.lblNote.Name = "lblNote";
-            this.lblNote.Size = new System.Drawing.Size(239, 13);
+            this.lblNote.Size = new System.Drawing.Size(239, 15);
             this.lblNote.TabIndex = 2;
             this.lblNote.Text = "label3";
             // 

@@ -92,8 +92,10 @@ namespace Gartevex.LorroVik.PanelControls
             cmdCreateRmd.Width = maxWidth;
             cmdEditRmd.Width = maxWidth;
 
-            UITools.PlaceControl(panNote, this, this, this);
-            UITools.PlaceControl(panRemonder, this, panNote, this, this);
+            // The rows a pixel from the edges and each other, so the reminder row holds its line
+            // in the 50 pixels the voucher form gives this control.
+            UITools.PlaceControl(panNote, this, this, this, null, 1);
+            UITools.PlaceControl(panRemonder, this, panNote, this, this, 1);
 
             UITools.PlaceControl(lblRemCpt, panRemonder);
             UITools.PlaceControl(cmdCreateRmd, null, null, panRemonder);

@@ -13,8 +13,8 @@ using Xunit;
 namespace Gartevex.Tests.FormsA
 {
     // Screens laid out as a user sees them under Xvfb: the first screen, the sided amount and
-    // quantity fields of an item, the cash counter, the sort dialog, and a figure in the
-    // designers' font (stubs/Fonts/setup.sh) in its fixed-size label.
+    // quantity fields of an item, the cash counter, the sort dialog, and a figure and the note and
+    // reminder lines in the designers' font (stubs/Fonts/setup.sh) in their fixed-size labels.
     [Collection("Database")]
     public class LayoutTests
     {
@@ -120,6 +120,28 @@ namespace Gartevex.Tests.FormsA
                 Control bal = Find(f, "lblBal");
                 Size text = TextRenderer.MeasureText("1,200.00", bal.Font);
                 Assert.True(text.Height <= bal.ClientSize.Height && text.Width <= bal.ClientSize.Width, bal.Font.Name + ": " + text + " in " + bal.ClientSize);
+            }
+        }
+
+        [Fact]
+        public void TheNoteAndReminderLinesShowWhole()
+        {
+            using (TestEngine.NewCompany("Note Traders"))
+            using (Form f = new Form())
+            {
+                // At its size in the voucher form, the smallest that holds it.
+                pcRemdNote rn = new pcRemdNote { Size = new Size(530, 50) };
+                f.Controls.Add(rn);
+                rn.Initialize(1, Guid.NewGuid(), "Call before the 5th");
+                f.Show();
+                Application.DoEvents();
+                foreach (string name in new[] { "lblNote", "lblReminder" })
+                {
+                    Control lbl = Find(rn, name);
+                    Size text = TextRenderer.MeasureText(lbl.Text, lbl.Font);
+                    Assert.True(text.Height <= lbl.ClientSize.Height && lbl.Top + text.Height <= lbl.Parent.ClientSize.Height,
+                        name + ": " + text + " in " + lbl.Bounds + " of a row of " + lbl.Parent.ClientSize);
+                }
             }
         }
     }
