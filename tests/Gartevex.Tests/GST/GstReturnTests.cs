@@ -179,6 +179,8 @@ namespace Gartevex.Tests.GST
                 using (Font font = new Font("Microsoft Sans Serif", grid.aqFontSize, FontStyle.Bold))
                     foreach (int c in new[] { 12, 16, 17, 18, 19 })
                         Assert.True(cnf.colcnf[c].Width - 8 >= g.MeasureString("40,000.00 Cr", font).Width, "column " + c + ": " + cnf.colcnf[c].Width + " px");
+                // The fitted columns end inside the grid, after the screen's 50 px strip of row marks.
+                Assert.True(grid.aqCusPaintWidht + cnf.colcnf.Take(20).Sum(cc => cc.Width) <= grid.ClientSize.Width);
             }
         }
     }

@@ -2420,7 +2420,7 @@ namespace Gartevex.LorroVik.Engine.Controls.acEditGrid
             // visible.
             PanRows.Width = this.panList.ClientSize.Width - this.vScrollBar.Width;
 
-            int w = PanRows.Width - (aqErrorColumn ? error_col_width : 0);
+            int w = PanRows.Width - (aqErrorColumn ? error_col_width : 0) - aqCusPaintWidht;
             int prevtotwidth = 0;
 
             for (int c = 1; c < this.data.GetColumns().Count; c++)
