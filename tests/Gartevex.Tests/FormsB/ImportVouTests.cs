@@ -36,9 +36,13 @@ namespace Gartevex.Tests.FormsB
                 helper.data.ColCount = 4;
                 foreach (impColType t in new[] { impColType.date, impColType.dr_acc, impColType.cr_acc, impColType.amount })
                     helper.map.Add(new impColMap() { type = t });
-                ((CheckBox)frm.Controls.Find("chkHasHeaders", true)[0]).Checked = true;
-
                 MethodInfo click = typeof(frmImpCSV).GetMethod("cmdCreate_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+                click.Invoke(frm, new object[] { null, EventArgs.Empty });
+                Assert.Equal(1, helper.data.ErrorCount);
+
+                // Ticking the box after a validation puts the dialog back to Validate.
+                ((CheckBox)frm.Controls.Find("chkHasHeaders", true)[0]).Checked = true;
+                Assert.True(frm.Controls.Find("cmdCreate", true)[0].Enabled);
                 click.Invoke(frm, new object[] { null, EventArgs.Empty });
                 Assert.Equal(0, helper.data.ErrorCount);
                 click.Invoke(frm, new object[] { null, EventArgs.Empty });
@@ -46,40 +50,6 @@ namespace Gartevex.Tests.FormsB
                 bool found;
                 Assert.Equal(2, DataBase.IntQuery("select count(*) from tblVouHeader where deleted=0"));
                 Assert.Equal(1750.50m, DataBase.DecimalQuery("select sum(Amount) from tblaSplit where deleted=0 and acc='" + OLManager.Accounts.GetId("Office Rent") + "'", out found));
-            }
-        }
-
-        [Fact]
-        public void TickingTheHeaderBoxAfterValidationReturnsToValidate()
-        {
-            using (TestEngine.NewCompany("Import Header Traders"))
-            {
-                foreach (var acc in new[] { new { name = "Cash Box", parent = GroupList.PDG_CASH }, new { name = "Office Rent", parent = GroupList.PDG_INDIRECT_EXP } })
-                {
-                    AccountInfo a = new AccountInfo();
-                    a.SetDefaults();
-                    a.name = acc.name;
-                    a.parent = acc.parent;
-                    OLManager.Accounts.gcAdd(a);
-                }
-                ImportVouHelper helper = new ImportVouHelper();
-                frmImpCSV frm = new frmImpCSV(helper);
-                helper.data.list = new List<ImpEntry> { new ImpEntry("Date\tDebit\tCredit\tAmount"), new ImpEntry("05-May-2024\tOffice Rent\tCash Box\t1500"),
-                    new ImpEntry("06-Jun-2024\tOffice Rent\tCash Box\t250.50"), new ImpEntry("07-Jul-2024\tOffice Rent\tCash Box\t100") };
-                helper.data.ColCount = 4;
-                foreach (impColType t in new[] { impColType.date, impColType.dr_acc, impColType.cr_acc, impColType.amount })
-                    helper.map.Add(new impColMap() { type = t });
-                MethodInfo click = typeof(frmImpCSV).GetMethod("cmdCreate_Click", BindingFlags.NonPublic | BindingFlags.Instance);
-                Control cmdCreate = frm.Controls.Find("cmdCreate", true)[0];
-                click.Invoke(frm, new object[] { null, EventArgs.Empty });
-                Assert.Equal(1, helper.data.ErrorCount);
-
-                ((CheckBox)frm.Controls.Find("chkHasHeaders", true)[0]).Checked = true;
-                Assert.True(cmdCreate.Enabled);
-                click.Invoke(frm, new object[] { null, EventArgs.Empty });
-                Assert.Equal(0, helper.data.ErrorCount);
-                click.Invoke(frm, new object[] { null, EventArgs.Empty });
-                Assert.Equal(3, DataBase.IntQuery("select count(*) from tblVouHeader where deleted=0"));
             }
         }
 
