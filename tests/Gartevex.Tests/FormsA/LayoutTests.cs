@@ -4,7 +4,9 @@ using System.Windows.Forms;
 using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.OLHelper;
 using Gartevex.LorroVik.Forms.Browser;
+using Gartevex.LorroVik.Engine.Fields;
 using Gartevex.LorroVik.Forms.ObjInfo;
+using Gartevex.LorroVik.Forms.SpTax;
 using Gartevex.LorroVik.Forms.VouEdit;
 using Gartevex.LorroVik.PanelControls;
 using Gartevex.POS;
@@ -13,8 +15,9 @@ using Xunit;
 namespace Gartevex.Tests.FormsA
 {
     // Screens laid out as a user sees them under Xvfb: the first screen, the sided amount and
-    // quantity fields of an item, the cash counter, the sort dialog, and a figure and the note and
-    // reminder lines in the designers' font (stubs/Fonts/setup.sh) in their fixed-size labels.
+    // quantity fields of an item, the cash counter, the sort dialog, and a figure, the note and
+    // reminder lines, the item line's rates, the picked-item count and the item code's caption in
+    // the designers' font (stubs/Fonts/setup.sh) in their fixed-size labels.
     [Collection("Database")]
     public class LayoutTests
     {
@@ -141,6 +144,27 @@ namespace Gartevex.Tests.FormsA
                     Size text = TextRenderer.MeasureText(lbl.Text, lbl.Font);
                     Assert.True(text.Height <= lbl.ClientSize.Height && lbl.Top + text.Height <= lbl.Parent.ClientSize.Height,
                         name + ": " + text + " in " + lbl.Bounds + " of a row of " + lbl.Parent.ClientSize);
+                }
+            }
+        }
+
+        [Fact]
+        public void TheRatesTheItemCountAndTheCodeCaptionHoldALine()
+        {
+            using (TestEngine.NewCompany("Rate Traders"))
+            {
+                CashedASplitInfo split = new CashedASplitInfo(new aSplitInfo());
+                split.aSplit.SetDefaults();
+                using (frmISplit item = new frmISplit(new VoucherInfo(), null, DateTime.Today, split, -1, true, null, 0, null, null))
+                using (frmEditTaxCalc tax = new frmEditTaxCalc())
+                using (aqItemCode code = new aqItemCode { Font = new Font("Microsoft Sans Serif", 9F) }) // as in the barcode dialog
+                {
+                    foreach (Control lbl in new[] { Find(item, "lblRateDefault"), Find(item, "lblRatePrList"), Find(item, "lblRateLaset"),
+                        Find(tax, "lblItemCount"), Find(code, "lblOtherLabel") })
+                    {
+                        Size text = TextRenderer.MeasureText("1,000.00", lbl.Font);
+                        Assert.True(text.Height <= lbl.ClientSize.Height, lbl.Name + ": " + text + " in " + lbl.ClientSize);
+                    }
                 }
             }
         }

@@ -96,7 +96,7 @@ namespace Gartevex.LorroVik.Engine.Fields
             // 
             this.lblOtherLabel.Location = new System.Drawing.Point(3, 28);
             this.lblOtherLabel.Name = "lblOtherLabel";
-            this.lblOtherLabel.Size = new System.Drawing.Size(51, 13);
+            this.lblOtherLabel.Size = new System.Drawing.Size(51, 15);
             this.lblOtherLabel.TabIndex = 6;
             this.lblOtherLabel.Text = "label1";
             // 

@@ -228,7 +228,7 @@ namespace Gartevex.LorroVik.Forms.SpTax
             this.lblItemCount.BackColor = System.Drawing.Color.Transparent;
             this.lblItemCount.Location = new System.Drawing.Point(202, 436);
             this.lblItemCount.Name = "lblItemCount";
-            this.lblItemCount.Size = new System.Drawing.Size(145, 13);
+            this.lblItemCount.Size = new System.Drawing.Size(145, 15);
             this.lblItemCount.TabIndex = 9;
             this.lblItemCount.TextAlign = System.Drawing.ContentAlignment.TopRight;
 //

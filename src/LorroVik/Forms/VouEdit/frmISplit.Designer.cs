@@ -575,7 +575,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
             this.lblRateDefault.BackColor = System.Drawing.Color.Transparent;
             this.lblRateDefault.Location = new System.Drawing.Point(174, 19);
             this.lblRateDefault.Name = "lblRateDefault";
-            this.lblRateDefault.Size = new System.Drawing.Size(113, 13);
+            this.lblRateDefault.Size = new System.Drawing.Size(113, 15);
             this.lblRateDefault.TabIndex = 0;
             this.lblRateDefault.Text = "lblRateDefault";
             this.lblRateDefault.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -585,7 +585,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
             this.lblRatePrList.BackColor = System.Drawing.Color.Transparent;
             this.lblRatePrList.Location = new System.Drawing.Point(174, 3);
             this.lblRatePrList.Name = "lblRatePrList";
-            this.lblRatePrList.Size = new System.Drawing.Size(113, 13);
+            this.lblRatePrList.Size = new System.Drawing.Size(113, 15);
             this.lblRatePrList.TabIndex = 0;
             this.lblRatePrList.Text = "lblRatePrList";
             this.lblRatePrList.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -595,7 +595,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
             this.lblRateLaset.BackColor = System.Drawing.Color.Transparent;
             this.lblRateLaset.Location = new System.Drawing.Point(174, 36);
             this.lblRateLaset.Name = "lblRateLaset";
-            this.lblRateLaset.Size = new System.Drawing.Size(113, 13);
+            this.lblRateLaset.Size = new System.Drawing.Size(113, 15);
             this.lblRateLaset.TabIndex = 0;
             this.lblRateLaset.Text = "lblRateLaset";
             this.lblRateLaset.TextAlign = System.Drawing.ContentAlignment.TopRight;
