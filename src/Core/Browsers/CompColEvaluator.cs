@@ -78,15 +78,18 @@ namespace GARTEVEX.Core.Browsers
             Dictionary<int, string> cache = new Dictionary<int, string>();
             string name;
             Dictionary<int, compColExpr> cols=new Dictionary<int,compColExpr>();
-            // Each sweep repeats over every computed column. Nothing marks a column as already
-            // scheduled, and pending is never set back to true, so this loop makes exactly one
-            // sweep. A column only becomes evaluable if its dependencies were seen earlier in list
-            // order.
+            // Each sweep visits every computed column not yet scheduled. Sweeps repeat while the
+            // previous sweep scheduled at least one column, so a column becomes evaluable once its
+            // dependencies were scheduled in an earlier sweep or earlier in list order.
             while (pending)
             {
                 pending = false;
                 for (i = 0; i < br.compCols.list.Count; i++)
                 {
+                    if (cols.ContainsKey(nRegularCols + i))
+                    {
+                        continue;
+                    }
                     // Expressions are stored as tab-separated tokens. A token written as [id] is a
                     // column reference, and anything else is copied into the expression text as
                     // written.
@@ -140,6 +143,7 @@ namespace GARTEVEX.Core.Browsers
                     if (good)
                     {
                         //schedule calculation for this epxression
+                        pending = true;
                         compColExpr ambka = new compColExpr();
                         exprList.Add(ambka);
                         ambka.szExpr = "";
