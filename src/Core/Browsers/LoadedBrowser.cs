@@ -536,12 +536,12 @@ namespace GARTEVEX.Core.Browsers
 				this.compCols = new compColList();
 				this.sortOpt = new SortOptions();
 				this.filter = null;
+				this.SavedFilter = null;
 			}
 			this.CreateColumnArray(initparams.colDef.coldef);
 			// Must run after CreateColumnArray, because the filter string is parsed against the
 			// new columns.
 			this.RestoreFilter();
-			this.ColLayout = initparams.colDef.colLayoutId;
 			this.SelectedLines = new HashSet<int>();
 			this.nLinesTitles = initparams.nLinesTitles;
 			this.nLinesTotals = initparams.nLinesTotals;
@@ -566,6 +566,7 @@ namespace GARTEVEX.Core.Browsers
 			// Closes and deletes any earlier data file and frees the old line buffer before
 			// recLength changes below.
 			this.Destroy();
+			this.ColLayout = initparams.colDef.colLayoutId;
 			this.recLength = this.ComputeColumnOffsets();
 			// Left margin in pixels: 20 for the attribute icons, 20 more for the GST marker on
 			// Indian GST voucher lists, and 20 for checkboxes. For example, all three together
@@ -2338,7 +2339,7 @@ namespace GARTEVEX.Core.Browsers
 			{
 				if (this.folds.list[i].screenDataIndex != -1 && this.folds.list[i].lineCount > 0)
 				{
-					return this.folds.list[i].screenDataIndex;
+					return this.folds.list[i].lineIndex;
 				}
 				i++;
 			}
@@ -3111,7 +3112,7 @@ namespace GARTEVEX.Core.Browsers
 				{
 					if (i < this.recCount)
 					{
-						if (this.RecordsNeedSwapping(this.InpBuffer, this.sortBuffer + (long)this.recIndex[i].index * (long)this.recLength))
+						if (this.RecordsNeedSwapping(this.sortBuffer + (long)this.recIndex[i].index * (long)this.recLength, this.InpBuffer))
 						{
 							this.OutputFile.WriteN(this.sortBuffer + (long)this.recIndex[i].index * (long)this.recLength, this.recIndex[i].count);
 							i++;
@@ -3301,7 +3302,7 @@ namespace GARTEVEX.Core.Browsers
 				{
 					if (i < this.recCount)
 					{
-						if (this.RecordsNeedSwapping(this.InpBuffer, this.sortBuffer + (long)this.recIndex[i].index * (long)this.recLength))
+						if (this.RecordsNeedSwapping(this.sortBuffer + (long)this.recIndex[i].index * (long)this.recLength, this.InpBuffer))
 						{
 							this.FFFlush(this.sortBuffer + (long)this.recIndex[i].index * (long)this.recLength, this.recIndex[i].count, num);
 							num += this.recIndex[i].count;
@@ -3316,13 +3317,15 @@ namespace GARTEVEX.Core.Browsers
 					}
 					else
 					{
-						this.OutputFile.WriteN(this.InpBuffer, this.linesInInpRec);
+						this.FFFlush(this.InpBuffer, this.linesInInpRec, num);
+						num += this.linesInInpRec;
 						this.ReadInpRec();
 					}
 				}
 				while (i < this.recCount)
 				{
-					this.OutputFile.WriteN(this.sortBuffer + (long)this.recIndex[i].index * (long)this.recLength, this.recIndex[i].count);
+					this.FFFlush(this.sortBuffer + (long)this.recIndex[i].index * (long)this.recLength, this.recIndex[i].count, num);
+					num += this.recIndex[i].count;
 					i++;
 				}
 				this.FFEnd();
