@@ -146,7 +146,7 @@ namespace Gartevex.Core.Browsers.Logic {
 			VoucherInfo vou = new VoucherInfo();
 
 			if (csId == Guid.Empty && csGrpId == Guid.Empty) {
-				bal = OLManager.Accounts.GetOpeningBalance(accInfo.id, data.prms.dr.From);
+				bal = OLManager.Accounts.GetOpeningBalance(accId, data.prms.dr.From);
 				data.BeginRec();
 				data.BeginLine();
 				// The opening row carries the edit-account id instead of a voucher id, so a
@@ -155,6 +155,7 @@ namespace Gartevex.Core.Browsers.Logic {
 				data.SetCell(ci_acc, Guid.Empty, (uint)cellFlags.Totals);
 				data.SetCell(ci_amt, bal);
 				data.SetCell(ci_bal, bal);
+				data.EndLine();
 				data.EndRec();
 			}
 			else
