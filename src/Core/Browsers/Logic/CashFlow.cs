@@ -110,13 +110,12 @@ namespace Gartevex.Core.Browsers.Logic
             o = data.GetSelectedLineId(out lineType, out lineFlags);
             if (o == null)
                 return act;
-            // A group row drills into group details for the stock group, whichever group was
-            // selected.
+            // A group row drills into group details for the selected group.
             if ((lineFlags & (uint)rowFlags.RF_TYPE_MASK) == (uint)rowFlags.RF_TYPE_GRP)
             {
                 act.type = brDrillInActionType.browser;
                 act.brParams.id = "GrpDetails";
-                act.brParams.grpId = GroupList.PDG_STOCK;
+                act.brParams.grpId = (Guid)o;
                 return act;
             }
 
