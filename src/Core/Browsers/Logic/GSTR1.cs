@@ -91,10 +91,10 @@ namespace Gartevex.Core.Browsers.Logic
 
                             data.Write(loop.info.id);//Voucher ID
                             data.Write(loop.info.id);//visible Voucher id
-                            // The split id, party and amount come from the first split of the
-                            // voucher, not from the current line, so every row of one voucher
-                            // repeats the same values here.
-                            data.Write(info.aSplit[0].aSplit.id); //Entry's Split id
+                            // The party comes from the first split of the voucher, not from the
+                            // current line, so every row of one voucher repeats the same party
+                            // here; the split id is the current line's.
+                            data.Write(asi.aSplit.id); //Entry's Split id
                             GSTRHelper.WriteCustomFileColumn(data, gstinCFid, info.hdr.billAddr);//GSTIN
                             data.Write(OLManager.Accounts.GetName(info.aSplit[0].aSplit.acc)); // Party
                             // Skip leaves State empty but still takes its column, which keeps the
