@@ -81,7 +81,7 @@ namespace Gartevex.Core.Browsers.Logic {
                     // IsB2CS decides from the voucher and buyer state whether the voucher stays in
                     // this report.
                     bool isB2CS = GSTRHelper.IsB2CS(vou, state);
-                    if (!isB2CS) continue;
+                    if (isB2CS) continue;
 
                     List<GSTR1OutInvoiceRecord> records = new List<GSTR1OutInvoiceRecord>();
                     foreach (var ase in vou.aSplit) {
