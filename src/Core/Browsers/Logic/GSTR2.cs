@@ -86,9 +86,9 @@ namespace Gartevex.Core.Browsers.Logic
 
                             data.Write(loop.info.id);//Voucher ID
                             data.Write(loop.info.id);//visible Voucher id
-                            // These are taken from the first split, so the split id and party are
-                            // the same on every row of a voucher.
-                            data.Write(info.aSplit[0].aSplit.id); //Entry's Split id
+                            // The party is taken from the first split, so it is the same on every
+                            // row of a voucher.
+                            data.Write(asi.aSplit.id); //Entry's Split id
                             GSTRHelper.WriteCustomFileColumn(data, gstinCFid, info.hdr.billAddr);//GSTIN
                             data.Write(OLManager.Accounts.GetName(info.aSplit[0].aSplit.acc)); // Party
                             // The State column is kept but left blank, so that later writes stay
