@@ -82,9 +82,8 @@ namespace Gartevex.Core.Browsers.Logic
 						// The voucher id fills both the id column and the hidden vid column.
 						data.Write(loop.info.id);
 						data.Write(loop.info.id);				//Hidden
-						// The hidden split column always gets the first split's id, not the id of
-						// the line being written.
-						data.Write(vInfo.aSplit[0].aSplit.id);	//Hidden
+						// The hidden split column gets the id of the line being written.
+						data.Write(aSplit.aSplit.id);	//Hidden
                         
                         GSTRHelper.WriteCustomFileColumn(data, cfGSTNNo, vInfo.hdr.billAddr);
                         data.Write(OLManager.Accounts.GetName(vInfo.aSplit[0].aSplit.acc));
