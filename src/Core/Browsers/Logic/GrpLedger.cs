@@ -17,7 +17,7 @@ namespace Gartevex.Core.Browsers.Logic
         public static int version = 1;
 
         /// <summary>
-        /// gcGet's result is used without a null check, so grpId must name an existing group.
+        /// A grpId that names no group gives a ledger with only the opening balance row.
         /// </summary>
         internal static void GenerateLedger(LoadedBrowser data, Guid grpId)
         {
@@ -29,7 +29,7 @@ namespace Gartevex.Core.Browsers.Logic
 
             // Get group info
             grpInfo = (GroupInfo)OLManager.Groups.gcGet(grpId);
-            accs = OLManager.Groups.GetAccountsUnder(grpInfo.id);
+            accs = grpInfo != null ? OLManager.Groups.GetAccountsUnder(grpInfo.id) : new HashSet<Guid>();
 
             // Calculate opening balance of all accounts under the group
             runningBal = 0;
@@ -175,7 +175,7 @@ namespace Gartevex.Core.Browsers.Logic
         public static void Generate(LoadedBrowser data)
         {
             GroupInfo grpInfo;
-            // A null group only skips the title, but GenerateLedger then dereferences it.
+            // A null group only skips the title; GenerateLedger then shows an empty ledger.
             grpInfo = (GroupInfo)OLManager.Groups.gcGet(data.prms.grpId);
             data.Init(new LoadedBrInitParams
                           {
