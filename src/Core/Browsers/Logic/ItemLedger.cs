@@ -353,6 +353,7 @@ namespace Gartevex.Core.Browsers.Logic
             data.SetCell(ci_qty, bal);
             data.SetCell(ci_pr_qty, bal);
             data.SetCell(ci_bal, bal);
+            data.EndLine();
             data.EndRec();
 
             string forceBalCond = HCSQL.GetForcedTransactionsForItemLedger(i.id, data.prms.godownId, data.prms.dr);
