@@ -110,6 +110,7 @@ namespace Gartevex.Core.Browsers.Logic
                 // Columns 7 and 8 both show the opening balance on the opening row.
                 data.SetCell(7, runningBal);
                 data.SetCell(8, runningBal);
+                data.EndLine();
                 data.EndRec();
 
                 using (VoucherLoop loop = new VoucherLoop(data.prms.dr))
