@@ -45,7 +45,7 @@ namespace Gartevex.Core.Browsers.Logic
                 new ColDef[]{
                     new ColDef (new BrColId(new Guid("4190d6eb-c093-4021-8c27-1725c76dfaa2")), "VouId",ColumnType.CT_GUID, columnFlags.Internal | columnFlags.HasId),
                     new ColDef (new BrColId(new Guid("72254018-1db8-415a-887e-b4d1c57266e9")), "vid",ColumnType.CT_GUID,columnFlags.Internal, new ColCFSrcDef{name = "Voucher", vouType = -1,@type = CFSrcType.vouchers},AttrSrcType.vouchers),
-                    new ColDef (new BrColId(new Guid("4190d6eb-c093-4021-8c27-1725c76dfaa2")), "Date",ColumnType.CT_DATE),
+                    new ColDef (new BrColId(new Guid("4b00ca37-2f47-45ac-9ad7-d3a76bb84293")), "Date",ColumnType.CT_DATE),
                     new ColDef (new BrColId(new Guid("81c12281-bb34-4f5c-a114-756732ff093e")), "Voucher Number",ColumnType.CT_STRING,25),
                     new ColDef (new BrColId(new Guid("e7503e48-377d-4515-bedc-cf4b64cc46d1")), "Party's Voucher Number",ColumnType.CT_STRING,25),
                     new ColDef (new BrColId(new Guid("07b13b42-3980-4295-90a2-10a3f8de9490")), "Type",ColumnType.CT_VOUTYPE),
@@ -55,7 +55,7 @@ namespace Gartevex.Core.Browsers.Logic
                     new ColDef (new BrColId(new Guid("3cfd9ef3-add1-47be-93cc-e574708b7b13")), "Qty",ColumnType.CT_UQTY, columnFlags.NoTotals),
                     new ColDef (new BrColId(new Guid("6e29e0e8-0a88-47ca-bfb3-cb113be0d9c7")), "Rate",ColumnType.CT_UAMT, columnFlags.NoTotals),
                     new ColDef (new BrColId(new Guid("f9a19eb8-997b-4bae-8877-a0b7aa1447a5")), "Amount", ColumnType.CT_SAMT,columnFlags.NoTotals),
-                    new ColDef (new BrColId(new Guid("f9a19eb8-997b-4bae-8877-a0b7aa1447a5")), "Remark",ColumnType.CT_STRING,250),
+                    new ColDef (new BrColId(new Guid("48e86385-3edb-4e3d-b288-c1247943d06c")), "Remark",ColumnType.CT_STRING,250),
                     new ColDef (new BrColId(new Guid("97193b0f-e58d-4204-8d56-222913cc66dc")), "Reference",ColumnType.CT_STRING,30)
                 }
                 )
