@@ -218,10 +218,10 @@ new ColDef(
             brDrillInAction a = new brDrillInAction(data); uint l, r; Guid accid;
             object o = data.GetSelectedLineId(out l, out r);
             if (o != null) {
-                if ((r & 0xF000u) == 0x1000u) {
+                if ((r & 0x400u) == 0x400u) {
                     a.type = brDrillInActionType.browser;
                     a.brParams.id = "GrpDetails";
-                    a.brParams.grpId = GroupList.PDG_STOCK;
+                    a.brParams.grpId = (Guid)o;
                 } else {
                     accid = (Guid)o;
                     if (accid != Guid.Empty) {
