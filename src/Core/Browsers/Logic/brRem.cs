@@ -34,10 +34,10 @@ namespace Gartevex.Core.Browsers.Logic
                     data.Write(loop.info.complitedby);
                     data.Write(loop.info.complitedon);
                     data.Write(loop.info.closedon);
-
+                    data.EndLine();
+                    // Each record opened with BeginRec is closed before the next row.
+                    data.EndRec();
                 }
-                // A single EndRec after the loop closes the records opened with BeginRec.
-                data.EndRec();
             }
         }
 
