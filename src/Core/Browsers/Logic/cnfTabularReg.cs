@@ -291,12 +291,13 @@ namespace Gartevex.Core.Browsers.Logic
                                     }
                                 }
                         }
-                        // total sums every configured column for the voucher.
+                        // total sums every configured non-assessable column for the voucher.
                         decimal total = 0;
                         for (colIndex = 0; colIndex < cnfCols.Count + 1; colIndex++)
                         {
                             data.SetCell(otherColIndex + colIndex, colTotals[colIndex], tag);
-                            total += colTotals[colIndex];
+                            if (colIndex == cnfCols.Count || cnfCols[colIndex].colType != CnfTblRegCol.type_ases)
+                                total += colTotals[colIndex];
                         }
 
                         // Written last, so it overwrites the zero the loop above wrote in the same
