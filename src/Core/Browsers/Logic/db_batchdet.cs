@@ -90,12 +90,12 @@ namespace Gartevex.Core.Browsers.Logic
 
                     // When each entry is not its own record, one record is opened here and covers
                     // all lines of the voucher. It is closed after both passes.
-                    if (!keepEntriesTogether)
-                    {
-                        data.BeginRec();
-                    }
                     if (data.CanWriteVoucher(voucherInfo.hdr))
                     {
+                        if (!keepEntriesTogether)
+                        {
+                            data.BeginRec();
+                        }
                         // The first pass writes entry 0 and every entry whose entryType is not 0.
                         // The second pass writes the remaining entryType 0 entries. This way entry
                         // 0 always comes first and opens the voucher's group.
@@ -107,9 +107,9 @@ namespace Gartevex.Core.Browsers.Logic
                                 {
                                     // Entry 0 is the first line written for a voucher, because the
                                     // first pass always includes it.
-                                    if (i == 0)
+                                    if (i == 0 || keepEntriesTogether)
                                     {
-                                        //When Spltting, begin record at first (dr) entry 
+                                        //When Spltting, begin record at every entry 
                                         if (keepEntriesTogether == true)
                                         {
                                             data.BeginRec();
