@@ -167,10 +167,10 @@ namespace Gartevex.Core.Browsers.Logic
             }
             else
             {
-                // Reached when liability outweighs assets or both are zero; if both are zero this
-                // divides by zero.
-                assetsRatio = currentAssets / (0 - currentLiability) * 100;
-                liabRatio = 100;
+                // Reached when liability outweighs assets or both are zero; with no liability to
+                // divide by, both sides show zero.
+                assetsRatio = currentLiability == 0 ? 0 : currentAssets / (0 - currentLiability) * 100;
+                liabRatio = currentLiability == 0 ? 0 : 100;
             }
             data.BeginRec();
             data.BeginLine();
