@@ -610,7 +610,7 @@ namespace Gartevex.Core.Common
                 else
                     return StrTable.GetString(lookup[cmd].strid);
             }
-            else
+            else if (cmd != null)
             {
                 string[] cmdparts = cmd.Split(':');
                 // Only the "prefix:id" form with exactly one ':' is resolved. Anything else gives
