@@ -57,6 +57,7 @@ namespace GARTEVEX.Core.Database
             {
                 conn.Close();
                 conn.Dispose();
+                curTran = null;
                 CreateConnection();
                 conn.Open();
             }
