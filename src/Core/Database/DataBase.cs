@@ -41,6 +41,8 @@ namespace GARTEVEX.Core.Database
         {
             string saveName = DataPath.GetCurrentDatabase();
             DataPath.SetCurrentDatabase(databaseName);
+            try
+            {
 
             // SQL CE creates the database file directly. A server needs a CREATE DATABASE run over
             // a connection made with the create-time connection string.
@@ -72,10 +74,14 @@ namespace GARTEVEX.Core.Database
             OLManager.Companys.AddNew(info);
             NonQuery(HCSQL.SaveSettings(Gartevex.Core.OLHelper.CompSettingManager.GetData()));
 
-            // If any earlier step throws, this restore never runs. The current database and conn
-            // are then left pointing at the new database.
-            DataPath.SetCurrentDatabase(saveName);
-            DBSelectMain();
+            }
+            finally
+            {
+                // This restore runs even if an earlier step throws, so the current database and
+                // conn return to the saved database and the main connection.
+                DataPath.SetCurrentDatabase(saveName);
+                DBSelectMain();
+            }
         }
 
         public static void DBSelectAux()
@@ -119,11 +125,14 @@ namespace GARTEVEX.Core.Database
             string sql = string.Format("update tblCompany set backedupOn='{0}'", backedupOn.ToString(DateTimeFormatLiteral));
             
             // Changes the current database to dbName as a side effect and does not restore it.
-            // This always opens a SqlCeConnection, whichever engine is configured.
+            // The connection type follows the configured engine.
             try
             {
                 DataPath.SetCurrentDatabase(dbName);
-                conn = new SqlCeConnection(DataPath.GetConnectionString());
+                if (DataPath.IsSQLCE)
+                    conn = new SqlCeConnection(DataPath.GetConnectionString());
+                else
+                    conn = new SqlConnection(DataPath.GetConnectionString());
                 conn.Open();
 
                 DbCommand cmd = conn.CreateCommand();
@@ -235,7 +244,7 @@ namespace GARTEVEX.Core.Database
                 conn = new SqlConnection(DataPath.GetConnectionString());
 
             // Opening the connection is outside the try, so a connection failure throws rather
-            // than returning 0. The connection is never closed here.
+            // than returning 0. The connection is closed before returning.
             conn.Open();
             DbCommand cmd = conn.CreateCommand();
 
@@ -251,6 +260,9 @@ namespace GARTEVEX.Core.Database
                 ret = 0;
             }
 
+            cmd.Dispose();
+            conn.Close();
+            conn.Dispose();
             return ret;
         }
 
@@ -342,7 +354,7 @@ namespace GARTEVEX.Core.Database
                             try
                             {
                                 cmd.CommandText = "select name, descr, version, dataVersion, id, backedupOn, lockdate from tblCompany";
-                                DbDataReader r = cmd.ExecuteReader();
+                                using (DbDataReader r = cmd.ExecuteReader())
 
                                 // If tblCompany has several rows, the last row read wins. A NULL
                                 // in any column stops filling the fields at that point. The fields
@@ -362,7 +374,7 @@ namespace GARTEVEX.Core.Database
                             {
                             }
 
-                            // These reads reuse cmd while the reader above may still be open. Any
+                            // These reads reuse cmd after the reader above is closed. Any
                             // failure falls back to MinDate or "" through the compList helpers.
                             info.EnteredUpto = compListDate(cmd, HCSQL.LastVoucherDate());
                             info.LastOpenOn = compListDate(cmd, "select lastOpenedOn from tblCompany");
