@@ -88,10 +88,10 @@ namespace GARTEVEX.Core.Database
 
                 case "confirmvnumcounters":
                     DataBase.NonQuery("delete from tblvnumCtr where deleted=1");
-                    DbDataReader r = DataBase.Reader("select id, serId, date, ctr from tblvnumCtr where deleted=0");
                     Dictionary<string, vnumCtrInfoForDelata> l = new Dictionary<string, vnumCtrInfoForDelata>();
                     List<Guid> removes = new List<Guid>();
 
+                    using (DbDataReader r = DataBase.Reader("select id, serId, date, ctr from tblvnumCtr where deleted=0"))
                     while (r.Read())
                     {
                         vnumCtrInfoForDelata n = new vnumCtrInfoForDelata();
