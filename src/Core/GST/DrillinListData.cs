@@ -496,7 +496,7 @@ namespace Gartevex.Core.GST
                     xls.Skip();
                     // Cess is written only when non-zero, so a zero cess leaves the cell empty
                     // instead of showing 0.
-                    if (d.cess != 0) xls.Write(d.cess.aAmt());
+                    if (d.cess != 0) xls.Write(d.cess.aAmt()); else xls.Skip();
                     xls.Write(d.gstnECom);
                     xls.NL();
                 }
