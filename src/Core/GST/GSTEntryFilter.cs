@@ -92,18 +92,20 @@ namespace Gartevex.Core.GST
                 if (entry.isUrdRCM != isUrdRCM)
                     return false;
 
-            // When hasError is set, this returns straight away, so the large-invoice and
-            // taxability checks after it are never applied.
+            // When hasError is set, an entry whose error bit does not match it is rejected and
+            // the large-invoice and taxability checks after it still apply.
             if (hasError != null)
             {
                 if (hasError.Value)
                 {
                     // Bit 0x1000000 of vouGstAttr marks the entry as having an error.
-                    return (entry.vouGstAttr & 0x1000000) != 0;
+                    if ((entry.vouGstAttr & 0x1000000) == 0)
+                        return false;
                 }
                 else
                 {
-                    return 0 == (entry.vouGstAttr & 0x1000000);
+                    if (0 != (entry.vouGstAttr & 0x1000000))
+                        return false;
                 }
             }
 

@@ -100,15 +100,19 @@ namespace Gartevex.Core.GST
                 if (entry.rates.isReverseCharge != isRCMItem)
                     return false;
 
-            // A set hasError decides the result here and returns at once, so the invoice-value,
-            // source-value and taxability checks below never run for such a filter. The mask
-            // 16777216 is bit 24 of vouGstAttr.
+            // A set hasError rejects an entry whose error bit does not match it; the invoice-value,
+            // source-value and taxability checks below still apply. The mask 16777216 is bit 24
+            // of vouGstAttr.
             if (hasError != null)
 
                 if (hasError.Value)
-                    return (entry.vouGstAttr & 16777216) != 0;
+                {
+                    if ((entry.vouGstAttr & 16777216) == 0) return false;
+                }
                 else
-                    return (entry.vouGstAttr & 16777216) == 0;
+                {
+                    if ((entry.vouGstAttr & 16777216) != 0) return false;
+                }
 
             // The limit is strict. For example, an invValue of exactly 250000 counts as not large,
             // and 250000.01 counts as large.
