@@ -97,7 +97,7 @@ namespace Gartevex.Core.GST
 
             if (isRCMItem != null)
 
-                if (entry.rates.isReverseCharge != isRCMItem)
+                if (entry.rates?.isReverseCharge != isRCMItem)
                     return false;
 
             // A set hasError rejects an entry whose error bit does not match it; the invoice-value,
