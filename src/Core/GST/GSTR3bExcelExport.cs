@@ -60,6 +60,7 @@ namespace Gartevex.Core.GST
             xl.Total(Ccln.none);
             xl.Total(Ccln.none);
             xl.Total(Ccln.none);
+            xl.Total(Ccln.none);
             xl.Total(Ccln.amt);
             xl.Total(Ccln.none);
             xl.Total(Ccln.none);
