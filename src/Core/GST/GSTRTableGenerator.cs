@@ -306,6 +306,7 @@ namespace Gartevex.Core.GST
             // Without this, parties from an earlier period would stay in the list.
             lookup.Clear();
             usedParties.Clear();
+            vouErrors.Clear();
             GSTRCatagory cat, otherCat;
             using (VoucherLoop vl = new VoucherLoop(dr))
                 while (vl.Read())
@@ -458,9 +459,9 @@ namespace Gartevex.Core.GST
         public const int COMP_UNREGISTERED = 1 << 5;
         public const int COMP_SEZ_EXP_WITH_TAX = 1 << 6;
         public const int COMP_SEZ_EXP_NO_TAX = 1 << 7;
-        public const int COMP_LOCAL_SALE = 1 << 7;
-        public const int COMP_INTERSTATE_SALE = 1 << 7;
-        public const int COMP_RD_RCM = 1 << 7;
+        public const int COMP_LOCAL_SALE = 1 << 8;
+        public const int COMP_INTERSTATE_SALE = 1 << 9;
+        public const int COMP_RD_RCM = 1 << 10;
 
         public int vouSteps;
         public int[] splitSteps;
