@@ -477,8 +477,8 @@ namespace Gartevex.Core.GST
 
         /// <summary>
         /// Sorts by voucher number, then IGST rate, then RCM flag. It then merges neighbouring
-        /// entries that share all three into one copy, summing only asesAmt. Tax amounts and
-        /// quantity keep the values of the first entry in each group.
+        /// entries that share all three into one copy, summing asesAmt and the four taxes.
+        /// Quantity keeps the value of the first entry in each group.
         /// </summary>
         internal GSTReturnDetails GroupForReturns()
         {
@@ -508,7 +508,7 @@ namespace Gartevex.Core.GST
                 }
                 else
                 {
-                    grd.data[grd.data.Count - 1].asesAmt += ge.asesAmt;
+                    grd.data[grd.data.Count - 1].Add(ge);
                 }
             }
             return grd;
