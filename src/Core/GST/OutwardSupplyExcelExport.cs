@@ -60,6 +60,7 @@ namespace Gartevex.Core.GST
             xl.Total(-1);
             xl.Total(-1);
             xl.Total(-1);
+            xl.Total(-1);
             xl.Total(4);
             xl.Total(-1);
             xl.Total(-1);
