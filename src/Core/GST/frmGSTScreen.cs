@@ -209,6 +209,7 @@ namespace Gartevex.Core.GST {
 
         private void grid_aqDoubleClick ( object id ) {
             if (!grid.HasData) return;
+            dataStack[0].snap = grid.GetSnap();
             int rowIndex = grid.GetSelectedInt();
             DrillinAction action = dataStack[0].data.GetDrillinAction ( rowIndex );
             if (action != null) {
