@@ -461,6 +461,7 @@ namespace GARTEVEX.Core.OLHelper
 
             // Repairs a start date outside the first accounting year by moving it to the first day
             // of that year.
+            ValidateCompanyInfo(info);
             if (!IsBookStartDateValid(info.firstYear, info.bksStartDate, info.startMonth))
             {
                 info.bksStartDate = Util.GetFirstDayInAccYear(info.firstYear);
