@@ -48,7 +48,7 @@ namespace GARTEVEX.Core.OLHelper
                 {
                     // Pending rows are stored as one tab-joined line each, the same form as a
                     // pasted line. Blank rows are skipped and ColCount tracks the widest row.
-                    entry = new ImpStatEntry(((string)dr[0]).Trim());
+                    entry = new ImpStatEntry(((string)dr[0]).Trim(' ', '\r', '\n'));
                     if (entry.cols.Count > 0)
                     {
                         isDataLoaded = true;
@@ -89,7 +89,7 @@ namespace GARTEVEX.Core.OLHelper
 
             foreach (string st in refStrArray)
             {
-                line = new ImpStatEntry(st.Trim());
+                line = new ImpStatEntry(st.Trim(' ', '\r'));
 
                 if (line.cols.Count > 0)
                 {
@@ -571,7 +571,7 @@ namespace GARTEVEX.Core.OLHelper
 
             // A blank line yields no columns. The list loaders rely on cols.Count == 0 to skip it.
             // Note that vou is not assigned on this path.
-            if (refStrArray.Length == 0 || (refStrArray.Length == 1 && refStrArray[0].Trim() == ""))
+            if (refStrArray.Length == 0 || line.Trim() == "")
             {
                 return;
             }
@@ -732,11 +732,11 @@ namespace GARTEVEX.Core.OLHelper
         {
             // Ignored rows never count as errors. HasError is not the exact negation of
             // CanCreateVoucher, because both return false for an ignored row.
-            return (this.dDate == DitectionStatus.notfound || this.dAcc == DitectionStatus.notfound || this.dSide == DitectionStatus.notfound || this.dAmt == DitectionStatus.notfound) && !isIgnored;
+            return (this.dDate == DitectionStatus.notfound || this.dAcc == DitectionStatus.notfound || this.valAcc == Guid.Empty || this.dSide == DitectionStatus.notfound || this.dAmt == DitectionStatus.notfound) && !isIgnored;
         }
         public bool CanCreateVoucher()
         {
-            return this.dDate != DitectionStatus.notfound && this.dAcc != DitectionStatus.notfound && this.dSide != DitectionStatus.notfound && this.dAmt != DitectionStatus.notfound && !isIgnored;
+            return this.dDate != DitectionStatus.notfound && this.dAcc != DitectionStatus.notfound && this.valAcc != Guid.Empty && this.dSide != DitectionStatus.notfound && this.dAmt != DitectionStatus.notfound && !isIgnored;
         }
 
         private void AddASplit(Guid acc, decimal amt)
@@ -830,12 +830,14 @@ namespace GARTEVEX.Core.OLHelper
         {
             string str = "";
 
+            bool isFirst = true;
             foreach (string st in cols)
             {
-                if (str != "")
+                if (!isFirst)
                 {
                     str += "\t";
                 }
+                isFirst = false;
                 str += st;
             }
 
