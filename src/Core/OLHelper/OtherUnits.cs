@@ -126,9 +126,9 @@ namespace Gartevex.Core.OLHelper
 
         public void Delete(unitsInfo info)
         {
-            // Only the new set is cleared. An id already in changedIds stays there, and Save then
-            // looks it up in a list that no longer holds it.
+            // Both the new and the changed sets are cleared, so Save never looks up a removed unit.
             newIds.Remove(info.id);
+            changedIds.Remove(info.id);
             units.list.Remove(info);
         }
 
@@ -224,7 +224,9 @@ namespace Gartevex.Core.OLHelper
         {
             unitsInfo info = Get(unit);
             // The ratio counts primary units per this unit. With a ratio of 12, a qty of 3 gives
-            // 36. Guid.Empty and unknown ids find no entry here, so info is null.
+            // 36. Guid.Empty and unknown ids find no entry here, so the qty is returned as is.
+            if (info == null)
+                return qty;
             return qty * info.ratio;
         }
 
