@@ -373,10 +373,15 @@ namespace GARTEVEX.Core.OLHelper
         {
             if (!NeedsTaxEntryUpdates)
                 return;
+            HashSet<Guid> addedIds = new HashSet<Guid>();
             for (int i = 1; i < info.aSplit.Count; i++)
             {
                 if (info.aSplit[i].aSplit.entryType == (int)SplitType.tax)
+                {
+                    if (aSplitActions[i] == UserAction.add)
+                        addedIds.Add(info.aSplit[i].aSplit.id);
                     aSplitActions[i] = UserAction.toprocess;
+                }
             }
             for (int i = 1; i < info.aSplit.Count; i++)
             {
@@ -418,7 +423,12 @@ namespace GARTEVEX.Core.OLHelper
                 {
                     // A matched line is marked update only if its amount actually differs from the
                     // entered tax amount.
-                    if (info.aSplit[j].aSplit.Amount == taxes[i].enteredTaxAmt)
+                    if (addedIds.Contains(info.aSplit[j].aSplit.id) || aSplitActions[j] == UserAction.add)
+                    {
+                        info.aSplit[j].aSplit.Amount = taxes[i].enteredTaxAmt;
+                        aSplitActions[j] = UserAction.add;
+                    }
+                    else if (info.aSplit[j].aSplit.Amount == taxes[i].enteredTaxAmt)
                     {
                         aSplitActions[j] = UserAction.none;
                     }
@@ -454,8 +464,8 @@ namespace GARTEVEX.Core.OLHelper
         }
 
         /// <summary>
-        /// The first two visible lines trade places. Both are marked update whatever their earlier
-        /// action was.
+        /// The first two visible lines trade places, along with their actions. Both are marked
+        /// update unless not yet saved.
         /// </summary>
         internal void SwapEntriesOnTypeChange()
         {
@@ -466,8 +476,13 @@ namespace GARTEVEX.Core.OLHelper
                 CashedASplitInfo t = info.aSplit[i1];
                 info.aSplit[i1] = info.aSplit[i2];
                 info.aSplit[i2] = t;
-                aSplitActions[i1] = UserAction.update;
-                aSplitActions[i2] = UserAction.update;
+                UserAction a = aSplitActions[i1];
+                aSplitActions[i1] = aSplitActions[i2];
+                aSplitActions[i2] = a;
+                if (aSplitActions[i1] != UserAction.add)
+                    aSplitActions[i1] = UserAction.update;
+                if (aSplitActions[i2] != UserAction.add)
+                    aSplitActions[i2] = UserAction.update;
             }
         }
         /// <summary>
@@ -548,9 +563,12 @@ namespace GARTEVEX.Core.OLHelper
             {
                 if (ca.aSplit.batchId != Guid.Empty)
                 {
-                    if (!postedBatchQty.ContainsKey(ca.aSplit.batchId))
-                        postedBatchQty[ca.aSplit.batchId] = 0;
-                    postedBatchQty[ca.aSplit.batchId] += ca.aSplit.qty;
+                    if (info.hdr.id != Guid.Empty)
+                    {
+                        if (!postedBatchQty.ContainsKey(ca.aSplit.batchId))
+                            postedBatchQty[ca.aSplit.batchId] = 0;
+                        postedBatchQty[ca.aSplit.batchId] += ca.aSplit.qty;
+                    }
                     if (!usedBatches.ContainsKey(ca.aSplit.item))
                         usedBatches[ca.aSplit.item] = new List<Guid>();
                     if (!usedBatches[ca.aSplit.item].Contains(ca.aSplit.batchId))
