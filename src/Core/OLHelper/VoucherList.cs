@@ -191,22 +191,28 @@ namespace GARTEVEX.Core.OLHelper
                     {
                         if (!sources.ContainsKey(a.aSplit.srcVou)) // voucher not read
                         {
-                            // UnPost has no null check. If the source voucher is gone, the lookup
-                            // on the next line dereferences null, unlike Post, which unlinks the
-                            // split.
-                            sources[a.aSplit.srcVou] = Read(a.aSplit.srcVou);
-                            changedSplits[a.aSplit.srcVou] = new HashSet<Guid>();
-                        }
-                        bool sense = VouDef.GetPullRev(vou.hdr.type, sources[a.aSplit.srcVou].hdr.type);
-                        for (int i = 0; i < sources[a.aSplit.srcVou].aSplit.Count; i++)
-                        {
-                            if (sources[a.aSplit.srcVou].aSplit[i].aSplit.id == a.aSplit.srcSplit)
+                            // If the source voucher is gone, it is not stored, and the split
+                            // skips the adjustment below.
+                            VoucherInfo vi = Read(a.aSplit.srcVou);
+                            if (vi != null)
                             {
-                                if (sense)
-                                    sources[a.aSplit.srcVou].aSplit[i].aSplit.adjQty += a.aSplit.qty;
-                                else
-                                    sources[a.aSplit.srcVou].aSplit[i].aSplit.adjQty -= a.aSplit.qty;
-                                changedSplits[a.aSplit.srcVou].Add(a.aSplit.srcSplit);
+                                sources[a.aSplit.srcVou] = vi;
+                                changedSplits[a.aSplit.srcVou] = new HashSet<Guid>();
+                            }
+                        }
+                        if (sources.ContainsKey(a.aSplit.srcVou))
+                        {
+                            bool sense = VouDef.GetPullRev(vou.hdr.type, sources[a.aSplit.srcVou].hdr.type);
+                            for (int i = 0; i < sources[a.aSplit.srcVou].aSplit.Count; i++)
+                            {
+                                if (sources[a.aSplit.srcVou].aSplit[i].aSplit.id == a.aSplit.srcSplit)
+                                {
+                                    if (sense)
+                                        sources[a.aSplit.srcVou].aSplit[i].aSplit.adjQty += a.aSplit.qty;
+                                    else
+                                        sources[a.aSplit.srcVou].aSplit[i].aSplit.adjQty -= a.aSplit.qty;
+                                    changedSplits[a.aSplit.srcVou].Add(a.aSplit.srcSplit);
+                                }
                             }
                         }
                     }
