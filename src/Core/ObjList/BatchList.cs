@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
+using System.Globalization;
 using GARTEVEX.Core.Database;
 
 using GARTEVEX.Core.Common;
@@ -96,7 +97,7 @@ namespace GARTEVEX.Core.ObjList
     		}
     	//update the database with the new values of the record
     		public void UpdateDatabaseRecord(BatchInfo info) {
-    			DataBase.NonQuery(String.Format(updateSQL, info.name.Replace("'", "''"), info.deleted?1:0, info.id, info.mfgDate.ToString("yyyyMMdd"), info.expDate.ToString("yyyyMMdd"), info.qty, info.item));
+    			DataBase.NonQuery(String.Format(updateSQL, info.name.Replace("'", "''"), info.deleted?1:0, info.id, info.mfgDate.ToString("yyyyMMdd"), info.expDate.ToString("yyyyMMdd"), info.qty.ToString(CultureInfo.InvariantCulture), info.item));
     		}
     		
     	//create table and index
@@ -120,13 +121,13 @@ namespace GARTEVEX.Core.ObjList
     	//add new record to a table keeping its existing id
     		public void AddWithExsisingId(Object obj) {
     			BatchInfo info = obj as BatchInfo;
-    			DataBase.NonQuery(String.Format(addSQL, info.name.Replace("'", "''"), info.deleted?1:0, info.id, info.mfgDate.ToString("yyyyMMdd"), info.expDate.ToString("yyyyMMdd"), info.qty, info.item));
+    			DataBase.NonQuery(String.Format(addSQL, info.name.Replace("'", "''"), info.deleted?1:0, info.id, info.mfgDate.ToString("yyyyMMdd"), info.expDate.ToString("yyyyMMdd"), info.qty.ToString(CultureInfo.InvariantCulture), info.item));
     		}
     	//add new record to a table and set info.id to id for the newly created record
     		public void AddNew(Object obj) {
     			BatchInfo info = obj as BatchInfo;
     			info.id = Guid.NewGuid();
-    			DataBase.NonQuery(String.Format(addSQL, info.name.Replace("'", "''"), info.deleted?1:0, info.id, info.mfgDate.ToString("yyyyMMdd"), info.expDate.ToString("yyyyMMdd"), info.qty, info.item));
+    			DataBase.NonQuery(String.Format(addSQL, info.name.Replace("'", "''"), info.deleted?1:0, info.id, info.mfgDate.ToString("yyyyMMdd"), info.expDate.ToString("yyyyMMdd"), info.qty.ToString(CultureInfo.InvariantCulture), info.item));
     		}
     	//get requested object from data base given the key values in it
     		public BatchInfo Get(Guid id) {
