@@ -103,7 +103,7 @@ namespace GARTEVEX.Core.ObjList
 		public Guid GetIdFromDatabase(string name)
 		{
 			Guid ret;
-			ret = DataBase.IdQuery("select id from tblCFData where name='" + (name.Replace("'", "''")) + "' and deleted=0");
+			ret = DataBase.IdQuery("select id from tblCFData where val='" + (name.Replace("'", "''")) + "' and deleted=0");
 			return ret;
 		}
 
