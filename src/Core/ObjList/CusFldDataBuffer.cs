@@ -51,6 +51,10 @@ namespace GARTEVEX.Core.ObjList
             // Guarantees the requested field has an entry even when it is not in fldIds, so Get
             // can index data[cfId][docId] without a KeyNotFoundException; the cached null then
             // counts as an empty value.
+            if (!data.ContainsKey(cfId))
+            {
+                data[cfId] = new Dictionary<Guid, object>();
+            }
             if (!data[cfId].ContainsKey(docId))
             {
                 data[cfId][docId] = null;
