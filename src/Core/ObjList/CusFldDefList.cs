@@ -944,7 +944,7 @@ namespace GARTEVEX.Core.ObjList
                 {
                     CFHistory h = visibleList[i].history;
                     DateTime dt = visibleList[i].histClearedOn;
-                    if (visibleList[i].histClearedOn == dt)
+                    if (Math.Abs((GetFromDatabase(visibleList[i].id).histClearedOn - dt).TotalSeconds) < 1)
                     {
                         visibleList[i] = (CusFldDefInfo)gcGetDeep(visibleList[i].id);
                         visibleList[i].history = new CFHistory(visibleList[i].vals);
