@@ -130,7 +130,7 @@ namespace GARTEVEX.Core.ObjList
             // A reference without an entry voucher sorts before those with one. The rest order by
             // date, then by creation time.
             if (((OSBDetails)obj).entryVou == null)
-                return 1;
+                return entryVou == null ? 0 : 1;
             if (entryVou == null)
                 return -1;
             int i = entryVou.hdr.date.CompareTo(((OSBDetails)obj).entryVou.hdr.date);
