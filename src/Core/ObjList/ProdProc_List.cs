@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data.Common;
+using System.Globalization;
 using CI=GARTEVEX.Core.Common;
 using GARTEVEX.Core.Database;
 using GARTEVEX.Core.Common;
@@ -122,7 +123,7 @@ namespace GARTEVEX.Core.ObjList
 
         public void UpdateDatabaseRecord(ProdProcEntryInfo info)
         {
-            DataBase.NonQuery(string.Format(updateSQL, info.deleted ? 1 : 0, info.id, info.procId, info.item, info.qty, info.godown, info.entOrder));
+            DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, updateSQL, info.deleted ? 1 : 0, info.id, info.procId, info.item, info.qty, info.godown, info.entOrder));
         }
 
         //--------------------------------------------------------
@@ -161,7 +162,7 @@ namespace GARTEVEX.Core.ObjList
         {
             ProdProcEntryInfo info = obj as ProdProcEntryInfo;
 
-            DataBase.NonQuery(string.Format(addSQL, info.deleted ? 1 : 0, info.id, info.procId, info.item, info.qty, info.godown, info.entOrder));
+            DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, addSQL, info.deleted ? 1 : 0, info.id, info.procId, info.item, info.qty, info.godown, info.entOrder));
         }
 
         public void AddNew(object obj)
@@ -169,7 +170,7 @@ namespace GARTEVEX.Core.ObjList
             ProdProcEntryInfo info = obj as ProdProcEntryInfo;
 
             info.id = GUID.NewGuid();
-            DataBase.NonQuery(string.Format(addSQL, info.deleted ? 1 : 0, info.id, info.procId, info.item, info.qty, info.godown, info.entOrder));
+            DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, addSQL, info.deleted ? 1 : 0, info.id, info.procId, info.item, info.qty, info.godown, info.entOrder));
         }
 
         //--------------------------------------------------------
