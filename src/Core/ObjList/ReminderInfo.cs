@@ -90,7 +90,7 @@ newInfo.closedon = closedon;
         }
 
         /// <summary>
-        /// The default order is status, then due-in text, then due date. A -1 entry ends the sort
+        /// The default order is status, then days left, then due date. A -1 entry ends the sort
         /// key list.
         /// </summary>
         static ReminderInfo()
@@ -154,7 +154,7 @@ newInfo.closedon = closedon;
 
         /// <summary>
         /// Descending order swaps the operands instead of negating the result. Column 1 compares
-        /// the due-in text as strings, so "10" sorts before "9". Column 7 sorts on the public flag,
+        /// the number of days left, so overdue items sort before later ones. Column 7 sorts on the public flag,
         /// while grid column 6 displays it.
         /// </summary>
         private int CompareColumns(ReminderInfo info, int colId, bool isDescending)
@@ -164,7 +164,7 @@ newInfo.closedon = closedon;
                 switch (colId)
                 {
                     case 0: return info.status.CompareTo(status);
-                    case 1: return info.DueInDays.CompareTo(DueInDays);
+                    case 1: return info.DaysLeft.CompareTo(DaysLeft);
                     case 2: return info.duedate.CompareTo(duedate);
                     case 3: return info.subject.CompareTo(subject);
                     case 4: return OLManager.Users.GetName(info.createdby).CompareTo(OLManager.Users.GetName(createdby));
@@ -176,7 +176,7 @@ newInfo.closedon = closedon;
             switch (colId)
             {
                 case 0: return status.CompareTo(info.status);
-                case 1: return DueInDays.CompareTo(info.DueInDays);
+                case 1: return DaysLeft.CompareTo(info.DaysLeft);
                 case 2: return duedate.CompareTo(info.duedate);
                 case 3: return subject.CompareTo(info.subject);
                 case 4: return OLManager.Users.GetName(createdby).CompareTo(OLManager.Users.GetName(info.createdby));
