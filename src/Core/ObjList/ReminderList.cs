@@ -166,12 +166,12 @@ info.closedon = (DateTime)rs[15];
         }
 
         /// <summary>
-        /// The name is quote-escaped for the SQL literal. The query filters on a "name" column that
-        /// the create statement in Create does not define.
+        /// The name is quote-escaped for the SQL literal. The query matches it against the
+        /// "subject" column defined by the create statement in Create.
         /// </summary>
         public Guid GetIdFromDatabase(String name)
         {
-            return DataBase.IdQuery("select id from tblReminder where name='" + name.Replace("'", "''") + "' and deleted=0");
+            return DataBase.IdQuery("select id from tblReminder where subject='" + name.Replace("'", "''") + "' and deleted=0");
         }
 
         /// <summary>
