@@ -9,8 +9,8 @@ namespace GARTEVEX.Core.ObjList
 {
     public class StatImpPendingList
     {
-        public const string getItemSQL = "select acc, line, lineOrder from tblStatImpPending where id='{0}'";
-        private const string updateSQL = "update tblStatImpPending set acc='{0}', line='{1}', lineOrder={2} where ";
+        public const string getItemSQL = "select acc, line, lineOrder from tblStatImpPending where acc='{0}'";
+        private const string updateSQL = "update tblStatImpPending set acc='{0}', line='{1}', lineOrder={2} where acc='{0}' and lineOrder={2}";
         private const string addSQL = "insert into tblStatImpPending (acc, line, lineOrder) values ('{0}', '{1}', {2})";
         public const string readListSQL = "select acc, line, lineOrder from tblStatImpPending with(nolock)";
         public const string readListSQLDefLockOpt = "select acc, line, lineOrder from tblStatImpPending";
@@ -90,9 +90,9 @@ namespace GARTEVEX.Core.ObjList
 
             string whereCondition;
             if (condition == null || condition == "")
-                whereCondition = "deleted=0";
+                whereCondition = "1=1";
             else
-                whereCondition = "deleted=0 and " + condition;
+                whereCondition = "1=1 and " + condition;
 
             rs = DataBase.Reader(readListSQL + " where " + whereCondition);
 
@@ -118,9 +118,9 @@ namespace GARTEVEX.Core.ObjList
 
             string whereCondition;
             if (string.IsNullOrEmpty(condition))
-                whereCondition = "deleted=0";
+                whereCondition = "1=1";
             else
-                whereCondition = "deleted=0 and " + condition;
+                whereCondition = "1=1 and " + condition;
 
             if (!string.IsNullOrEmpty(sortorder))
             {
