@@ -2,6 +2,7 @@ using System;
 using System.Data.Common;
 using System.Windows.Forms;
 using System.Collections.Generic;
+using System.Globalization;
 using GARTEVEX.Core.Database;
 using GARTEVEX.Core.Common;
 
@@ -138,7 +139,7 @@ namespace GARTEVEX.Core.ObjList
 		/* Write this record back to database	*/
 		public void UpdateDatabaseRecord(StockBalInfo info)
 		{
-			DataBase.NonQuery(string.Format(updateSQL, info.deleted ? 1 : 0, info.id, info.date.ToString("yyyyMMdd"), info.bal, info.acc));
+			DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, updateSQL, info.deleted ? 1 : 0, info.id, info.date.ToString("yyyyMMdd"), info.bal, info.acc));
 		}
 
 		public void Create()
@@ -165,7 +166,7 @@ namespace GARTEVEX.Core.ObjList
 		public void AddWithExsisingId(object obj)
 		{
 			StockBalInfo info = obj as StockBalInfo;
-			DataBase.NonQuery(string.Format(addSQL, info.deleted ? 1 : 0, info.id, info.date.ToString("yyyyMMdd"), info.bal, info.acc));
+			DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, addSQL, info.deleted ? 1 : 0, info.id, info.date.ToString("yyyyMMdd"), info.bal, info.acc));
 		}
 
 		/* Adds a new object into the database with a new GUID	*/
@@ -173,7 +174,7 @@ namespace GARTEVEX.Core.ObjList
 		{
 			StockBalInfo info = obj as StockBalInfo;
 			info.id = Guid.NewGuid();
-			DataBase.NonQuery(string.Format(addSQL, info.deleted ? 1 : 0, info.id, info.date.ToString("yyyyMMdd"), info.bal, info.acc));
+			DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, addSQL, info.deleted ? 1 : 0, info.id, info.date.ToString("yyyyMMdd"), info.bal, info.acc));
 		}
 
 		/* Returns the object whose id matches with the specified id else null	*/
@@ -320,7 +321,7 @@ namespace GARTEVEX.Core.ObjList
 				// matched. Unflagged rows have their stored balance hard-deleted, not
 				// soft-deleted, so carried-forward values are never saved.
 				if((data.GetCellAttrib(ii, 1) & 1) != 0) {
-					if(DataBase.NonQuery(string.Format("update tblStockBal set bal={0} where date='{1}' and acc='{2}'", (decimal) data.GetCellData(ii, 1), ((DateTime) data.GetCellData(ii, 0)).ToString("yyyyMMdd"), acc)) == 0) {
+					if(DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, "update tblStockBal set deleted=0, bal={0} where date='{1}' and acc='{2}'", (decimal) data.GetCellData(ii, 1), ((DateTime) data.GetCellData(ii, 0)).ToString("yyyyMMdd"), acc)) == 0) {
 						StockBalInfo info = new StockBalInfo();
 						info.SetDefaults();
 						info.date = (DateTime) data.GetCellData(ii, 0);
