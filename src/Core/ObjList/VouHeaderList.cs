@@ -313,7 +313,7 @@ namespace GARTEVEX.Core.ObjList
 
         public Guid GetIdFromDatabase(string name)
         {
-            return DataBase.IdQuery("select id from tblVouHeader where name='" + name.Replace("'", "''") + "' and deleted=0");
+            return DataBase.IdQuery("select id from tblVouHeader where vounum='" + name.Replace("'", "''") + "' and deleted=0");
         }
 
 
