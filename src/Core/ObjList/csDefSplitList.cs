@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
+using System.Globalization;
 using GARTEVEX.Core.Database;
 
 namespace GARTEVEX.Core.ObjList
@@ -148,7 +149,7 @@ namespace GARTEVEX.Core.ObjList
 
         public void UpdateDatabaseRecord(csDefSplitInfo info)
         {
-            DataBase.NonQuery(String.Format(updateSQL,
+            DataBase.NonQuery(String.Format(CultureInfo.InvariantCulture, updateSQL,
                 info.deleted ? 1 : 0,
                 info.id,
                 info.spOrder,
@@ -185,7 +186,7 @@ namespace GARTEVEX.Core.ObjList
         public void AddWithExsisingId(object obj)
         {
             csDefSplitInfo info = obj as csDefSplitInfo;
-            GARTEVEX.Core.Database.DataBase.NonQuery(String.Format(addSQL,
+            GARTEVEX.Core.Database.DataBase.NonQuery(String.Format(CultureInfo.InvariantCulture, addSQL,
                 info.deleted ? 1 : 0,
                 info.id,
                 info.spOrder,
@@ -197,7 +198,7 @@ namespace GARTEVEX.Core.ObjList
         {
             csDefSplitInfo info = obj as csDefSplitInfo;
             info.id = Guid.NewGuid();
-            GARTEVEX.Core.Database.DataBase.NonQuery(String.Format(addSQL,
+            GARTEVEX.Core.Database.DataBase.NonQuery(String.Format(CultureInfo.InvariantCulture, addSQL,
                 info.deleted ? 1 : 0,
                 info.id,
                 info.spOrder,
