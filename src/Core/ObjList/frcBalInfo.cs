@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Data.Common;
 using System.Data.SqlServerCe;
 using System.Data.OleDb;
@@ -104,7 +105,7 @@ namespace GARTEVEX.Core.ObjList
 
         public void UpdateDatabaseRecord(frcBalInfo info)
         {
-            GARTEVEX.Core.Database.DataBase.NonQuery(string.Format(updateSQL, info.id, info.deleted ? 1 : 0, info.date.ToString("yyyyMMdd"), info.item, info.ftran, info.fbal , info.godown));
+            GARTEVEX.Core.Database.DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, updateSQL, info.id, info.deleted ? 1 : 0, info.date.ToString("yyyyMMdd"), info.item, info.ftran, info.fbal , info.godown));
         }
 
         public void Create()
@@ -129,14 +130,14 @@ namespace GARTEVEX.Core.ObjList
         public void AddWithExsisingId(object obj)
         {
             frcBalInfo info = obj as frcBalInfo;
-            GARTEVEX.Core.Database.DataBase.NonQuery(string.Format(addSQL, info.id, info.deleted ? 1 : 0, info.date.ToString("yyyyMMdd"), info.item, info.ftran, info.fbal, info.godown));
+            GARTEVEX.Core.Database.DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, addSQL, info.id, info.deleted ? 1 : 0, info.date.ToString("yyyyMMdd"), info.item, info.ftran, info.fbal, info.godown));
         }
 
         public void AddNew(object obj)
         {
             frcBalInfo info = obj as frcBalInfo;
             info.id = Guid.NewGuid();
-            GARTEVEX.Core.Database.DataBase.NonQuery(string.Format(addSQL, info.id, info.deleted ? 1 : 0, info.date.ToString("yyyyMMdd"), info.item, info.ftran, info.fbal, info.godown));
+            GARTEVEX.Core.Database.DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, addSQL, info.id, info.deleted ? 1 : 0, info.date.ToString("yyyyMMdd"), info.item, info.ftran, info.fbal, info.godown));
         }
 
         public frcBalInfo Get(Guid id)
