@@ -2,6 +2,7 @@ using System;
 using System.Data.SqlClient;
 using System.Data.Common;
 using System.Collections.Generic;
+using System.Globalization;
 
 using GARTEVEX.Core.Database;
 
@@ -10,7 +11,7 @@ namespace GARTEVEX.Core.ObjList
 public class mTranAccList
 {
     public const string getItemSQL = "select date, acc, dr, cr, csdef from tblmTranAcc where id='{0}'";
-    const string updateSQL = "update tblmTranAcc set date='{0}', acc='{1}', dr={2}, cr={3}, csdef='{4}' where ";
+    const string updateSQL = "update tblmTranAcc set date='{0}', acc='{1}', dr={2}, cr={3}, csdef='{4}' where date='{0}' and acc='{1}' and csdef='{4}'";
     const string addSQL = "insert into tblmTranAcc (date, acc, dr, cr, csdef) values ('{0}', '{1}', {2}, {3}, '{4}')";
     public const string readListSQL = "select date, acc, dr, cr, csdef from tblmTranAcc with(nolock)";
     public const string readListSQLDefLockOpt = "select date, acc, dr, cr, csdef from tblmTranAcc";
@@ -51,7 +52,7 @@ public class mTranAccList
     }
     public void UpdateDatabaseRecord(mTranAccInfo info)
     {
-        DataBase.NonQuery(string.Format(updateSQL, info.date.ToString("yyyyMMdd"), info.acc, info.dr, info.cr, info.csdef));
+        DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, updateSQL, info.date.ToString("yyyyMMdd"), info.acc, info.dr, info.cr, info.csdef));
     }
     public void Create()
     {
@@ -66,7 +67,7 @@ public class mTranAccList
     public void AddWithExsisingId(object obj)
     {
         mTranAccInfo info = obj as mTranAccInfo;
-        DataBase.NonQuery(string.Format(addSQL, info.date.ToString("yyyyMMdd"), info.acc, info.dr, info.cr, info.csdef));
+        DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, addSQL, info.date.ToString("yyyyMMdd"), info.acc, info.dr, info.cr, info.csdef));
     }
     public mTranAccInfo Get(Guid id)
     {
@@ -79,8 +80,8 @@ public class mTranAccList
         mTranAccInfo info;
         List<mTranAccInfo> list = new List<mTranAccInfo>();
         string cond;
-        if (condition == null || condition == "") cond = "deleted=0";
-        else cond = "deleted=0 and " + condition;
+        if (condition == null || condition == "") cond = "1=1";
+        else cond = condition;
         rs = DataBase.Reader("select date, acc, dr, cr, csdef from tblmTranAcc with(nolock) where " + cond);
         while (rs.Read())
         {
@@ -101,8 +102,8 @@ public class mTranAccList
         mTranAccInfo info;
         List<mTranAccInfo> list = new List<mTranAccInfo>();
         string cond;
-        if (string.IsNullOrEmpty(condition)) cond = "deleted=0";
-        else cond = "deleted=0 and " + condition;
+        if (string.IsNullOrEmpty(condition)) cond = "1=1";
+        else cond = condition;
         if (!string.IsNullOrEmpty(sortorder)) cond += " order by " + sortorder;
         rs = DataBase.Reader("select date, acc, dr, cr, csdef from tblmTranAcc with(nolock) where " + cond);
         while (rs.Read())
