@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Data.SqlClient;
 using System.Data.Common;
 using System.Collections.Generic;
@@ -10,7 +11,7 @@ namespace GARTEVEX.Core.ObjList
 public class mTranItemList
 {
     public const string getItemSQL = "select date, item, dr, cr, godown from tblmTranItem where id='{0}'";
-    const string updateSQL = "update tblmTranItem set date='{0}', item='{1}', dr={2}, cr={3}, godown='{4}' where ";
+    const string updateSQL = "update tblmTranItem set date='{0}', item='{1}', dr={2}, cr={3}, godown='{4}' where date='{0}' and item='{1}' and godown='{4}'";
     const string addSQL = "insert into tblmTranItem (date, item, dr, cr, godown) values ('{0}', '{1}', {2}, {3}, '{4}')";
     public const string readListSQL = "select date, item, dr, cr, godown from tblmTranItem with(nolock)";
     public const string readListSQLDefLockOpt = "select date, item, dr, cr, godown from tblmTranItem";
@@ -51,7 +52,7 @@ public class mTranItemList
     }
     public void UpdateDatabaseRecord(mTranItemInfo info)
     {
-        DataBase.NonQuery(string.Format(updateSQL, info.date.ToString("yyyyMMdd"), info.item, info.dr, info.cr, info.godown));
+        DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, updateSQL, info.date.ToString("yyyyMMdd"), info.item, info.dr, info.cr, info.godown));
     }
     public void Create()
     {
@@ -66,7 +67,7 @@ public class mTranItemList
     public void AddWithExsisingId(object obj)
     {
         mTranItemInfo info = obj as mTranItemInfo;
-        DataBase.NonQuery(string.Format(addSQL, info.date.ToString("yyyyMMdd"), info.item, info.dr, info.cr, info.godown));
+        DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, addSQL, info.date.ToString("yyyyMMdd"), info.item, info.dr, info.cr, info.godown));
     }
     public mTranItemInfo Get(Guid id)
     {
@@ -79,8 +80,8 @@ public class mTranItemList
         mTranItemInfo info;
         List<mTranItemInfo> list = new List<mTranItemInfo>();
         string cond;
-        if (condition == null || condition == "") cond = "deleted=0";
-        else cond = "deleted=0 and " + condition;
+        if (condition == null || condition == "") cond = "1=1";
+        else cond = condition;
         rs = DataBase.Reader("select date, item, dr, cr, godown from tblmTranItem with(nolock) where " + cond);
         while (rs.Read())
         {
@@ -101,8 +102,8 @@ public class mTranItemList
         mTranItemInfo info;
         List<mTranItemInfo> list = new List<mTranItemInfo>();
         string cond;
-        if (string.IsNullOrEmpty(condition)) cond = "deleted=0";
-        else cond = "deleted=0 and " + condition;
+        if (string.IsNullOrEmpty(condition)) cond = "1=1";
+        else cond = condition;
         if (!string.IsNullOrEmpty(sortorder)) cond += " order by " + sortorder;
         rs = DataBase.Reader("select date, item, dr, cr, godown from tblmTranItem with(nolock) where " + cond);
         while (rs.Read())
