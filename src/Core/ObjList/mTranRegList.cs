@@ -2,6 +2,7 @@ using System;
 using System.Data.SqlClient;
 using System.Data.Common;
 using System.Collections.Generic;
+using System.Globalization;
 
 using GARTEVEX.Core.Database;
 
@@ -10,7 +11,7 @@ namespace GARTEVEX.Core.ObjList
 public class mTranRegList
 {
     public const string getItemSQL = "select date, type, amt from tblmTranReg where id='{0}'";
-    const string updateSQL = "update tblmTranReg set date='{0}', type={1}, amt={2} where ";
+    const string updateSQL = "update tblmTranReg set date='{0}', type={1}, amt={2} where date='{0}' and type={1}";
     const string addSQL = "insert into tblmTranReg (date, type, amt) values ('{0}', {1}, {2})";
     public const string readListSQL = "select date, type, amt from tblmTranReg with(nolock)";
     public const string readListSQLDefLockOpt = "select date, type, amt from tblmTranReg";
@@ -47,7 +48,7 @@ public class mTranRegList
     }
     public void UpdateDatabaseRecord(mTranRegInfo info)
     {
-        DataBase.NonQuery(string.Format(updateSQL, info.date.ToString("yyyyMMdd"), info.type, info.amt));
+        DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, updateSQL, info.date.ToString("yyyyMMdd"), info.type, info.amt));
     }
     public void Create()
     {
@@ -62,7 +63,7 @@ public class mTranRegList
     public void AddWithExsisingId(object obj)
     {
         mTranRegInfo info = obj as mTranRegInfo;
-        DataBase.NonQuery(string.Format(addSQL, info.date.ToString("yyyyMMdd"), info.type, info.amt));
+        DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, addSQL, info.date.ToString("yyyyMMdd", CultureInfo.InvariantCulture), info.type, info.amt));
     }
     public mTranRegInfo Get(Guid id)
     {
@@ -75,8 +76,8 @@ public class mTranRegList
         mTranRegInfo info;
         List<mTranRegInfo> list = new List<mTranRegInfo>();
         string cond;
-        if (condition == null || condition == "") cond = "deleted=0";
-        else cond = "deleted=0 and " + condition;
+        if (condition == null || condition == "") cond = "1=1";
+        else cond = condition;
         rs = DataBase.Reader("select date, type, amt from tblmTranReg with(nolock) where " + cond);
         while (rs.Read())
         {
@@ -95,8 +96,8 @@ public class mTranRegList
         mTranRegInfo info;
         List<mTranRegInfo> list = new List<mTranRegInfo>();
         string cond;
-        if (string.IsNullOrEmpty(condition)) cond = "deleted=0";
-        else cond = "deleted=0 and " + condition;
+        if (string.IsNullOrEmpty(condition)) cond = "1=1";
+        else cond = condition;
         if (!string.IsNullOrEmpty(sortorder)) cond += " order by " + sortorder;
         rs = DataBase.Reader("select date, type, amt from tblmTranReg with(nolock) where " + cond);
         while (rs.Read())
