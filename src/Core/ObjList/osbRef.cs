@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
+using System.Globalization;
 
 using GARTEVEX.Core.Database;
 using GARTEVEX.Core.OLHelper;
@@ -119,7 +120,7 @@ namespace GARTEVEX.Core.ObjList
 
         public void UpdateDatabaseRecord(osbRefInfo info)
         {
-            DataBase.NonQuery(string.Format(updateSQL,
+            DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, updateSQL,
                 info.id, info.deleted ? 1 : 0, info.drVou, info.crVou, info.osAmt, info.acc));
         }
 
@@ -159,7 +160,7 @@ namespace GARTEVEX.Core.ObjList
         public void AddWithExsisingId(object obj)
         {
             osbRefInfo accInfo = obj as osbRefInfo;
-            DataBase.NonQuery(string.Format(addSQL,
+            DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, addSQL,
                 accInfo.id, accInfo.deleted ? 1 : 0, accInfo.drVou, accInfo.crVou, accInfo.osAmt, accInfo.acc));
         }
 
@@ -170,7 +171,7 @@ namespace GARTEVEX.Core.ObjList
         {
             osbRefInfo accInfo = obj as osbRefInfo;
             accInfo.id = Guid.NewGuid();
-            DataBase.NonQuery(string.Format(addSQL,
+            DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, addSQL,
                 accInfo.id, accInfo.deleted ? 1 : 0, accInfo.drVou, accInfo.crVou, accInfo.osAmt, accInfo.acc));
         }
 
