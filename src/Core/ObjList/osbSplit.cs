@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
+using System.Globalization;
 
 using GARTEVEX.Core.Database;
 
@@ -110,7 +111,7 @@ namespace GARTEVEX.Core.ObjList
 
         public void UpdateDatabaseRecord(osbSplitInfo info)
         {
-            DataBase.NonQuery(string.Format(updateSQL,
+            DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, updateSQL,
                 info.id, info.deleted ? 1 : 0, info.splitId, info.refId, info.amt));
         }
 
@@ -149,7 +150,7 @@ namespace GARTEVEX.Core.ObjList
         public void AddWithExsisingId(object obj)
         {
             osbSplitInfo costctrInfo = obj as osbSplitInfo;
-            DataBase.NonQuery(string.Format(addSQL,
+            DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, addSQL,
                 costctrInfo.id, costctrInfo.deleted ? 1 : 0, costctrInfo.splitId, costctrInfo.refId, costctrInfo.amt));
         }
 
@@ -160,7 +161,7 @@ namespace GARTEVEX.Core.ObjList
         {
             osbSplitInfo costctrInfo = obj as osbSplitInfo;
             costctrInfo.id = Guid.NewGuid();
-            DataBase.NonQuery(string.Format(addSQL,
+            DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, addSQL,
                 costctrInfo.id, costctrInfo.deleted ? 1 : 0, costctrInfo.splitId, costctrInfo.refId, costctrInfo.amt));
         }
 
