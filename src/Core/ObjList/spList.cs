@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Data.SqlClient;
+using System.Globalization;
 
 using GARTEVEX.Core.Database;
 using GARTEVEX.Core.Common;
@@ -186,7 +187,7 @@ namespace GARTEVEX.Core.ObjList
 
         public void UpdateDatabaseRecord(aSplitInfo info)
         {
-            DataBase.NonQuery(String.Format(updateSQL,
+            DataBase.NonQuery(String.Format(CultureInfo.InvariantCulture, updateSQL,
                                             info.id, //0
                                             info.deleted ? 1 : 0, //1
                                             info.entryType, //2
@@ -235,7 +236,7 @@ namespace GARTEVEX.Core.ObjList
         public void AddWithExsisingId(Object obj)
         {
             aSplitInfo info = obj as aSplitInfo;
-            DataBase.NonQuery(String.Format(addSQL,
+            DataBase.NonQuery(String.Format(CultureInfo.InvariantCulture, addSQL,
                                     info.id, //0
                                     info.deleted ? 1 : 0, //1
                                     info.entryType, //2
@@ -265,7 +266,7 @@ namespace GARTEVEX.Core.ObjList
         {
             aSplitInfo info = obj as aSplitInfo;
             info.id = Guid.NewGuid();
-            DataBase.NonQuery(String.Format(addSQL,
+            DataBase.NonQuery(String.Format(CultureInfo.InvariantCulture, addSQL,
                                     info.id, //0
                                     info.deleted ? 1 : 0, //1
                                     info.entryType, //2
