@@ -4,6 +4,7 @@ using System.Data.Common;
 using System.Data.SqlServerCe;
 using System.Data.OleDb;
 using System.Data.SqlClient;
+using System.Globalization;
 
 namespace GARTEVEX.Core.ObjList
 {
@@ -11,7 +12,7 @@ namespace GARTEVEX.Core.ObjList
     {
         public const string getItemSQL = "select date, item, dr, cr, godown from tbldTranItem where id='{0}'";
 
-        private const string updateSQL = "update tbldTranItem set date='{0}', item='{1}', dr={2}, cr={3}, godown='{4}' where ";
+        private const string updateSQL = "update tbldTranItem set date='{0}', item='{1}', dr={2}, cr={3}, godown='{4}' where date='{0}' and item='{1}' and godown='{4}'";
 
         private const string addSQL = "insert into tbldTranItem (date, item, dr, cr, godown) values ('{0}', '{1}', {2}, {3}, '{4}')";
 
@@ -59,7 +60,7 @@ namespace GARTEVEX.Core.ObjList
 
         public void UpdateDatabaseRecord(dTranItemInfo info)
         {
-            GARTEVEX.Core.Database.DataBase.NonQuery(string.Format(updateSQL, info.date.ToString("yyyyMMdd"), info.item, info.dr, info.cr, info.godown));
+            GARTEVEX.Core.Database.DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, updateSQL, info.date.ToString("yyyyMMdd"), info.item, info.dr, info.cr, info.godown));
         }
 
         public void Create()
@@ -77,7 +78,7 @@ namespace GARTEVEX.Core.ObjList
         public void AddWithExsisingId(object obj)
         {
             dTranItemInfo info = obj as dTranItemInfo;
-            GARTEVEX.Core.Database.DataBase.NonQuery(string.Format(addSQL, info.date.ToString("yyyyMMdd"), info.item, info.dr, info.cr, info.godown));
+            GARTEVEX.Core.Database.DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, addSQL, info.date.ToString("yyyyMMdd"), info.item, info.dr, info.cr, info.godown));
         }
 
         public dTranItemInfo Get(Guid id)
@@ -94,11 +95,11 @@ namespace GARTEVEX.Core.ObjList
             string cond;
             if (condition == null || condition == "")
             {
-                cond = "deleted=0";
+                cond = "1=1";
             }
             else
             {
-                cond = "deleted=0 and " + condition;
+                cond = condition;
             }
             rs = Core.Database.DataBase.Reader("select date, item, dr, cr, godown from tbldTranItem with(nolock) where " + cond);
             while (rs.Read())
@@ -123,11 +124,11 @@ namespace GARTEVEX.Core.ObjList
             string cond;
             if (string.IsNullOrEmpty(condition))
             {
-                cond = "deleted=0";
+                cond = "1=1";
             }
             else
             {
-                cond = "deleted=0 and " + condition;
+                cond = condition;
             }
             if (!string.IsNullOrEmpty(sortorder))
             {
