@@ -4,6 +4,7 @@ using System.Data.Common;
 using System.Data.SqlServerCe;
 using System.Data.OleDb;
 using System.Data.SqlClient;
+using System.Globalization;
 
 namespace GARTEVEX.Core.ObjList
 {
@@ -11,7 +12,7 @@ namespace GARTEVEX.Core.ObjList
     {
         public const string getItemSQL = "select date, type, amt from tbldTranReg where id='{0}'";
 
-        private const string updateSQL = "update tbldTranReg set date='{0}', type={1}, amt={2} where ";
+        private const string updateSQL = "update tbldTranReg set date='{0}', type={1}, amt={2} where date='{0}' and type={1}";
 
         private const string addSQL = "insert into tbldTranReg (date, type, amt) values ('{0}', {1}, {2})";
 
@@ -55,7 +56,7 @@ namespace GARTEVEX.Core.ObjList
 
         public void UpdateDatabaseRecord(dTranRegInfo info)
         {
-            GARTEVEX.Core.Database.DataBase.NonQuery(string.Format(updateSQL, info.date.ToString("yyyyMMdd"), info.type, info.amt));
+            GARTEVEX.Core.Database.DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, updateSQL, info.date.ToString("yyyyMMdd"), info.type, info.amt));
         }
 
         public void Create()
@@ -73,7 +74,7 @@ namespace GARTEVEX.Core.ObjList
         public void AddWithExsisingId(object obj)
         {
             dTranRegInfo info = obj as dTranRegInfo;
-            GARTEVEX.Core.Database.DataBase.NonQuery(string.Format(addSQL, info.date.ToString("yyyyMMdd"), info.type, info.amt));
+            GARTEVEX.Core.Database.DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, addSQL, info.date.ToString("yyyyMMdd"), info.type, info.amt));
         }
 
         public dTranRegInfo Get(Guid id)
@@ -90,11 +91,11 @@ namespace GARTEVEX.Core.ObjList
             string cond;
             if (condition == null || condition == "")
             {
-                cond = "deleted=0";
+                cond = "1=1";
             }
             else
             {
-                cond = "deleted=0 and " + condition;
+                cond = "1=1 and " + condition;
             }
             rs = Core.Database.DataBase.Reader("select date, type, amt from tbldTranReg with(nolock) where " + cond);
             while (rs.Read())
@@ -117,11 +118,11 @@ namespace GARTEVEX.Core.ObjList
             string cond;
             if (string.IsNullOrEmpty(condition))
             {
-                cond = "deleted=0";
+                cond = "1=1";
             }
             else
             {
-                cond = "deleted=0 and " + condition;
+                cond = "1=1 and " + condition;
             }
             if (!string.IsNullOrEmpty(sortorder))
             {
