@@ -152,7 +152,7 @@ namespace GARTEVEX.Core.Database
             throw lastExp;
         }
 
-        internal int NonQuery(string query)
+        internal int NonQuery(string query, params object[] args)
         {
             int i = 0;
             Exception lastExp = null;
@@ -161,6 +161,14 @@ namespace GARTEVEX.Core.Database
                 try
                 {
                     DbCommand cmd = GetCommand(query);
+                    // args are the values of @p0, @p1, ... in query.
+                    for (int k = 0; k < args.Length; k++)
+                    {
+                        DbParameter p = cmd.CreateParameter();
+                        p.ParameterName = "@p" + k;
+                        p.Value = args[k];
+                        cmd.Parameters.Add(p);
+                    }
                     int r = cmd.ExecuteNonQuery();
                     return r;
                 }

@@ -602,13 +602,13 @@ namespace GARTEVEX.Core.Database
         /// </summary>
         /// <param name="query"></param>
         /// <returns></returns>
-        public static int NonQuery(string query)
+        public static int NonQuery(string query, params object[] args)
         {
             // Writes are refused in read-only mode unless the company allows a non-destructive
             // write. Every successful write marks the company as modified.
             if (Company.ReadOnlyMode == false || Company.isNonDestructiveWrite())
             {
-                int ret = conn.NonQuery(query);
+                int ret = conn.NonQuery(query, args);
                 Company.IsModified();
                 return ret;
             }

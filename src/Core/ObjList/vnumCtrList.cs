@@ -348,13 +348,13 @@ namespace GARTEVEX.Core.ObjList
                 }
                 else
                 {
-                    ok = true;
+                    // The counter only advances if it still holds the value read above; otherwise
+                    // another user took that number first and the loop reads again.
+                    ok = DataBase.NonQuery("update tblvnumCtr set ctr=@p0 where serId=@p1 and date=@p2 and ctr=@p3", num + 1, serId, ctrDate.Date, num) > 0;
                 }
             }
 
-            // The read above and this increment are two separate statements. The number returned
-            // is the value read before the increment.
-            DataBase.NonQuery(HCSQL.IncrimentVnumCtr(ctrDate, serId));
+            // The number returned is the value read before the increment.
             return num;
         }
 
