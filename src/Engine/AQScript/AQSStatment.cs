@@ -30,12 +30,12 @@ namespace Gartevex.Engine.AQScript {
 		public int funcIndex;
 		public AQSCallParams prms;
 		/// <summary>
-		/// Unlike the other statements, type is not set here and keeps the enum default, which is
-		/// stat_AQSSAssignInt.
+		/// Like the other statements, type is set here to stat_AQSSCallInt.
 		/// </summary>
 		public AQSSCallInt(int funcIndex, AQSCallParams prms) {
 			this.funcIndex = funcIndex;
 			this.prms = prms;
+			this.type = AQSStatType.stat_AQSSCallInt;
 		}
 	}
 
