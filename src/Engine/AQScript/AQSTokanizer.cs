@@ -102,8 +102,8 @@ namespace Gartevex.Engine.AQScript {
 			sb.Length = 0;
 
 			state = TokanizerState.space;
-			// Start offset of the token; skipped spaces, carriage returns and newlines move it
-			// forward. Tabs are not skipped and reach the unexpected-character error.
+			// Start offset of the token; skipped spaces, tabs, carriage returns and newlines move
+			// it forward.
 			tokPosition = nextchar;
 			while (true) {
 				input = GetNextChar();
@@ -124,6 +124,7 @@ namespace Gartevex.Engine.AQScript {
 								state = TokanizerState.str;
 								break;
 							case ' ':
+							case '\t':
 							case '\r':
 								tokPosition++;
 								break;
