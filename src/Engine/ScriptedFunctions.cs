@@ -76,7 +76,7 @@ namespace Gartevex.Engine
 
         public bool CanInvoke(string name, object[] param)
         {
-            if (methods.ContainsKey(name))
+            if (methods != null && methods.ContainsKey(name))
             {
                 methods[name].Invoke(null, param);
                 return true;
