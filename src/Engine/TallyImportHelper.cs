@@ -147,7 +147,7 @@ namespace Gartevex.Engine
             for (int i = 0; i < 1000; i++)
             {
                 string ret = grpName + i.ToString("000");
-                if (!groupsCreated.ContainsKey(grpName))
+                if (!groupsCreated.ContainsKey(ret) && !groupsCreated.ContainsValue(ret))
                 {
                     groupsCreated[grpName] = ret;
                     return ret;
