@@ -89,6 +89,9 @@ namespace Gartevex.Internal
                     }
                     else if (OLManager.Groups.IsUnder(l.Parent, GroupList.PDG_PANDL))
                     {
+                        OLManager.Accounts.GetTransactions(l.Id, drBf, out dr, out cr);
+                        ai.cmpt_op = op + dr - cr;
+
                         OLManager.Accounts.GetTransactions(l.Id, drange, out dr, out cr);
                         ai.cmpt_dr = dr;
                         ai.cmpt_cr = cr;
@@ -110,7 +113,7 @@ namespace Gartevex.Internal
                 }
             }
             if (aiPandL != null)
-                aiPandL.cmpt_op = totRevenueBF;
+                aiPandL.cmpt_op += totRevenueBF;
         }
 
         void LoopHollow(dateRange dr)
