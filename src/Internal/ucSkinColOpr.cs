@@ -81,6 +81,7 @@ namespace Gartevex.Internal
         /// </summary>
         private void chkR_CheckedChanged(object sender, EventArgs e)
         {
+            if (isShowingVals) return;
             ReadVals();
             ShowVals();
             onchange();
@@ -91,6 +92,7 @@ namespace Gartevex.Internal
         /// </summary>
         private void hsL_ValueChanged(object sender, EventArgs e)
         {
+            if (isShowingVals) return;
             ReadVals();
             ShowVals();
             onchange();
