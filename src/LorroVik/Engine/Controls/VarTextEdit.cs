@@ -73,7 +73,7 @@ namespace Gartevex.LorroVik.Engine.Controls
                     }
 
                     if (this.SelectionStart < varList[i].from &&
-                     (this.SelectionStart + this.SelectionLength) > varList[i].from + varList[i].len)
+                     (this.SelectionStart + this.SelectionLength) >= varList[i].from + varList[i].len)
                     {
                         return false;
                     }
@@ -229,7 +229,7 @@ namespace Gartevex.LorroVik.Engine.Controls
                     }
 
                     if (this.SelectionStart < varList[i].from &&
-                     (this.SelectionStart + this.SelectionLength) > varList[i].from + varList[i].len)
+                     (this.SelectionStart + this.SelectionLength) >= varList[i].from + varList[i].len)
                     {
                         return false;
                     }
