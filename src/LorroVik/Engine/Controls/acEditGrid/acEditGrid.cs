@@ -211,6 +211,15 @@ namespace Gartevex.LorroVik.Engine.Controls.acEditGrid
         }
 
         /// <summary>
+        /// Turns a data row index into a display row, or -1 when the filter leaves it out.
+        /// </summary>
+        private int DisplayRow(int dataRow)
+        {
+            if (FilteredIndices == null) return dataRow;
+            return FilteredIndices.IndexOf(dataRow);
+        }
+
+        /// <summary>
         /// This is the number of display rows: the filtered count while a filter is active,
         /// otherwise the data's visible count, and 0 before Init.
         /// </summary>
@@ -517,7 +526,7 @@ namespace Gartevex.LorroVik.Engine.Controls.acEditGrid
             {
                 if (curRow >= RowCount) r = RowCount - 1;
             }
-            else r = data.Find(selectedid);
+            else r = DisplayRow(data.Find(selectedid));
 
             if (curRow < 0) r = 0;
 
@@ -889,14 +898,14 @@ namespace Gartevex.LorroVik.Engine.Controls.acEditGrid
             {
                 cellrect.Y = (r - TopRow + numHeaderLines) * LineHeight;
 
-                if (aqErrorColumn && data.GetRowError(r) != null)
+                if (aqErrorColumn && data.GetRowError(RowIndex(r)) != null)
                 {
                     cellrect.X = 0;
                     cellrect.Width = error_col_width;
 
                     g.DrawImage(global::Gartevex.Properties.Resources.iErrorRow, cellrect.X, cellrect.Y + (LineHeight - global::Gartevex.Properties.Resources.iErrorRow.Height) / 2);
                 }
-                else if (data.GetRowWarning(r) != null)
+                else if (data.GetRowWarning(RowIndex(r)) != null)
                 {
                     cellrect.X = 0;
                     cellrect.Width = error_col_width;
@@ -1275,10 +1284,10 @@ namespace Gartevex.LorroVik.Engine.Controls.acEditGrid
 						break;
 
 					case MousePos.ErrorCol:
-						if (data.GetRowError(row) != null)
-							MsgBox.Show(data.GetRowError(row), data.GetRowErrorArgs(row));
-						else if (data.GetRowWarning(row) != null)
-							MsgBox.Show(data.GetRowWarning(row), data.GetRowWarningArgs(row));
+						if (data.GetRowError(RowIndex(row)) != null)
+							MsgBox.Show(data.GetRowError(RowIndex(row)), data.GetRowErrorArgs(RowIndex(row)));
+						else if (data.GetRowWarning(RowIndex(row)) != null)
+							MsgBox.Show(data.GetRowWarning(RowIndex(row)), data.GetRowWarningArgs(RowIndex(row)));
 						break;
 					case MousePos.cusArea:
 						if (aqCusAreaClick != null)
@@ -2031,7 +2040,7 @@ namespace Gartevex.LorroVik.Engine.Controls.acEditGrid
 
         internal void SelectRow(object id)
         {
-            int l = data.Find(id);
+            int l = DisplayRow(data.Find(id));
             if (l != -1)
                 ChangeSelection(l, this.curCol);
         }
@@ -2185,6 +2194,7 @@ namespace Gartevex.LorroVik.Engine.Controls.acEditGrid
             string txt = lblFindText.Text.ToLower().Trim();
             int l = txt.Length;
 
+            if (curRow == -1) curRow = 0;
             rr = curRow;
             cc = curCol;
 
@@ -2456,7 +2466,7 @@ namespace Gartevex.LorroVik.Engine.Controls.acEditGrid
             SelectedLines.Clear();
             if (aqMultiSelect)
             {
-                for (int i = 0; i < this.data.GetVisibleCount(); i++)
+                for (int i = 0; i < RowCount; i++)
                 {
                     SelectedLines.Add(i);
                 }
@@ -2507,14 +2517,12 @@ namespace Gartevex.LorroVik.Engine.Controls.acEditGrid
 
                 case Keys.Left | Keys.Control: MoveColumnToLeft(null, null); break;
                 case Keys.Left:
-                    curCol = GetColumnOnLeft();
-                    ChangeSelection(curRow, curCol);
+                    ChangeSelection(curRow, GetColumnOnLeft());
                     break;
 
                 case Keys.Right | Keys.Control: MoveColumnToRight(null, null); break;
                 case Keys.Right:
-                    curCol = GetColumnOnRight();
-                    ChangeSelection(curRow, curCol);
+                    ChangeSelection(curRow, GetColumnOnRight());
                     break;
 
                 case Keys.Space:
@@ -2745,11 +2753,11 @@ namespace Gartevex.LorroVik.Engine.Controls.acEditGrid
                     ef.EndRow();
                 }
 
-                // One AddSum per data column. currrow is the first data row, and -1 means no
+                // One AddSum per exported column. currrow is the first data row, and -1 means no
                 // total.
-                for (r = 0; r < gc.Count; r++)
+                for (r = 0; r < this.visibleCols.Count; r++)
                 {
-                    var l = gc[r];
+                    var l = gc[this.visibleCols[r]];
                     if (l.noTotals == false &&
                         (l.type == ColumnType.CT_UAMT ||
                          l.type == ColumnType.CT_RATE ||
