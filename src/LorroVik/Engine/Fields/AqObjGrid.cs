@@ -61,6 +61,7 @@ namespace Gartevex.LorroVik.Engine.Fields
         protected override void FldSetDefaultValue()
         {
             SetValue(Guid.Empty);
+            textbox.Text = "";
         }
 
         public override void SelectAll()
@@ -88,6 +89,7 @@ namespace Gartevex.LorroVik.Engine.Fields
         public override void Clear()
         {
             SetValue(Guid.Empty);
+            textbox.Text = "";
         }
 
         #region Set & Get values
