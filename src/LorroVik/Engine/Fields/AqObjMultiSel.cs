@@ -40,7 +40,7 @@ namespace Gartevex.LorroVik.Engine.Fields
         IObjList objList;
         public SelectionCriteria sc;
 
-        List<SelectedItem> items;
+        List<SelectedItem> items = new List<SelectedItem>();
 
         private IContainer components;
         private SplitContainer splitContainer1;
@@ -58,8 +58,7 @@ namespace Gartevex.LorroVik.Engine.Fields
 
         private void AqObjMultiSel_Load(object sender, EventArgs e)
         {
-            // items exists only from Load onward; Set, Get and FldIsBlank rely on it.
-            items = new List<SelectedItem>();
+            // items exists from construction, so a value set before Load is kept here.
             if (listData != null)
                 grid.Init(listData, null);
             FillList();
