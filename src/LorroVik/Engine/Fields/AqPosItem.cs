@@ -481,8 +481,9 @@ namespace Gartevex.LorroVik.Engine.Fields
 
         private void ValidateValue()
         {
-            // Blank here means blank text. Non-blank text that resolved to no id is an error.
-            if (FldIsBlank() && (textbox.Text.Trim() != ""))
+            // The id is read from the text, as Get reads it. Non-blank text that names no record is
+            // an error.
+            if ((Get() == Guid.Empty) && (textbox.Text.Trim() != ""))
                 this.Error = String.Format(StrTable.GetString("err_invalid_fld"), label.Text);
             object o = objList.gcGet((Guid)GetValue());
             // A record that exists but is deleted is flagged and the box turns red. Every other
