@@ -71,7 +71,9 @@ namespace Gartevex.LorroVik.Engine.Fields {
       get { return _isVertical; }
       set {
         _isVertical = value;
-        CreateButtons();
+        if (_aqButtons != null) {
+          CreateButtons();
+        }
       }
     }
 
