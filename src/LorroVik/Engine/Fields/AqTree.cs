@@ -455,6 +455,13 @@ namespace Gartevex.LorroVik.Engine.Fields
                 // above 0), so a selection that still matches is kept while typing.
                 if (selIDX >= 0)
                     this.FindNext(selIDX - 1);
+                else if (matchCount == 1 && sc.IsMatch(this.searchlist[this.searchlist.Count - 1].Text))
+                {
+                    // The scan from the last item never tests that item, so a sole match there is
+                    // selected directly.
+                    this.tree.SelectedNode = this.searchlist[this.searchlist.Count - 1];
+                    this.searchlist[this.searchlist.Count - 1].EnsureVisible();
+                }
                 else
                     this.FindNext(this.searchlist.Count - 1);
 
