@@ -37,6 +37,8 @@ namespace Gartevex.LorroVik.Engine.Fields
             {
                 tabs = value;
                 CreateTabs();
+                if (this.Created)
+                    this.ShowDisplayValue();
             }
         }
 
@@ -102,7 +104,10 @@ namespace Gartevex.LorroVik.Engine.Fields
         {
             // Rebuilt at load so widths use the panel's runtime size; skipped in the designer.
             if (!this.DesignMode)
+            {
                 this.CreateTabs();
+                this.ShowDisplayValue();
+            }
         }
 
         #region abstract implentations
