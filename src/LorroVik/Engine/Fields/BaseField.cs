@@ -110,7 +110,7 @@ namespace Gartevex.LorroVik.Engine.Fields
         public virtual void SetDumpVal(string val)
         {
             this.Focus();
-            System.Windows.Forms.SendKeys.SendWait(val);
+            System.Windows.Forms.SendKeys.SendWait(System.Text.RegularExpressions.Regex.Replace(val ?? "", @"[+^%~(){}\[\]]", "{$0}"));
             
         }
 
@@ -462,13 +462,15 @@ namespace Gartevex.LorroVik.Engine.Fields
         }
         public void ArrangeControls()
         {
+            int forced = ForcedLblwidth;
             // The label is hidden in this mode, so it takes no width.
             if (ControlHasText)
             {
                 this.ArrangeControls(0);
             }
             else
-                this.ArrangeControls(ForcedLblwidth == -1 ? label.Width : ForcedLblwidth);
+                this.ArrangeControls(forced == -1 ? label.Width : forced);
+            ForcedLblwidth = forced;
         }
         public int GetLabelWidth()
         {
