@@ -462,6 +462,7 @@ namespace Gartevex.LorroVik.Engine.Forms
                                     {
                                         object info = objList.gcGet(id);
                                         objList.gcDel(info);
+                                        DeletedObject(info);
                                         OLManager.objLocks.UnlockObject(id);
                                         EntryDeleted(id);
                                         delcount++;
