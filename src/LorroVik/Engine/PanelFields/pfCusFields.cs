@@ -360,6 +360,8 @@ namespace Gartevex.LorroVik.Engine.PanelFields {
             frmCFEditDialog frm = new frmCFEditDialog(context, data, isEnabled, hiddenFields);
             if (frm.ShowDialog() == DialogResult.OK) {
                 CreateFields();
+                if (!isEnabled)
+                    EnaDis(false);
             }
             data = dataOld;
         }
