@@ -68,6 +68,7 @@ public class ucPaperSize:UserControl
 
 
 		// first fill cmbPaperSize
+		cmbPaperSize.Items.Clear();
 		for (int i=0; i<Util.pagesizes.Length; i++)
 			cmbPaperSize.Items.Add(Util.pagesizes[i].name);
 
