@@ -195,6 +195,7 @@ namespace Gartevex.LorroVik.Engine.Panels
 		public void RemoveAt(int index)
 		{
 			tabs.RemoveAt(index);
+			if (curTab >= tabs.Count) curTab = Math.Max(0, tabs.Count - 1);
 			RecomputePositions();
 		}
 
