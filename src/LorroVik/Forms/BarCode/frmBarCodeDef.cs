@@ -1516,7 +1516,7 @@ namespace Gartevex.LorroVik.Forms.BarCode
 			// 
 			this.cmdNumYPlus.BackColor = Color.White;
 			this.cmdNumYPlus.FlatStyle = FlatStyle.Flat;
-			this.cmdNumYPlus.Location = new Point(292, 19);
+			this.cmdNumYPlus.Location = new Point(134, 19);
 			this.cmdNumYPlus.Name = "cmdNumYPlus";
 			this.cmdNumYPlus.Size = new Size(24, 23);
 			this.cmdNumYPlus.TabIndex = 1;
@@ -1528,7 +1528,7 @@ namespace Gartevex.LorroVik.Forms.BarCode
 			// 
 			this.cmdNumXPlus.BackColor = Color.White;
 			this.cmdNumXPlus.FlatStyle = FlatStyle.Flat;
-			this.cmdNumXPlus.Location = new Point(134, 19);
+			this.cmdNumXPlus.Location = new Point(292, 19);
 			this.cmdNumXPlus.Name = "cmdNumXPlus";
 			this.cmdNumXPlus.Size = new Size(24, 23);
 			this.cmdNumXPlus.TabIndex = 1;
@@ -1540,7 +1540,7 @@ namespace Gartevex.LorroVik.Forms.BarCode
 			// 
 			this.cmdNumYMinus.BackColor = Color.White;
 			this.cmdNumYMinus.FlatStyle = FlatStyle.Flat;
-			this.cmdNumYMinus.Location = new Point(269, 19);
+			this.cmdNumYMinus.Location = new Point(111, 19);
 			this.cmdNumYMinus.Name = "cmdNumYMinus";
 			this.cmdNumYMinus.Size = new Size(24, 23);
 			this.cmdNumYMinus.TabIndex = 1;
@@ -1570,7 +1570,7 @@ namespace Gartevex.LorroVik.Forms.BarCode
 			// 
 			this.cmdNumXMinus.BackColor = Color.White;
 			this.cmdNumXMinus.FlatStyle = FlatStyle.Flat;
-			this.cmdNumXMinus.Location = new Point(111, 19);
+			this.cmdNumXMinus.Location = new Point(269, 19);
 			this.cmdNumXMinus.Name = "cmdNumXMinus";
 			this.cmdNumXMinus.Size = new Size(24, 23);
 			this.cmdNumXMinus.TabIndex = 1;
@@ -1580,7 +1580,7 @@ namespace Gartevex.LorroVik.Forms.BarCode
 			// 
 			// lblNumY
 			// 
-			this.lblNumY.Location = new Point(231, 24);
+			this.lblNumY.Location = new Point(76, 24);
 			this.lblNumY.Name = "lblNumY";
 			this.lblNumY.Size = new Size(29, 15);
 			this.lblNumY.TabIndex = 0;
@@ -1589,7 +1589,7 @@ namespace Gartevex.LorroVik.Forms.BarCode
 			// 
 			// lblNumX
 			// 
-			this.lblNumX.Location = new Point(76, 24);
+			this.lblNumX.Location = new Point(231, 24);
 			this.lblNumX.Name = "lblNumX";
 			this.lblNumX.Size = new Size(29, 15);
 			this.lblNumX.TabIndex = 0;
