@@ -99,7 +99,7 @@ namespace Gartevex.LorroVik.Forms.BarCode
             // For other types the previous free text stays stored.
             if (entry.type == 0) entry.text = fldText.Get();
 
-            entry.font.Name = lstFontName.SelectedItem as string;
+            if (lstFontName.SelectedItem != null) entry.font.Name = lstFontName.SelectedItem as string;
             entry.font.IsItalic = chkItalic.Checked;
             entry.font.IsBold = chkBold.Checked;
             entry.font.Size = forntsize;
