@@ -45,9 +45,9 @@ namespace Gartevex.LorroVik.Forms.Browser
           String[] parts = br.compCols.list[j].expr.Split('\t');
           for (int k = 0; k < parts.Length; k++)
           {
-            int num;
             if (parts[k].Length > 2 && parts[k][0] == '[' && parts[k][parts[k].Length - 1] == ']' &&
-                Int32.TryParse(parts[k].Substring(1, parts[k].Length - 2), out num) && num == colIndex)
+                colIndex - nonCompCols < br.compCols.list.Count &&
+                new BrColId(parts[k].Substring(1, parts[k].Length - 2)).Equals(new BrColId(br.compCols.list[colIndex - nonCompCols].id)))
             {
               dependents.Add(j + nonCompCols);
               if (szWarning == "")
