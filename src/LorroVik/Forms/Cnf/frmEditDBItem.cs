@@ -51,9 +51,11 @@ namespace Gartevex.LorroVik.Forms.Cnf {
             cbHotkey.FillList();
 
 
-            // If the tile already has a command, this replaces the title loaded above with the
-            // command's name and preselects its hotkey.
+            // If the tile already has a command, this preselects its hotkey and fills in the
+            // command's name; a stored title is then put back.
             fldCmd_aqValueChangedByUser();
+            if (!string.IsNullOrEmpty(item.title))
+                fldTitle.Set(item.title);
 
 
         }
