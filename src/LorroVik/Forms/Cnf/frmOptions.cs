@@ -101,7 +101,8 @@ namespace Gartevex.LorroVik.Forms.Cnf
             Options.IsDateMMDDYY = this.fldDateEdit.Get() == 1;
             Options.amtFormat = this.fldAmtFormat.Get();
             Options.RememberGrpDetails = this.fldGrpDet.Get();
-            Options.dateDispForamt = Options.IsDateMMDDYY ? dateFmtListMMDD[this.fldDateDispFmt.GetInt()] : dateFmtListDDMM[this.fldDateDispFmt.GetInt()];
+            int dispFmtIndex = this.fldDateDispFmt.GetInt();
+            if (dispFmtIndex != -1) Options.dateDispForamt = Options.IsDateMMDDYY ? dateFmtListMMDD[dispFmtIndex] : dateFmtListDDMM[dispFmtIndex];
 
             UserConfigManager.config.autoRefreshBrowser = this.fldRefreshBrowser.Get();
             UserConfigManager.config.showMS = this.fldShowMS.Get();
