@@ -149,7 +149,7 @@ namespace Gartevex.LorroVik.Forms.Comp
         if (metaData != null)
         {
           this.lstDirBkup.Add(metaData);
-          gridData.BegingRow((object)index);
+          gridData.BegingRow((object)(this.lstDirBkup.Count - 1));
           gridData.AddCell((object) metaData.companyName);
           gridData.AddCell((object) Path.GetFileName(files[index]));
           gridData.AddCell((object) metaData.backedupOn);
