@@ -67,7 +67,7 @@ namespace Gartevex.Tests.FormsB
         {
             var data = new ForceBalList(Guid.Empty, new DateTime(2024, 4, 1));
             data.list = new List<ForceBalEntry> { Entry("A", 10, 8), Entry("B", 5, null), Entry("C", 1, 3) };
-            int[] cols = { 3, -1, -1, -1, -1, -1, -1, -1 };
+            int[] cols = { (int)eCol.fbal, -1, -1, -1, -1, -1, -1, -1 };
             data.Sort(cols, new bool[8]);
             Assert.Equal(new[] { "B", "C", "A" }, data.list.ConvertAll(e => e.item.name).ToArray());
             data.Sort(cols, new[] { true, false, false, false, false, false, false, false });

@@ -305,8 +305,7 @@ namespace Gartevex.LorroVik.Forms.ForceBal
         }
 
         /// <summary>
-        /// colId here means 0 name, 1 actual balance, 2 unit, 3 forced balance, 4 difference. These
-        /// are not grid column indexes, and any other id returns 0.
+        /// colId here is the grid column index as in ForceBal.eCol. Any other id returns 0.
         /// </summary>
         private int CompareColumns(ForceBalEntry info, int colId, bool isDescending)
         {
@@ -329,13 +328,19 @@ namespace Gartevex.LorroVik.Forms.ForceBal
             {
                 switch (colId)
                 {
-                    case 0:
+                    case (int)ForceBal.eCol.item:
                         return info.item.name.CompareTo(item.name);
-                    case 1:
+                    case (int)ForceBal.eCol.group:
+                        return string.Compare(OLManager.IGroups.GetName(info.item.parent), OLManager.IGroups.GetName(item.parent));
+                    case (int)ForceBal.eCol.code:
+                        return string.Compare(info.item.code, item.code);
+                    case (int)ForceBal.eCol.hsnSac:
+                        return string.Compare(info.item.hsnSac, item.hsnSac);
+                    case (int)ForceBal.eCol.actualBal:
                         return info.bal.CompareTo(bal);
-                    case 2:
+                    case (int)ForceBal.eCol.unit:
                         return info.item.prUnit.CompareTo(item.prUnit);
-                    case 3:
+                    case (int)ForceBal.eCol.fbal:
                         // Descending puts rows with no forced balance after rows that have one.
                         // Ascending puts them first.
                         if (info.fbal == null && fbal == null)
@@ -345,7 +350,7 @@ namespace Gartevex.LorroVik.Forms.ForceBal
                         if (fbal == null)
                             return 1;
                         return -1;
-                    case 4:
+                    case (int)ForceBal.eCol.diff:
                         if (diff2 == null && diff == null)
                             return 0;
                         if (diff2 != null && diff != null)
@@ -358,13 +363,19 @@ namespace Gartevex.LorroVik.Forms.ForceBal
             //normal compare
             switch (colId)
             {
-                case 0:
+                case (int)ForceBal.eCol.item:
                     return this.item.name.CompareTo(info.item.name);
-                case 1:
+                case (int)ForceBal.eCol.group:
+                    return string.Compare(OLManager.IGroups.GetName(this.item.parent), OLManager.IGroups.GetName(info.item.parent));
+                case (int)ForceBal.eCol.code:
+                    return string.Compare(this.item.code, info.item.code);
+                case (int)ForceBal.eCol.hsnSac:
+                    return string.Compare(this.item.hsnSac, info.item.hsnSac);
+                case (int)ForceBal.eCol.actualBal:
                     return this.bal.CompareTo(info.bal);
-                case 2:
+                case (int)ForceBal.eCol.unit:
                     return this.item.prUnit.CompareTo(info.item.prUnit);
-                case 3:
+                case (int)ForceBal.eCol.fbal:
                     if (info.fbal == null && fbal == null)
                         return 0;
                     if (info.fbal != null && fbal != null)
@@ -372,7 +383,7 @@ namespace Gartevex.LorroVik.Forms.ForceBal
                     if (fbal == null)
                         return -1;
                     return 1;
-                case 4:
+                case (int)ForceBal.eCol.diff:
                     if (diff2 == null && diff == null)
                         return 0;
                     if (diff2 != null && diff != null)
