@@ -103,10 +103,10 @@ namespace Gartevex.LorroVik.Forms.ForceBal
 
         public override bool PrepareToReadDate()
         {
-            // If the grid accepts its pending cell edit, reading goes ahead. Otherwise the base
+            // If the grid rejects its pending cell edit, reading stops. Otherwise the base
             // class decides.
-            if (grid.CanAccept())
-                return true;
+            if (!grid.CanAccept())
+                return false;
             return base.PrepareToReadDate();
         }
 
