@@ -73,7 +73,7 @@ namespace Gartevex.LorroVik.Forms.ObjInfo
             // '\r' left by CRLF line ends, and blank lines give no columns and are skipped.
             foreach (string str in txt.Split(new char[] { '\n' }))
             {
-                ImpAccEntry itm = new ImpAccEntry(str.Trim());
+                ImpAccEntry itm = new ImpAccEntry(str.Trim() == "" ? "" : str.TrimEnd('\r'));
                 if (itm.cols.Count > 0)
                 {
                     list.Add(itm);

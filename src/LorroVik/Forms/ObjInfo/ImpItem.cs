@@ -249,13 +249,13 @@ namespace Gartevex.LorroVik.Forms.ObjInfo
         internal void ReadClipboard()
         {
             string clip = Clipboard.GetText();
-            // Each row is trimmed, which also drops the '\r' of CRLF line ends; lines that yield
-            // no columns are not added.
+            // Only the '\r' of CRLF line ends is dropped, so a blank first or last cell keeps its
+            // column; lines that yield no columns are not added.
             string[] rows = clip.Split('\n');
             ImpItemEntry iie;
             foreach (string row in rows)
             {
-                iie = new ImpItemEntry(row.Trim());
+                iie = new ImpItemEntry(row.Trim() == "" ? "" : row.TrimEnd('\r'));
                 if (iie.cols.Count > 0)
                 {
                     list.Add(iie);
