@@ -242,6 +242,7 @@ namespace Gartevex.LorroVik.Forms.ObjInfo
             this.fldItem.Name = "fldItem";
             this.fldItem.Size = new System.Drawing.Size(342, 56);
             this.fldItem.TabIndex = 1013;
+            this.fldItem.aqValueChanged += this.fldItem_aqValueChanged;
             // 
             // frmProdEntry
             // 
@@ -312,7 +313,7 @@ namespace Gartevex.LorroVik.Forms.ObjInfo
                 return false;
             }
 
-            return true;
+            return base.ValidateValues();
         }
 
         // =============================================================
