@@ -136,6 +136,8 @@ namespace Gartevex.LorroVik.Forms.ObjInfo
                 data.AddCell(OLManager.csDefs.GetName(list[i].csId));
                 data.AddCell(list[i].perc);
 
+                totalPerc += list[i].perc;
+
                 data.EndRow();
             }
             return data;
