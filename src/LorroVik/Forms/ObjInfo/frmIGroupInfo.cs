@@ -28,14 +28,14 @@ namespace Gartevex.LorroVik.Forms.ObjInfo
             fldParent.Set(grp.parent);
 
             // For a saved group, the parent stays editable only when GetIGroupUsedList returns
-            // exactly "dm_no_ch_igrp_parent". Any other string is passed to Disable as the reason
-            // shown.
+            // an empty list. Any other string is passed to Disable with "dm_no_ch_igrp_parent"
+            // as the reason shown.
             if (grp.id != Guid.Empty)
             {
                 string igu = OLManager.Items.GetIGroupUsedList(grp.id);
-                if (igu != "dm_no_ch_igrp_parent")
+                if (!string.IsNullOrEmpty(igu))
                 {
-                    fldParent.Disable("", igu);
+                    fldParent.Disable("dm_no_ch_igrp_parent", igu);
                 }
             }
 
