@@ -310,9 +310,9 @@ namespace Gartevex.LorroVik.Forms.ObjInfo
 			list = new List<ImpEntry>();
 			for (int i = 0; i < lines.Length; ++i)
 			{
-				// Trim removes the carriage return left by splitting CRLF text on newline. Blank
-				// lines yield no cells and are skipped.
-				ImpEntry entry = new ImpEntry(lines[i].Trim());
+				// TrimEnd removes the carriage return left by splitting CRLF text on newline, and
+				// trailing tabs. Blank lines yield no cells and are skipped.
+				ImpEntry entry = new ImpEntry(lines[i].TrimEnd('\r', '\n', '\t'));
 				if (entry.cols.Count > 0)
 				{
 					list.Add(entry);
