@@ -31,10 +31,10 @@ namespace Gartevex.LorroVik.Forms.ObjInfo {
             list.Init(result_units.GetList(), null);
             cmdDefPurc.DataSource = result_units.units.GetQList(curDefPurcUnit);
             cmdDefPurc.FillList();
-            cmdDefPurc.Set(item.defPurcUnit);
+            cmdDefPurc.Set(curDefPurcUnit);
             cmdDefSale.DataSource = result_units.units.GetQList(curDefSaleUnit);
             cmdDefSale.FillList();
-            cmdDefSale.Set(item.defSaleUnit);
+            cmdDefSale.Set(curDefSaleUnit);
             SettingControls = false;
         }
 
