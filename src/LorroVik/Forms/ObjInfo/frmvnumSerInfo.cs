@@ -116,13 +116,13 @@ namespace Gartevex.LorroVik.Forms.ObjInfo {
 			this.fldReset.Enabled = (this.fldManual.Get() != 1);
 			this.panManual.Visible = (this.fldManual.Get() == 1);
 			this.panAuto.Visible = (this.fldManual.Get() != 1);
-			this.fldReset.IsFieldRequired = (this.fldManual.Get() == 1);
+			this.fldReset.IsFieldRequired = (this.fldManual.Get() != 1);
 		}
 
 		public override bool CanAcceptData() {
-			// The GST check is skipped for automatic numbering (index 0) and runs for manual and
+			// The GST check is skipped for manual numbering (index 1) and runs for automatic and
 			// semi-automatic, only when the company uses Indian GST.
-			if (fldManual.Get() != 0 && Gartevex.Core.OLHelper.CompSettingManager.settings.IsIndiaGST) {
+			if (fldManual.Get() != 1 && Gartevex.Core.OLHelper.CompSettingManager.settings.IsIndiaGST) {
 				// Only voucher types 6 and 16 are checked.
 				if (this.fldVouType.GetInt() == 6 || this.fldVouType.GetInt() == 16) {
 
