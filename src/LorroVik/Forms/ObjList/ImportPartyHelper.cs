@@ -180,7 +180,7 @@ namespace Gartevex.LorroVik.Forms.ObjList
                     }
                     if (!dup) info.name = val;
                     break;
-                case impColType.party_addr_name: info.name = val; break;
+                case impColType.party_addr_name: info.partyname = val; break;
                 case impColType.party_gstin: info.gstnNum = val; break;
                 case impColType.party_state: info.state = val; break;
                 case impColType.party_cp: info.cp = val; break;
@@ -279,6 +279,10 @@ namespace Gartevex.LorroVik.Forms.ObjList
                             }
                         }
                         break;
+                    case impColType.parent:
+                        if (!IsUpdate && entry.cols.Count > i && entry.cols[i].Trim() != "")
+                            ai.parent = OLManager.Groups.GetIdFromDatabase(entry.cols[i].Trim());
+                        break;
                 }
             }
 
@@ -332,8 +336,8 @@ namespace Gartevex.LorroVik.Forms.ObjList
                     case impColType.party_prlist:
                     case impColType.party_cr_period:
                         // These terms are only allowed under the sundry creditor or sundry debtor
-                        // groups. In create mode this relies on the parent column being mapped to
-                        // the left of these columns.
+                        // groups. In create mode the parent is already read during the name pass,
+                        // whatever the column order.
                         hasErrors = HasBadGroup(entry, i, map[i].type, ai.parent,
                             new Guid[] { GroupList.PDG_SUNDRY_CRED, GroupList.PDG_SUNDRY_DEBT });
                         // Moves on to the next column; the loop condition then ends the pass.
