@@ -44,7 +44,7 @@ namespace Gartevex.LorroVik.Forms.ObjList
                     OpenFileDialog dl = new System.Windows.Forms.OpenFileDialog();
                     dl.DefaultExt = ".aqs";
                     dl.Filter = "GARTEVEX Script (*.aqs)|*.aqs";
-                    dl.Multiselect = true;
+                    dl.Multiselect = false;
                     if (dl.ShowDialog() != DialogResult.OK) break;
                     string data = Util.ReadCryptedFile(dl.FileName);
                     info = scriptInfo.strtoobj(data);
@@ -100,7 +100,6 @@ namespace Gartevex.LorroVik.Forms.ObjList
                 case "t_details":
                     id = list.GetSelectedGuid();
                     if (id == Guid.Empty) break;
-                    if (!objList.CanDelete(id, true)) break;
                     info = (scriptInfo)objList.gcGet(id);
                     Forms.Other.frmSMLShow frm = new Forms.Other.frmSMLShow("@", info.smlNotes);
                     frm.ShowDialog();
