@@ -41,6 +41,7 @@ namespace Gartevex.LorroVik.Forms.ObjList
 
         private void cmdLAdd_Click(object sender, EventArgs e)
         {
+            if (curVouType == null || list == null) return;
             frmAcceptString frm = new frmAcceptString("", "on_stdrem", "t_text", 500);
             if (frm.ShowDialog() == DialogResult.OK)
             {
