@@ -60,7 +60,8 @@ namespace Gartevex.LorroVik.Forms.Other {
 		}
 		/// <summary>
 		/// Only the current split's opposite side is listed. Each linked voucher takes the smaller
-		/// signed amount, which is then subtracted from the running current amount. If the current
+		/// amount by magnitude, with the current split's sign, which is then subtracted from the
+		/// running current amount. If the current
 		/// split has no row under refId, nothing is added.
 		/// </summary>
 		void CreateOSBDetails(AdjDetails det, VoucherInfo vou, Guid splitId, Guid refId) {
@@ -89,8 +90,8 @@ namespace Gartevex.LorroVik.Forms.Other {
 				}
 				foreach (osbSplitInfo os in notCurList) {
 					AdjDetEntry adj_det = new AdjDetEntry(OLManager.aSplits.Get(os.splitId).VouId, false);
-					if (osbCur.amt > os.amt)
-						adj_det.adjAmount = os.amt;
+					if (Math.Abs(osbCur.amt) > Math.Abs(os.amt))
+						adj_det.adjAmount = -os.amt;
 					else
 						adj_det.adjAmount = osbCur.amt;
 					osbCur.amt -= adj_det.adjAmount;
