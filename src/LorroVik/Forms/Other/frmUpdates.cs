@@ -122,6 +122,11 @@ namespace Gartevex.LorroVik.Forms.Other
             {
                 Pages.SelectedPage = PageInstall;
             }
+            else if (Gartevex.Engine.AutoUpdate.IsdownloadFinished())
+            {
+                tmrProgress.Enabled = false;
+                ShowMessage(StrTable.GetString("str_inet_error"));
+            }
             else
             {
                 int percentage;
