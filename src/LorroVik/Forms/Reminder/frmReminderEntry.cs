@@ -228,7 +228,7 @@ namespace Gartevex.LorroVik.Forms.Reminder
                 {
                     AddButton(new ReminderButton("cmdInactiveBack", "Mark as Complete and Assign Back to '" + OLManager.Users.GetName(info.createdby) + "'",
                         RemindrEntryInfo.Complete, ReminderInfo.Completed, info.createdby, true, false));
-                    AddButton(new ReminderButton("cmdComplete", "Mark as Complete", RemindrEntryInfo.Complete, ReminderInfo.Completed, Guid.Empty, true, true));
+                    AddButton(new ReminderButton("cmdComplete", "Mark as Complete", RemindrEntryInfo.Complete, ReminderInfo.Completed, Guid.Empty, true, false));
                     AddButton(new ReminderButton("cmdAsk", "Ask '" + OLManager.Users.GetName(info.createdby) + "' More Details About the Task",
                         RemindrEntryInfo.Details, -1, info.createdby, false, false));
                 }
