@@ -67,9 +67,11 @@ namespace Gartevex.LorroVik.Forms.SpTax
 		{
 			GstRates=new gstRatesInfo();
 			GstRates.SetDefaults();
-			// With a fixed fromDate, GstRates keeps the date SetDefaults gives it.
+			// With a fixed fromDate, GstRates takes that date.
 			if (fromDate==DataBase.MinDate)
 				GstRates.fromDate=fldStartDate.Get();
+			else
+				GstRates.fromDate=fromDate;
 			GstRates.cgst=this.fldCGST.Get();
 			GstRates.sgst=this.fldSGST.Get();
 			GstRates.igst=this.fldIGST.Get();
