@@ -79,10 +79,11 @@ namespace Gartevex.LorroVik.Forms.VouEdit
             if (VouDef.def[vou.hdr.type].noShippingBillingAddr)
             {
                 // Must run after InitializeComponent, since it uses control positions. The account
-                // list grows into the hidden bill-to's space: 407 - 372 = 35 pixels.
-                int i = this.fldBillTo.Bottom - this.fldAcc.Bottom;
+                // list grows into the hidden bill-to's and ship-to's space: 442 - 372 = 70 pixels.
+                int i = this.fldShipTo.Bottom - this.fldAcc.Bottom;
                 this.fldAcc.Height += i;
                 this.fldBillTo.Visible = false;
+                this.fldShipTo.Visible = false;
             }
         }
 
