@@ -308,10 +308,11 @@ namespace Gartevex.LorroVik.Forms.VouEdit
                 // magnitude.
                 table.AddCell(osum.abs());
             }
-            // Custom columns follow the five fixed columns, so lcc entry i is totalled from grid
-            // column i + 5.
+            // Custom columns follow the fixed columns (five with rate and amount, three without),
+            // so lcc entry i is totalled from the grid column just after them.
+            int fixedCols = (GARTEVEX.Core.Common.Options.splitFields.Get(vou, 0) != const_split_fields_visibality.hide) ? 5 : 3;
             for (i = 0; i < lcc.Count; i++)
-                table.AddCell(table.GetTotal(i + 5));
+                table.AddCell(table.GetTotal(i + fixedCols));
 
             table.EndRow();
             #endregion
