@@ -151,7 +151,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
                     decimal newQty;
                     // The ratio is new over old quantity. For example, if an entry goes from 10 to
                     // 15 the ratio is 1.5, and another entry of -4 becomes -6.
-                    decimal ratio = vou.aSplit[i].aSplit.qty / oldQty;
+                    decimal ratio = oldQty != 0 ? vou.aSplit[i].aSplit.qty / oldQty : 1;
                     // Other entries are rescaled only when the quantity actually changed, there is
                     // at least one other entry, and the prompt returns 0.
                     if (ratio != 1 && vou.aSplit.Count > 1 && (int)MsgBox.Show("y_prod_auto_recomp") == 0)
