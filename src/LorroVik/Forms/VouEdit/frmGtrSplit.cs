@@ -104,7 +104,10 @@ namespace Gartevex.LorroVik.Forms.VouEdit
                 }
             }
 
-            fldItem.sc = new SelectionCriteria(scType.all) { exAssetItems = true, exExpItems = true }; ;
+            if (cvDef == null || cvDef.cvdInv == null || !cvDef.cvdInv.isRestrictItem)
+            {
+                fldItem.sc = new SelectionCriteria(scType.all) { exAssetItems = true, exExpItems = true }; ;
+            }
             isLoading = false;
         }
 
