@@ -776,7 +776,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
                 return false;
 
             }
-            if (fldUSeItem.Get() && vou.hdr.type != 16 && vou.hdr.type != 17 && vou.hdr.type == 25 && vou.hdr.type == 26)
+            if (fldUSeItem.Get() && vou.hdr.type != 16 && vou.hdr.type != 17 && vou.hdr.type != 25 && vou.hdr.type != 26)
             {
                 if (fldQty.Get() == 0)
                 {
