@@ -151,6 +151,8 @@ namespace Gartevex.LorroVik.Forms.VouEdit
 
             fldDP_ditect_col.Set(data.isp.amt_DP_ditect_col);
             fldWD_ditect_col.Set(data.isp.amt_WD_ditect_col);
+            fldDP_ditect_text.Set(data.isp.amt_DP_ditect_str);
+            fldWD_ditect_text.Set(data.isp.amt_WD_ditect_str);
 
             if (data.isp.is_two_col_amt)
             {
@@ -196,6 +198,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
                 DisplayParams();
                 ParamChanged();
             }
+            DisplayParams();
             fldRawData.GetControl().ReadOnly = true;
         }
 
