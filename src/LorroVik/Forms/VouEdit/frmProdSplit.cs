@@ -52,6 +52,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
 
         private void cmdChangeBatch_Click(object sender, EventArgs e)
         {
+            if (giinfo == null) return;
             frmSelBatch fsb = new frmSelBatch(giinfo.id, fldQty.Get(), edInfo, index, curBatchId);
             if (fsb.ShowDialog() == DialogResult.OK)
             {
@@ -121,6 +122,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
                 lblUnit.Text = oou.GetUnitName(Guid.Empty);
                 fldQty.SetDp(oou.GetUnitDecPlaces(Guid.Empty));
             }
+            Guid prevItem = giinfo != null ? giinfo.id : Guid.Empty;
             giinfo = (ItemInfo)OLManager.Items.gcGet(fldItemList.Get());
 
             UpdateGodownBalance(giinfo);
@@ -139,9 +141,13 @@ namespace Gartevex.LorroVik.Forms.VouEdit
                 lblItemBal.ForeColor = bal < 0 ? System.Drawing.Color.Red : System.Drawing.Color.Blue;
             }
 
-            // The opening batch is restored only when the item is the one the split was opened
-            // with and no batch is set. Every other case clears the batch.
-            if (giinfo != null && giinfo.id == initBatchItem && curBatchId == Guid.Empty)
+            // A batch already set is kept while the item stays the same. Otherwise the opening
+            // batch is restored when the item is the one the split was opened with, and every
+            // other case clears the batch.
+            if (giinfo != null && giinfo.id == prevItem && curBatchId != Guid.Empty)
+            {
+            }
+            else if (giinfo != null && giinfo.id == initBatchItem)
             {
                 curBatchId = initBatchId;
             }
