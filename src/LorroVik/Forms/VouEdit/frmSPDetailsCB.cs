@@ -71,10 +71,10 @@ namespace Gartevex.LorroVik.Forms.VouEdit
             fldAddr1.Set(addrBiiling.addr1);
             fldAddr2.Set(addrBiiling.addr2);
             fldCity.Set(addrBiiling.city);
-            // State-other and country come from the company info, not the address. Party name is
-            // not set here.
-            fldStateOther.Set(Company.info.addrstate);
-            fldCountry.Set(Company.info.addrcountry);
+            // State-other, country and party name come from the address.
+            fldPartyName.Set(addrBiiling.partyname);
+            fldStateOther.Set(addrBiiling.state);
+            fldCountry.Set(addrBiiling.country);
             fldPin.Set(addrBiiling.pincode);
             fldGSTN.Set(addrBiiling.gstnNum);
             fldState.Set((object)GARTEVEX.Core.Common.IndianStates.GetIndex(addrBiiling.state));
@@ -206,8 +206,8 @@ namespace Gartevex.LorroVik.Forms.VouEdit
 
                 addrBiiling = f.result;
                 idAddrBiiling = addrBiiling.id;
-                // Must run after ShowFields, which fills fields from the old address and the
-                // company, so the picked address wins.
+                // Must run after ShowFields, which fills fields from the old address, so the
+                // picked address wins.
                 ShowAddress();
             }
         }
