@@ -171,6 +171,8 @@ namespace Gartevex.LorroVik.PanelControls
 			}
 
 			panRows.Invalidate();
+			if (curData == null)
+				return;
 
 			// The preview pane is shown only when the browser supports preview and the user has
 			// turned it on. Both conditions must hold.
@@ -218,7 +220,8 @@ namespace Gartevex.LorroVik.PanelControls
 			UpdateBrowserScreen();
 			// After a tab switch the scroll bar is moved to the stored top row of that tab's
 			// current browser. Each browser keeps its own scroll position.
-			vScroll.Value = curData.topRow;
+			if (curData != null)
+				vScroll.Value = curData.topRow;
 		}
 
 		public void CreateNewTab(LoadedBrowser data)
@@ -786,6 +789,7 @@ namespace Gartevex.LorroVik.PanelControls
 				{
 					isDel = true;
 					MsgBox.Show("e_obj_del", "account", ai.name);
+					OLManager.objLocks.UnlockObject(id);
 					return false;
 				}
 
