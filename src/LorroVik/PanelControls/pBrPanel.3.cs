@@ -530,9 +530,9 @@ namespace Gartevex.LorroVik.PanelControls
             }
             else if ((flags & 0x1) != 0)
             {
-                // When any of bits 20 to 23 are set, flags shifted right by 20 picks the TextCols
+                // When any of bits 20 to 23 are set, those bits shifted right by 20 pick the TextCols
                 // brush used in place of the normal one.
-                Brush curBr = (flags & 0xF00000) != 0 ? TextCols[flags >> 20] : br;
+                Brush curBr = (flags & 0xF00000) != 0 ? TextCols[(flags & 0xF00000) >> 20] : br;
                 if (cst != null)
                 {
                     if ((flags & 0xF000000) != 0)
