@@ -595,8 +595,8 @@ namespace Gartevex.LorroVik.PanelControls
                     m.Add("Show All Details", "detShowAll", true, MousePos.inCell | MousePos.inTitle);
                     m.Add("Hide All Details", "detHideAll", true, MousePos.inCell | MousePos.inTitle);
 
-                    uint attr, attr1;
-                    Guid groupID = (Guid)curData.GetAbsCellData(row, curData.visibleColumns[col].index, out attr, out attr1);
+                    uint attr = 0, attr1 = 0;
+                    Guid groupID = row < 0 ? Guid.Empty : (Guid)curData.GetAbsCellData(row, curData.visibleColumns[col].index, out attr, out attr1);
                     if ((attr1 & CellKindMask) == CellKindGroup ||
                         (attr1 & CellKindMask) == CellKindGroupHead)
                     {
