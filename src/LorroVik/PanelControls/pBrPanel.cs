@@ -326,13 +326,13 @@ namespace Gartevex.LorroVik.PanelControls {
                         decimal d = (decimal)o;
                         switch (curData.cols[curData.visibleColumns[col].index].type) {
                           case GARTEVEX.Core.Common.ColumnType.CT_SQTY:
-                            fl.WriteSQty(d, curData.config.colCnf[curData.visibleColumns[col].index].flags & GARTEVEX.Core.Browsers.columnConfigFlags.DrCrAmt, curData.cols[curData.visibleColumns[col].index].numDecPoints, deformatterFlags);
+                            fl.WriteSQty(d, curData.config.colCnf[curData.visibleColumns[col].index].flags & (GARTEVEX.Core.Browsers.columnConfigFlags.DrCrAmt | GARTEVEX.Core.Browsers.columnConfigFlags.CrDrAmt), curData.cols[curData.visibleColumns[col].index].numDecPoints, deformatterFlags);
                             break;
                           case GARTEVEX.Core.Common.ColumnType.CT_UQTY:
                             fl.WriteUQty(d, curData.cols[curData.visibleColumns[col].index].numDecPoints, deformatterFlags);
                             break;
                           case GARTEVEX.Core.Common.ColumnType.CT_SAMT:
-                            fl.WriteSAmt(d, curData.config.colCnf[curData.visibleColumns[col].index].flags & GARTEVEX.Core.Browsers.columnConfigFlags.DrCrAmt, deformatterFlags);
+                            fl.WriteSAmt(d, curData.config.colCnf[curData.visibleColumns[col].index].flags & (GARTEVEX.Core.Browsers.columnConfigFlags.DrCrAmt | GARTEVEX.Core.Browsers.columnConfigFlags.CrDrAmt), deformatterFlags);
                             break;
                           case GARTEVEX.Core.Common.ColumnType.CT_UAMT:
                             fl.WriteUAmt(d, deformatterFlags);
