@@ -377,8 +377,8 @@ namespace Gartevex.LorroVik.PanelControls
                     // Range options rewrite cond.type from the two bound combos, so
                     // editParam.condition only survives for the single-value and set options.
                     cond.type = (fldFromAmtCondition.GetInt() == 0) ?
-                        ((fldToAmtCondition.GetInt() == 0) ? FilterCondition.amt_gele : FilterCondition.amt_gtle) :
-                        ((fldToAmtCondition.GetInt() == 0) ? FilterCondition.amt_gelt : FilterCondition.amt_gtlt);
+                        ((fldToAmtCondition.GetInt() == 0) ? FilterCondition.amt_gele : FilterCondition.amt_gelt) :
+                        ((fldToAmtCondition.GetInt() == 0) ? FilterCondition.amt_gtle : FilterCondition.amt_gtlt);
                     
                     // Bounds must be strictly ordered. Equal bounds such as 100 and 100 return
                     // null even when both combos are inclusive, and so do reversed bounds.
@@ -401,8 +401,8 @@ namespace Gartevex.LorroVik.PanelControls
                     cond.valDate2 = fldDate2.Get();
 
                     cond.type = (fldFromDateCondition.GetInt() == 0) ?
-                        ((fldToDateCondition.GetInt() == 0) ? FilterCondition.date_gele : FilterCondition.date_gtle) :
-                        ((fldToDateCondition.GetInt() == 0) ? FilterCondition.date_gelt : FilterCondition.date_gtlt);
+                        ((fldToDateCondition.GetInt() == 0) ? FilterCondition.date_gele : FilterCondition.date_gelt) :
+                        ((fldToDateCondition.GetInt() == 0) ? FilterCondition.date_gtle : FilterCondition.date_gtlt);
 
                     if (!(cond.valDate1 < cond.valDate2))
                         return null;
