@@ -40,6 +40,7 @@ namespace Gartevex.LorroVik.PanelControls
         internal void Fill(LoadedBrowser br, List<ColumnCondition> condList, int colIndex)
         {
             vertical.Controls.Clear();
+            checkedCtrl = null;
             // A column type with no lookup entry leaves the list empty.
             if (brFilter.FilterLookup.ContainsKey(br.cols[colIndex].type))
             {
