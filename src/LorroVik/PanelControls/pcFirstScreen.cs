@@ -203,7 +203,7 @@ namespace Gartevex.LorroVik.PanelControls
             Guid id = CompList.GetSelectedGuid();
             // An id missing from the map, or mapping to an empty list, leaves the screen
             // unchanged.
-            if (!companyList.ContainsKey(id) || companyList[id].Count == 0) return;
+            if (companyList == null || !companyList.ContainsKey(id) || companyList[id].Count == 0) return;
 
             if (companyList[id].Count == 1)
             {
@@ -372,7 +372,7 @@ namespace Gartevex.LorroVik.PanelControls
             foreach (Guid id in selectedRows)
             {
                 // Selected ids not in the map are skipped silently.
-                if (companyList.ContainsKey(id)) companiesToBackup.Add(companyList[id]);
+                if (companyList != null && companyList.ContainsKey(id)) companiesToBackup.Add(companyList[id]);
             }
 
             if (companiesToBackup.Count > 0)
@@ -393,10 +393,10 @@ namespace Gartevex.LorroVik.PanelControls
                         CSVList success = new CSVList();
 
                         BackupManager.BackupCompanies(companiesToBackup, backupFolderDlg.SelectedPath, exceptions, success);
-                        if (success.Count == 0)
+                        if (exceptions.Count == 0)
                             MsgBox.Show("b_bkup_done");
                         else if (exceptions.Count > 0)
-                            MsgBox.Show("b_bkup_done_error", success.GetListString(), exceptions.GetListString());
+                            MsgBox.Show("b_bkup_done_error", exceptions.GetListString(), success.GetListString());
                     }
                 }
             }
