@@ -674,9 +674,11 @@ namespace Gartevex
                                             if (Company.BeginExclusive("rebuid"))
                                             {
                                                 Company.RebuildBooks();
+                                                Company.EndExclusive();
                                             }
                                         }
                                     }
+                                    Company.EndExclusive();
                                 }
                                 break;
                             case "cmpNew":
