@@ -4,10 +4,10 @@ using System.Runtime.InteropServices;
 namespace Gartevex.OLDUI
 {
     /// <summary>
-    /// Field order and Pack = 4 must stay as they are, so marshalling matches the native ICONINFO
+    /// Field order and default packing must stay as they are, so marshalling matches the native ICONINFO
     /// layout.
     /// </summary>
-    [StructLayout(LayoutKind.Sequential, Pack = 4)]
+    [StructLayout(LayoutKind.Sequential)]
     public struct IconInfo
     {
         /// <summary>
