@@ -294,7 +294,7 @@ namespace Gartevex.POS
             this.gridAltPmt.aqCusPaintWidht = 0;
             this.gridAltPmt.aqEGType = Gartevex.LorroVik.Engine.Controls.acEditGrid.EGridType.edit;
             this.gridAltPmt.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.gridAltPmt.Enabled = false;
+            this.gridAltPmt.Enabled = true;
             this.gridAltPmt.Location = new System.Drawing.Point(8, 69);
             this.gridAltPmt.Name = "gridAltPmt";
             this.gridAltPmt.Size = new System.Drawing.Size(588, 178);
