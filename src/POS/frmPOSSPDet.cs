@@ -223,7 +223,7 @@ namespace Gartevex.POS
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 partyType = frm.result;
-                ShowFields();
+                lblPartyType.Text = iePartyType.GetName(partyType);
             }
 
         }

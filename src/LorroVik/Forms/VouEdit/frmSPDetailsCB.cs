@@ -218,7 +218,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
             if (f.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 partyType = f.result;
-                ShowFields();
+                lblPartyType.Text = iePartyType.GetName(partyType);
             }
         }
     }
