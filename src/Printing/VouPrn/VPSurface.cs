@@ -267,6 +267,8 @@ namespace Gartevex.Printing.VouPrn
                 src += "    extraheight:" + extraheight + "\r\n";
             if (maxheight != -1)
                 src += "    maxheight:" + maxheight + "\r\n";
+            if (isHidden)
+                src += "    hide\r\n";
 
             // The filter writes its own source lines, which may be empty for a default filter.
             if (repeatfilter != null)
