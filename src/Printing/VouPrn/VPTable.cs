@@ -254,6 +254,8 @@ namespace Gartevex.Printing.VouPrn
             src += "\r\n";
             if (this.fitwidth)
                 src += "    fitwidth\r\n";
+            if (xOffset != 0)
+                src += "    x:" + xOffset + "\r\n";
             if (this.noHrzLines)
                 src += "    noHrzLines\r\n";
             if (this.noVertLines)
