@@ -704,6 +704,7 @@ namespace GARTEVEX.Core.ObjList {
                             pageCounter = new Gartevex.Printing.Other.DCSurface(graBak);
                             vPrinter = new Gartevex.Printing.VouPrn.VoucherPrinter(pageFormat, pageCounter, vInfo, "Original", null, 1);
                             while (vPrinter.PrintNextPage()) nPages++;
+                            graBak.Dispose();
                         }                        
                         dcSurface = new Gartevex.Printing.Other.DCSurface(null);
                         vPrinter = new Gartevex.Printing.VouPrn.VoucherPrinter(pageFormat, dcSurface, vInfo, prnFmtInfo.copyName, null, nPages);

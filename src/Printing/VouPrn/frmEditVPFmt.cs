@@ -126,12 +126,13 @@ namespace Gartevex.Printing.VouPrn {
 
 			// Ukoliko je jel se korite plus od x PAGE tj OF PAGES 
 			if (fmt.NeedPageCounting) {
-				Graphics g = CreateGraphics();
-				g.PageUnit = GraphicsUnit.Document;
-				DCSurface bs = new DCSurface(g);
-				VoucherPrinter fake = new VoucherPrinter(fmt, bs, vouinfo, "Original", hotspots, 1);
-				while (fake.PrintNextPage()) {
-					nPg++;
+				using (Graphics g = CreateGraphics()) {
+					g.PageUnit = GraphicsUnit.Document;
+					DCSurface bs = new DCSurface(g);
+					VoucherPrinter fake = new VoucherPrinter(fmt, bs, vouinfo, "Original", hotspots, 1);
+					while (fake.PrintNextPage()) {
+						nPg++;
+					}
 				}
 			}
 			VoucherPrinter vp = new VoucherPrinter(fmt, gs, vouinfo, "Original", hotspots, nPg);
