@@ -437,7 +437,7 @@ c buttonBorder [121.153.194]
             if (!pdfFonts.ContainsKey(font.PdfIndex()))
             {
                 // Always created as Regular, whatever the bold or italic flags say. The fonts
-                // belong to the current Document, but the cache is not cleared when StartPDFDoc
+                // belong to the current Document, and the cache is cleared when StartPDFDoc
                 // sets a new one.
                 pdfFonts[font.PdfIndex()] = new PdfFont(Document, font.Name, System.Drawing.FontStyle.Regular, false);
             }
@@ -449,6 +449,7 @@ c buttonBorder [121.153.194]
         /// </summary>
         internal static void StartPDFDoc(PdfDocument Document)
         {
+            pdfFonts.Clear();
             UIUtils.Document = Document;
         }
 
