@@ -51,7 +51,7 @@ namespace Gartevex.UI.panctrls
                     // For example, margins of 3 and a width of 50 take up 56 pixels before the
                     // next child.
                     nextControlLocation.X += c.Width + c.Margin.Right;
-                    nextControlLocation.Y += parentDisplayRectangle.Y;
+                    nextControlLocation.Y = parentDisplayRectangle.Y;
                 }
             }
             
