@@ -155,6 +155,54 @@ namespace Gartevex.Tests.Browsers
         }
 
         [Fact]
+        public void AComputedColumnCanUseAComputedColumnListedAfterIt()
+        {
+            data = new LoadedBrowser(new brCreateParams { id = "engine_compcol", dr = new dateRange(new DateTime(2024, 4, 1), new DateTime(2025, 3, 31)) }, null);
+            data.prog = new AqProgress("test", new string[] { "test" }, null, false);
+            string amount = "[5a0e7a77-0000-4000-8000-000000000002]";
+            compColDef twice = new compColDef { title = "Twice", expr = amount + "\t+\t" + amount };
+            data.compCols.list.Add(new compColDef { title = "Thrice", expr = "[" + twice.id + "]\t+\t" + amount });
+            data.compCols.list.Add(twice);
+            data.Init(new LoadedBrInitParams { colDef = layout });
+            data.BeginRec();
+            data.BeginLine();
+            data.SetCell(1, 5m);
+            data.EndLine();
+            data.EndRec();
+            data.DoneGeneration();
+            Assert.Equal(new object[] { 15m, 10m }, new[] { data.GetAbsCellData(0, 3), data.GetAbsCellData(0, 4) });
+        }
+
+        [Fact]
+        public void AnotherColumnLayoutDropsTheFilterAndKeepsTheSettingsOfTheFirst()
+        {
+            var dr = new dateRange(new DateTime(2024, 4, 1), new DateTime(2025, 3, 31));
+            var other = new brColumnLayout("other", new List<ColDef> { layout.coldef[1] });
+            data = new LoadedBrowser(new brCreateParams { id = "engine_layout", dr = dr }, null);
+            data.prog = new AqProgress("test", new string[] { "test" }, null, false);
+            data.Init(new LoadedBrInitParams { colDef = layout });
+            data.config.colCnf[0].pixWidth = 123;
+            data.filter = new brFilter(data, new List<ColumnCondition> { new ColumnCondition(), new ColumnCondition { type = FilterCondition.amt_gt, valAmt1 = 50m } }, false, true, true, false, false, true, true);
+            data.SaveFilter();      // as RegenerateData does before the report is generated again
+
+            data.Init(new LoadedBrInitParams { colDef = other });
+            foreach (decimal amt in new[] { 10m, 100m })
+            {
+                data.BeginRec();
+                data.BeginLine();
+                data.SetCell(0, amt);
+                data.EndLine();
+            }
+            data.EndRec();
+            data.DoneGeneration();
+            Assert.Null(data.filter);
+            Assert.Equal(2, data.numVisibleLines);
+
+            data.Init(new LoadedBrInitParams { colDef = layout });
+            Assert.Equal(123, data.config.colCnf[0].pixWidth);
+        }
+
+        [Fact]
         public void RecordsOfSeveralLinesMoveTogetherWhenSorted()
         {
             Load("b", 1m);

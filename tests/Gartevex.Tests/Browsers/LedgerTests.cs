@@ -97,6 +97,32 @@ namespace Gartevex.Tests.Browsers
             }
         }
 
+        [Theory]
+        [InlineData("AccLedger")]
+        [InlineData("GrpLedger")]
+        public void ALedgerOpenedWithoutAnAccountOrGroupShowsOnlyTheOpeningRow(string id)
+        {
+            using (TestEngine.NewCompany("Empty Ledger Traders"))
+            {
+                Guid owner = NewAccount("Owner", GroupList.PDG_CAP, 0m);
+                Guid rent = NewAccount("Rent", GroupList.PDG_INDIRECT_EXP, 0m);
+                Journal(new DateTime(2024, 5, 10), rent, owner, 500m);
+                LoadedBrowser ledger = BrowserManager.Create(new brCreateParams
+                {
+                    id = id,
+                    dr = new dateRange(new DateTime(2024, 4, 1), new DateTime(2025, 3, 31))
+                }, null);
+                try
+                {
+                    Assert.Equal(1, ledger.numDataLines);
+                }
+                finally
+                {
+                    ledger.Destroy();
+                }
+            }
+        }
+
         [Fact]
         public void TheLedgersAmountColumnHoldsAnAmountInLakhs()
         {

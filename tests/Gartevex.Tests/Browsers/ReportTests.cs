@@ -34,6 +34,27 @@ namespace Gartevex.Tests.Browsers
         }
 
         [Fact]
+        public void RatiosOfACompanyWithoutCurrentBalancesShowTheCurrentRatioAsZero()
+        {
+            using (TestEngine.NewCompany("Ratio Traders"))
+            {
+                LoadedBrowser ratios = BrowserManager.Create(new brCreateParams { id = "ratios", dr = year }, null);
+                try
+                {
+                    // Column 1 the ratio's name, column 2 its value.
+                    int r = 0;
+                    while (r < ratios.numDataLines && !"Current Ratio".Equals(ratios.GetAbsCellData(r, 1)))
+                        r++;
+                    Assert.Equal("0 : 0", ratios.GetAbsCellData(r, 2));
+                }
+                finally
+                {
+                    ratios.Destroy();
+                }
+            }
+        }
+
+        [Fact]
         public void DeletedVoucherLeavesRecentVouchers()
         {
             using (TestEngine.NewCompany("Recent Traders"))

@@ -60,6 +60,34 @@ End";
             ImportAndCheck("import.txt", text.Replace("vtype Journal", "vtype Purchase Order In"), Import.ImportFromTextFile, "Text Traders", 2023, const_voutype.poin);
         }
 
+        // A group named like one of the program's own is renamed, on a second import in the same
+        // session too, and its ledgers stay under it.
+        [Fact]
+        public void AGroupNamedLikeABuiltInOneKeepsItsLedgersOnEachImport()
+        {
+            TestEngine.Start();
+            for (int i = 0; i < 2; i++)
+            {
+                string dir = TestEngine.NewDirectory("import");
+                string file = Path.Combine(dir, "export.xml");
+                File.WriteAllText(file, tally.Replace("Local Customers", "Loans"));
+                DataPath.DataDirectory = dir;
+                try
+                {
+                    Import.ImportFromTallyFiles(file);
+                    Assert.True(Company.Open(false));
+                    Guid parent = ((AccountInfo)OLManager.Accounts.gcGet(OLManager.Accounts.GetId("Asha Stores"))).parent;
+                    Assert.NotEqual(GroupList.PDG_LONES, parent);
+                    Assert.Equal(GroupList.PDG_SUNDRY_DEBT, ((GroupInfo)OLManager.Groups.gcGet(parent)).parent);
+                }
+                finally
+                {
+                    Company.Close();
+                    try { Directory.Delete(dir, true); } catch (Exception) { }
+                }
+            }
+        }
+
         static void ImportAndCheck(string name, string content, Action<string> import, string company, int firstYear, int vtype)
         {
             TestEngine.Start();

@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using GARTEVEX.Core.Database;
 using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.OLHelper;
@@ -181,6 +183,137 @@ namespace Gartevex.Tests.Core
                 Assert.NotEqual("", back.hdr.vounum);
                 Assert.True(VoucherList.Delete(vou.hdr.id, false, false, false));
                 Assert.True(VoucherList.Read(vou.hdr.id).hdr.deleted);
+            }
+        }
+
+        // A company whose record holds a start month outside 0..11 opens, with the month repaired.
+        [Fact]
+        public void CompanyWithABadStartMonthOpens()
+        {
+            using (TestEngine.OpenCompany company = TestEngine.NewCompany("Month Co"))
+            {
+                Company.info.startMonth = 12;
+                OLManager.Companys.Set(Company.info);
+                Company.Close();
+                DataPath.DataDirectory = company.Dir;
+                DataPath.CurrentDatabase = company.Database;
+                Assert.True(Company.Open(false));
+                Assert.Equal(3, Company.info.startMonth);
+            }
+        }
+
+        // Swapping the first two lines on a type change keeps an unsaved line unsaved, so saving
+        // inserts it.
+        [Fact]
+        public void LineAddedBeforeATypeChangeSwapIsSaved()
+        {
+            using (TestEngine.NewCompany("Swap Traders"))
+            {
+                VoucherInfo vou = new VoucherInfo(const_voutype.journal, Guid.Empty);
+                vou.hdr.date = new DateTime(2024, 5, 10);
+                CashedASplitInfo rent = Split(500, false), owner = Split(-500, false), drawings = Split(-500, false);
+                rent.aSplit.id = Guid.NewGuid();
+                rent.aSplit.acc = NewAccount("Rent", GroupList.PDG_INDIRECT_EXP);
+                owner.aSplit.id = Guid.NewGuid();
+                owner.aSplit.acc = NewAccount("Owner", GroupList.PDG_CAP);
+                vou.aSplit.Add(rent);
+                vou.aSplit.Add(owner);
+                VoucherList.Add(vou, true, true, false, false, false);
+
+                VouEditInfo ed = new VouEditInfo(VoucherList.Read(vou.hdr.id), null, Guid.Empty);
+                ed.DeleteASplit(1);
+                drawings.aSplit.id = Guid.NewGuid();
+                drawings.aSplit.acc = NewAccount("Drawings", GroupList.PDG_CAP);
+                ed.AddASplit(drawings);
+                typeof(VouEditInfo).GetMethod("SwapEntriesOnTypeChange", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(ed, null);
+                VoucherList.Update(ed.info, ed);
+
+                VoucherInfo back = VoucherList.Read(vou.hdr.id);
+                Assert.Equal(2, back.aSplit.Count);
+                Assert.Contains(back.aSplit, s => s.aSplit.acc == drawings.aSplit.acc);
+            }
+        }
+
+        // A pasted statement row whose first cell is empty keeps its columns, also as a pending
+        // line; a row of empty cells is skipped; a row whose account was cleared is an error.
+        [Fact]
+        public void StatementRowsKeepTheirColumnsAndNeedAnAccount()
+        {
+            using (TestEngine.NewCompany("Statement Co"))
+            {
+                ImpStatList stat = new ImpStatList(Guid.Empty);
+                stat.ReadClipboard("\t10-05-2024\t500\r\n\t\t\r\n");
+                Assert.Single(stat.list);
+                ImpStatEntry e = stat.list[0];
+                Assert.Equal(3, e.cols.Count);
+                Assert.Equal("\t10-05-2024\t500", e.GetLineForPendingEntry());
+                e.SetDate(new DateTime(2024, 5, 10));
+                e.SetAccount(Guid.Empty);
+                e.SetSide(true);
+                e.SetAmount(500);
+                Assert.False(e.CanCreateVoucher());
+                Assert.True(e.HasError());
+            }
+        }
+
+        // Under a culture that writes 1,5 a batch quantity is still added and updated as 1.5.
+        [Fact]
+        public void BatchQuantityKeepsItsFractionUnderACommaCulture()
+        {
+            using (TestEngine.NewCompany("Batch Co"))
+            {
+                CultureInfo saved = Thread.CurrentThread.CurrentCulture;
+                try
+                {
+                    Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                    BatchInfo b = new BatchInfo();
+                    b.SetDefaults();
+                    b.name = "B1";
+                    b.item = Guid.NewGuid();
+                    b.qty = 1.5m;
+                    OLManager.Batchs.AddNew(b);
+                    Assert.Equal(1.5m, OLManager.Batchs.Get(b.id).qty);
+                    b.qty = 2.25m;
+                    OLManager.Batchs.Set(b);
+                    Assert.Equal(2.25m, OLManager.Batchs.Get(b.id).qty);
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = saved;
+                }
+            }
+        }
+
+        static Guid NewHistoryField(string name)
+        {
+            CusFldDefInfo f = new CusFldDefInfo();
+            f.SetDefaults();
+            f.name = name;
+            f.type = 1;
+            f.keepHistory = true;
+            f.history = new CFHistory("");
+            OLManager.CusFldDefs.gcAdd(f);
+            return f.id;
+        }
+
+        // On close a field's history is saved, unless another session cleared it meanwhile.
+        [Fact]
+        public void FieldHistoryIsSavedOnCloseUnlessClearedElsewhere()
+        {
+            using (TestEngine.OpenCompany company = TestEngine.NewCompany("History Co"))
+            {
+                Guid kept = NewHistoryField("Colour"), cleared = NewHistoryField("Size");
+                OLManager.CusFldDefs.AddHistory(kept, "Blue");
+                OLManager.CusFldDefs.AddHistory(cleared, "Large");
+                CusFldDefInfo other = OLManager.CusFldDefs.GetFromDatabase(cleared);
+                other.histClearedOn = other.histClearedOn.AddMinutes(1);
+                OLManager.CusFldDefs.UpdateDatabaseRecord(other);
+                Company.Close();
+                DataPath.DataDirectory = company.Dir;
+                DataPath.CurrentDatabase = company.Database;
+                Assert.True(Company.Open(false));
+                Assert.StartsWith("Blue:", OLManager.CusFldDefs.GetFromDatabase(kept).vals);
+                Assert.Equal("", OLManager.CusFldDefs.GetFromDatabase(cleared).vals);
             }
         }
     }

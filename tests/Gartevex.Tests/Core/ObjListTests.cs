@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Threading;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.Database;
 using GARTEVEX.Core.ObjList;
@@ -101,6 +103,52 @@ namespace Gartevex.Tests.Core
                 Assert.Equal(5m, cur.GetIGSTRate());
                 OLManager.gstRatess.ClearRatesOnDate(item, d2);
                 Assert.Equal(12m, OLManager.gstRatess.GetRatesForItem(item, d2).GetIGSTRate());
+            }
+        }
+
+        // A bill reference keeps its paise where the decimal separator is a comma.
+        [Fact]
+        public void BillReferenceAmountSavesUnderACommaCulture()
+        {
+            using (TestEngine.NewCompany("Lists"))
+            {
+                CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                try
+                {
+                    osbRefInfo r = new osbRefInfo();
+                    r.SetDefaults();
+                    r.osAmt = 1250.75m;
+                    OLManager.osbRefs.AddNew(r);
+                    Assert.Equal(1250.75m, OLManager.osbRefs.Get(r.id).osAmt);
+                    r.osAmt = 400.5m;
+                    OLManager.osbRefs.Set(r);
+                    Assert.Equal(400.5m, OLManager.osbRefs.Get(r.id).osAmt);
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
+                }
+            }
+        }
+
+        [Fact]
+        public void RemindersListInOrderOfTheDaysLeft()
+        {
+            using (TestEngine.NewCompany("Lists"))
+            {
+                foreach (int days in new int[] { 10, 2, -3, 9 })
+                {
+                    ReminderInfo r = ReminderList.GetNewReminder();
+                    r.duedate = r.duedate.AddDays(days);
+                    OLManager.Reminders.AddNew(r);
+                }
+                OLManager.Reminders.ReloadReminders();
+                OLManager.Reminders.Enable(3, true);
+                List<object> dueIn = new List<object>();
+                for (int i = 0; i < OLManager.Reminders.GetVisibleCount(); i++)
+                    dueIn.Add(OLManager.Reminders.GetCellData(i, 1));
+                Assert.Equal(new List<object> { "Over due 3", "2", "9", "10" }, dueIn);
             }
         }
 

@@ -1,15 +1,19 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.OLHelper;
 using Gartevex.Core.OLHelper;
+using Gartevex.LorroVik.Engine.Fields;
 using Gartevex.LorroVik.Forms.ObjInfo;
+using Gartevex.LorroVik.Forms.ObjList;
 using Gartevex.POS;
 using Xunit;
 
 namespace Gartevex.Tests.FormsA
 {
-    // Masters: an item line of an import (and its edit dialog) must name the item once; the cash
+    // Masters: an item line of an import (and its edit dialog) must name the item once, a party
+    // import reads its columns in any order, an item's default unit stays as chosen; the cash
     // counter splits a bill over its payment methods.
     public class MasterAndPosTests
     {
@@ -40,6 +44,48 @@ namespace Gartevex.Tests.FormsA
             Assert.True(list[1].HasError);
             list[1].isIgnored = true;
             Assert.False(list[1].HasError);
+        }
+
+        [Fact]
+        public void AnImportedPartyKeepsItsTermsAndPartyNameWhereverTheParentColumnIs()
+        {
+            using (TestEngine.NewCompany("Party Import"))
+            {
+                ImportPartyHelper helper = new ImportPartyHelper();
+                frmImpCSV frm = new frmImpCSV(helper);
+                helper.data.list = new List<ImpEntry> { new ImpEntry("30\tAcme\t" + OLManager.Groups.GetName(GroupList.PDG_SUNDRY_DEBT) + "\t0\tAcme Traders Pvt Ltd") };
+                helper.data.ColCount = 5;
+                foreach (impColType t in new[] { impColType.party_cr_period, impColType.name, impColType.parent, impColType.opbal, impColType.party_addr_name })
+                    helper.map.Add(new impColMap() { type = t });
+                MethodInfo click = typeof(frmImpCSV).GetMethod("cmdCreate_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+                click.Invoke(frm, new object[] { null, EventArgs.Empty });
+                Assert.Equal(0, helper.data.ErrorCount);
+                click.Invoke(frm, new object[] { null, EventArgs.Empty });
+
+                AccountInfo a = (AccountInfo)OLManager.Accounts.gcGet(OLManager.Accounts.GetId("Acme"));
+                Assert.Equal(30, a.creditperiod);
+                Assert.Equal("Acme Traders Pvt Ltd", OLManager.Addresss.GetDefaultAddress(a.id).partyname);
+            }
+        }
+
+        [Fact]
+        public void ChosenDefaultUnitStaysWhenAnotherUnitIsSetInactive()
+        {
+            TestEngine.Start();
+            ItemInfo item = new ItemInfo { name = "Soap", prUnit = "Nos" };
+            OtherUnitsEditHelper units = new OtherUnitsEditHelper(item);
+            units.Add(new unitsInfo { name = "Box", ratio = 10 });
+            units.Add(new unitsInfo { name = "Dozen", ratio = 12 });
+            using (frmOtherUnits f = new frmOtherUnits(item, units))
+            {
+                f.Show();
+                Guid dozen = f.result_units.units.list[1].id;
+                ((AqQComboBox)typeof(frmOtherUnits).GetField("cmdDefPurc", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Set(dozen);
+                // The first row, Box, is selected.
+                f.ProcessButton("b_set_inactive");
+                f.ReadData();
+                Assert.Equal(dozen, item.defPurcUnit);
+            }
         }
 
         [Fact]

@@ -124,6 +124,34 @@ namespace Gartevex.Tests.FormsA
             }
         }
 
+        // Picking another registration type in the bill's party details keeps the address typed
+        // so far.
+        [Fact]
+        public void ThePartyTypeChangesWithoutLosingTheTypedAddress()
+        {
+            using (TestEngine.NewCompany("Counter Traders"))
+            {
+                VoucherInfo vou = new VoucherInfo(const_voutype.sales, Guid.Empty);
+                vou.aSplit.Add(new CashedASplitInfo(new aSplitInfo()));
+                const BindingFlags priv = BindingFlags.NonPublic | BindingFlags.Instance;
+                using (frmPOSSPDet f = new frmPOSSPDet(vou, null))
+                using (Timer accept = new Timer { Interval = 200 })
+                {
+                    f.Show();
+                    ((AqString)typeof(frmPOSSPDet).GetField("fldCity", priv).GetValue(f)).Set("Pune");
+                    accept.Tick += (s, e) =>
+                    {
+                        foreach (Form o in Application.OpenForms)
+                            if (o is Gartevex.LorroVik.Forms.Accept.frmAccpetQIList) { typeof(Gartevex.LorroVik.Engine.Forms.af).GetMethod("AcceptDialog", priv).Invoke(o, null); return; }
+                    };
+                    accept.Start();
+                    typeof(frmPOSSPDet).GetMethod("cmdChangePartyType_Click", priv).Invoke(f, new object[] { null, EventArgs.Empty });
+                    f.ReadData();
+                }
+                Assert.Equal("Pune", vou.addrBiiling.city);
+            }
+        }
+
         // A split made before the bill changed is not posted: Save Bill opens Payment Details, and
         // with it cancelled nothing is saved.
         [Fact]

@@ -70,6 +70,91 @@ namespace Gartevex.Tests.FormsA
             }
         }
 
+        // OK on the party details of a sale keeps the party name, state and country of its
+        // billing address.
+        [Fact]
+        public void PartyDetailsKeepTheBillingAddressOfTheVoucher()
+        {
+            using (TestEngine.NewCompany("Address Traders"))
+            {
+                VoucherInfo vou = new VoucherInfo(const_voutype.sales, Guid.Empty);
+                vou.aSplit.Add(Line(0, 0, 100, Guid.Empty));
+                vou.addrBiiling = new AddressInfo();
+                vou.addrBiiling.SetDefaults();
+                vou.addrBiiling.partyname = "Asha Stores";
+                vou.addrBiiling.state = "Bagmati";
+                vou.addrBiiling.country = "Nepal";
+                using (frmSPDetailsCB f = new frmSPDetailsCB(vou, null))
+                {
+                    f.Show();
+                    f.ReadData();
+                }
+                Assert.Equal("Asha Stores", vou.addrBiiling.partyname);
+                Assert.Equal("Bagmati", vou.addrBiiling.state);
+                Assert.Equal("Nepal", vou.addrBiiling.country);
+            }
+        }
+
+        // An item line of a sale is not accepted with a zero quantity.
+        [Fact]
+        public void AnItemLineOfASaleNeedsAQuantity()
+        {
+            using (TestEngine.NewCompany("Quantity Traders"))
+            {
+                ItemInfo soap = new ItemInfo();
+                soap.SetDefaults();
+                soap.name = "Soap";
+                soap.parent = IGroupList.PDG_ITEMROOT;
+                OLManager.Items.gcAdd(soap);
+                VoucherInfo vou = new VoucherInfo(const_voutype.sales, Guid.Empty);
+                vou.aSplit.Add(Line(0, 0, 50, Guid.Empty));
+                CashedASplitInfo line = Line(1, 25, -50, Guid.Empty);
+                line.aSplit.item = soap.id;
+                line.aSplit.qty = line.aSplit.enteredQtyAses = 0;
+                vou.aSplit.Add(line);
+                using (frmISplit f = new frmISplit(vou, null, DateTime.Today, line, 1, false, null, 0, null, null))
+                {
+                    f.Show();
+                    Assert.False(f.PreAcceptData());
+                }
+            }
+        }
+
+        // A production line keeps its batch when its item is set again to the same item.
+        [Fact]
+        public void AProductionLineKeepsItsBatch()
+        {
+            using (TestEngine.NewCompany("Batch Makers"))
+            {
+                ItemInfo soap = new ItemInfo();
+                soap.SetDefaults();
+                soap.name = "Soap";
+                soap.parent = IGroupList.PDG_ITEMROOT;
+                soap.useBatches = true;
+                OLManager.Items.gcAdd(soap);
+                BatchInfo batch = new BatchInfo();
+                batch.SetDefaults();
+                batch.name = "B1";
+                batch.item = soap.id;
+                OLManager.Batchs.AddNew(batch);
+                VoucherInfo vou = new VoucherInfo(const_voutype.prod, Guid.Empty);
+                CashedASplitInfo line = Line(1, 0, 0, Guid.Empty);
+                line.aSplit.item = soap.id;
+                line.aSplit.qty = line.aSplit.enteredQtyAses = 5;
+                line.aSplit.batchId = batch.id;
+                vou.aSplit.Add(line);
+                using (frmProdSplit f = new frmProdSplit(vou, line, new VouEditInfo(vou, null, Guid.Empty), 0))
+                {
+                    f.Show();
+                    // As when the item field's text changes but still names the same item.
+                    typeof(frmProdSplit).GetMethod("fldItemList_aqValueChanged",
+                        System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, null);
+                    f.ReadData();
+                }
+                Assert.Equal(batch.id, line.aSplit.batchId);
+            }
+        }
+
         [Fact]
         public void ATypeKeyPressesOnlyItsOwnButton()
         {

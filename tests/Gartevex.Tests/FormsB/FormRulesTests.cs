@@ -1,16 +1,19 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.ObjList;
 using Gartevex.Core.OLHelper;
+using Gartevex.LorroVik.Engine.Fields;
 using Gartevex.LorroVik.Forms.Comp;
 using Gartevex.LorroVik.Forms.ForceBal;
+using Gartevex.LorroVik.Forms.ObjInfo;
 using Gartevex.LorroVik.Forms.Other;
 using Xunit;
 
 namespace Gartevex.Tests.FormsB
 {
-    // The rules behind the company, forced balance and calculator screens.
+    // The rules behind the company, forced balance, calculator and cost centre split screens.
     public class FormRulesTests
     {
         static LUTBondDetails Lut(DateTime from, DateTime to)
@@ -72,6 +75,28 @@ namespace Gartevex.Tests.FormsB
             Assert.Equal(new[] { "B", "C", "A" }, data.list.ConvertAll(e => e.item.name).ToArray());
             data.Sort(cols, new[] { true, false, false, false, false, false, false, false });
             Assert.Equal(new[] { "A", "C", "B" }, data.list.ConvertAll(e => e.item.name).ToArray());
+        }
+
+        [Fact]
+        public void InheritedCostCentreSplitShowsItsSharesAsDistributed()
+        {
+            using (TestEngine.NewCompany("Split Co"))
+            {
+                GroupInfo g = new GroupInfo();
+                g.SetDefaults();
+                g.id = Guid.NewGuid();
+                g.name = "Branch Expenses";
+                g.parent = GroupList.PDG_INDIRECT_EXP;
+                g.noInheritCsSplit = true;
+                OLManager.Groups.gcAdd(g, g.id);
+                OLManager.csDefSplits.SaveList(g.id, new List<csDefSplitInfo> { new csDefSplitInfo { perc = 60 }, new csDefSplitInfo { perc = 30 } });
+                // A sub-group that inherits the split of its parent.
+                using (frmCsDef f = new frmCsDef(new List<csDefSplitInfo>(), false, g.id))
+                {
+                    f.Show();
+                    Assert.Equal("90.00", ((AqLabel)typeof(frmCsDef).GetField("fldDestr", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Get());
+                }
+            }
         }
     }
 }

@@ -1,17 +1,21 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using GARTEVEX.Core.Common;
 using GARTEVEX.Core.Database;
 using GARTEVEX.Core.ObjList;
+using GARTEVEX.Core.OLHelper;
 using Gartevex.Core.OLHelper;
+using Gartevex.LorroVik.Engine.Controls.acEditGrid;
 using Gartevex.LorroVik.Engine.Fields;
 using Gartevex.LorroVik.Forms.Comp;
 using Xunit;
 
 namespace Gartevex.Tests.FormsB
 {
-    // Editing a price list (frmEditPrices keeps its rows in PlEditGridData) and cloning the open
-    // company's data file.
+    // Editing a price list (frmEditPrices keeps its rows in PlEditGridData), cloning the open
+    // company's data file and listing the backups of a folder for a restore.
     [Collection("Database")]
     public class PriceListAndCloneTests
     {
@@ -59,6 +63,32 @@ namespace Gartevex.Tests.FormsB
                 Assert.NotEqual("Copy", name);
                 Assert.True(DataPath.DatabaseExsists(name));
                 Assert.Equal(new FileInfo(dir + company.Database + ".cmp").Length, new FileInfo(dir + name + ".cmp").Length);
+            }
+        }
+
+        static object Field(frmRestoreCE f, string name)
+        {
+            return typeof(frmRestoreCE).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+        }
+
+        [Fact]
+        public void RestoreFromAFolderTakesTheBackupOfTheChosenRow()
+        {
+            using (TestEngine.OpenCompany company = TestEngine.NewCompany("Prices"))
+            {
+                string dir = TestEngine.NewDirectory("backups");
+                var companies = new List<List<CompanyListInfo>> { new List<CompanyListInfo> { new CompanyListInfo { path = company.Database, name = "Prices" } } };
+                typeof(BackupManager).GetMethod("BackupCompanies", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { companies, dir, new CSVList(), new CSVList() });
+                // Files that are no backups, until one of them is listed before the backup.
+                for (int i = 0; i < 20 && Directory.GetFiles(dir, "*" + Util.BackupFileExtention)[0].Contains(company.Database + "_"); i++)
+                    File.WriteAllText(Path.Combine(dir, "other" + i + Util.BackupFileExtention), "no backup");
+                using (frmRestoreCE f = new frmRestoreCE())
+                {
+                    ((AqString)Field(f, "fldDir")).Set(dir);
+                    typeof(frmRestoreCE).GetMethod("cmdGetList_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                    int row = ((acEditGrid)Field(f, "lstBkupFiles")).GetSelectedInt();
+                    Assert.Equal("Prices", ((List<BackupMetaData>)Field(f, "lstDirBkup"))[row].companyName);
+                }
             }
         }
 

@@ -3,14 +3,20 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using GARTEVEX.Core.Browsers;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.ObjList;
+using GARTEVEX.Core.OLHelper;
 using Gartevex.BelsaRen;
+using Gartevex.Core.Browsers.Logic;
+using Gartevex.Core.Common;
 using Gartevex.Core.GST;
 using Gartevex.Core.GST.GSTR2A;
 using Gartevex.LorroVik.Engine.Common;
 using Gartevex.LorroVik.Engine.Controls.acEditGrid;
+using Gartevex.Tests.Browsers;
 using OfficeOpenXml;
 using Xunit;
 
@@ -115,6 +121,110 @@ namespace Gartevex.Tests.GST
                 Assert.Equal("", s.Cells[6, 1].Formula);
                 s.Calculate();
                 Assert.Equal(1500.0, Convert.ToDouble(s.Cells[6, 2].Value));
+            }
+        }
+
+        [Fact]
+        public void DetailSheetsOfTheGstExportsTotalTheAssessableValueAndTheCess()
+        {
+            using (TestEngine.NewCompany("GST Export"))
+                foreach (Type export in new[] { typeof(GSTR3bExcelExport), typeof(OutwardSupplyExcelExport) })
+                {
+                    XLFile xl = new XLFile();
+                    xl.exl = new ExcelPackage();
+                    xl.AddWorkSheet("Summary", "Summary");
+                    GSTReturnDetails tbl = new GSTReturnDetails();
+                    tbl.data.Add(Sale("Goa", 1, 1, "1001", 18, -1000, -180));
+                    tbl.data.Add(Sale("Goa", 1, 1, "1001", 18, -500, -90));
+                    tbl.data[1].cess = -5;
+                    export.GetMethod("AddDetailsSheet", BindingFlags.NonPublic | BindingFlags.Static)
+                        .Invoke(null, new object[] { xl, tbl, "Taxable Sale", "Taxable Sale" });
+                    ExcelWorksheet s = xl.exl.Workbook.Worksheets["Taxable Sale"];
+                    s.Calculate();
+                    // Headings on row 3, the two entries on rows 4 and 5, the totals on row 6:
+                    // column 12 the assessable value, 16 IGST, 19 cess.
+                    Assert.Equal(new[] { 1500.0, 270.0, 5.0 }, new[] { 12, 16, 19 }.Select(c => Convert.ToDouble(s.Cells[6, c].Value)));
+                }
+        }
+
+        static Guid UnregisteredSale(Guid party, Guid sales, Guid igst, string state, decimal value)
+        {
+            VoucherInfo vou = new VoucherInfo(const_voutype.sales, Guid.Empty);
+            vou.hdr.date = new DateTime(2024, 5, 10);
+            vou.addrBiiling = new AddressInfo();
+            vou.addrBiiling.SetDefaults();
+            vou.addrBiiling.state = state;
+            vou.addrBiiling.partyname = "Buyer";
+            CashedASplitInfo line = LedgerTests.Line(sales, -value);
+            line.aSplit.entryType = EntryType.SP;
+            vou.aSplit.Add(LedgerTests.Line(party, value + value * 0.18m));
+            vou.aSplit.Add(line);
+            vou.aSplit.Add(LedgerTests.Line(igst, -value * 0.18m));
+            VoucherList.Add(vou, true, true, false, false, false);
+            return vou.hdr.id;
+        }
+
+        [Fact]
+        public void B2CLargeListsTheLargeInterstateSaleToAnUnregisteredBuyerOnly()
+        {
+            using (TestEngine.NewCompany("GST Large"))
+            {
+                Company.info.addrstate = "Maharashtra";
+                OLManager.Companys.Set(Company.info);
+                GSTData.VerifyAndCreateGSTGroup("GST", "Duties & Taxes");
+                Guid party = LedgerTests.NewAccount("Buyer", GroupList.PDG_SUNDRY_DEBT, 0m);
+                Guid sales = LedgerTests.NewAccount("Sales", GroupList.PDG_SALE, 0m);
+                Guid igst = LedgerTests.NewAccount("IGST", OLManager.Groups.GetId("GST"), 0m);
+                Guid large = UnregisteredSale(party, sales, igst, "Karnataka", 300000m);
+                UnregisteredSale(party, sales, igst, "Karnataka", 10000m);
+                UnregisteredSale(party, sales, igst, "Maharashtra", 400000m);
+
+                LoadedBrowser b2cl = BrowserManager.Create(new brCreateParams { id = "GSTR1BtoCL", dr = new dateRange(new DateTime(2024, 4, 1), new DateTime(2025, 3, 31)) }, null);
+                try
+                {
+                    Assert.Equal(1, b2cl.numDataLines);
+                    Assert.Equal(large, b2cl.GetAbsCellData(0, 0));
+                }
+                finally
+                {
+                    b2cl.Destroy();
+                }
+            }
+        }
+
+        [Fact]
+        public void AssessableColumnOfTheConfigurableRegisterStaysOutOfOtherAccounts()
+        {
+            using (TestEngine.NewCompany("GST Register"))
+            {
+                Guid party = LedgerTests.NewAccount("Buyer", GroupList.PDG_SUNDRY_DEBT, 0m);
+                Guid sales = LedgerTests.NewAccount("Sales", GroupList.PDG_SALE, 0m);
+                Guid tax = LedgerTests.NewAccount("IGST", GroupList.PDG_DUTIES_TAXES, 0m);
+                VoucherInfo vou = new VoucherInfo(const_voutype.sales, Guid.Empty);
+                vou.hdr.date = new DateTime(2024, 5, 10);
+                CashedASplitInfo line = LedgerTests.Line(sales, -1000m);
+                line.aSplit.entryType = EntryType.ASSESABLE;
+                line.aSplit.enteredQtyAses = 10m;
+                vou.aSplit.Add(LedgerTests.Line(party, 1180m));
+                vou.aSplit.Add(line);
+                vou.aSplit.Add(LedgerTests.Line(tax, -180m));
+                VoucherList.Add(vou, true, true, false, false, false);
+                // The columns as the user chose them: the sales account and its assessable quantity.
+                typeof(CnfTblRegCol).Assembly.GetType("Gartevex.Core.Browsers.Logic.sale_tbl_cnf")
+                    .GetField("cols", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new List<CnfTblRegCol> {
+                        new CnfTblRegCol { title = "Sales", colType = CnfTblRegCol.type_acc, ids = { sales } },
+                        new CnfTblRegCol { title = "Qty", colType = CnfTblRegCol.type_ases, ids = { sales } } });
+
+                LoadedBrowser reg = BrowserManager.Create(new brCreateParams { id = "sale_tbl_cnf", dr = new dateRange(new DateTime(2024, 4, 1), new DateTime(2025, 3, 31)) }, null);
+                try
+                {
+                    // 15 fixed columns, then Sales, Qty and Other Accounts: the tax line only.
+                    Assert.Equal(new object[] { -1000m, 10m, -180m }, new[] { 15, 16, 17 }.Select(c => reg.GetAbsCellData(0, c)));
+                }
+                finally
+                {
+                    reg.Destroy();
+                }
             }
         }
 

@@ -19,5 +19,15 @@ namespace Gartevex.Tests.Printing
             Assert.True(box.border && box.l_border && box.t_border && box.r_border);
             Assert.False(box.b_border);
         }
+
+        [Fact]
+        public void AHiddenSurfaceAndATablesXOffsetReadBackAfterSaving()
+        {
+            string src = "surface\r\n{\r\n hide\r\n}\r\ntable\r\n{\r\n cols:100|200\r\n x:50\r\n}\r\n";
+            VouPrnFormat again = new VouPrnFormat(1000, 1000, new VouPrnFormat(1000, 1000, src).GetSource());
+
+            Assert.True(again.surfaces[0].isHidden);
+            Assert.Equal(50, again.tables[0].xOffset);
+        }
     }
 }

@@ -132,6 +132,55 @@ namespace Gartevex.Tests.UIEngine
             Assert.True(((RadioButton)field("ipe_rbDrQty_nulbl")).Checked);
         }
 
+        // An arrow key while a cell is edited stores the edit in that cell's own column first.
+        [Fact]
+        public void ArrowKeyStoresTheEditInItsOwnColumn()
+        {
+            var d = new EditGridData();
+            d.Init(new System.Collections.Generic.List<GridColumn> { new GridColumn { Title = "t_name", type = ColumnType.CT_STRING, IsEditable = true }, new GridColumn { Title = "t_descr", type = ColumnType.CT_STRING, IsEditable = true } });
+            d.BegingRow(1); d.AddCell("a"); d.AddCell("b"); d.EndRow();
+            using (Form f = new Form())
+            {
+                var g = new Gartevex.LorroVik.Engine.Controls.acEditGrid.acEditGrid { aqEGType = Gartevex.LorroVik.Engine.Controls.acEditGrid.EGridType.edit };
+                f.Controls.Add(g);
+                f.Show();
+                g.GetType().GetMethod("Init", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new[] { typeof(IGridData), typeof(System.Collections.Generic.List<LccDef>) }, null).Invoke(g, new object[] { d, null });
+                int col = -1;
+                g.aqSetData += (r, c, v) => { col = c; return true; };
+                g.SetSelectedIndex(0);
+                g.ProcessKey(Keys.F2);
+                g.ProcessKey(Keys.Right);
+                Assert.Equal(0, col);
+            }
+        }
+
+        // Text that names no item is an error, so a line can't be kept without its item.
+        [Fact]
+        public void ItemFieldRefusesTextThatNamesNoItem()
+        {
+            using (TestEngine.NewCompany("Counter Traders"))
+            using (Form f = new Form())
+            {
+                var soap = new GARTEVEX.Core.ObjList.ItemInfo();
+                soap.SetDefaults();
+                soap.name = "Soap";
+                soap.parent = GARTEVEX.Core.ObjList.IGroupList.PDG_ITEMROOT;
+                GARTEVEX.Core.ObjList.OLManager.Items.gcAdd(soap);
+                AqPosItem fld = new AqPosItem();
+                f.Controls.Add(fld);
+                f.Show();
+                fld.DataSource = "item";
+                fld.sc = new GARTEVEX.Core.ObjList.SelectionCriteria(GARTEVEX.Core.ObjList.scType.all);
+                fld.SetDataSource();
+                fld.SetDefaultValue();
+                fld.InitComplete();
+                fld.SetDumpVal("Sope");
+                Assert.NotEqual("", fld.Error);
+                fld.SetDumpVal("Soap");
+                Assert.Equal("", fld.Error);
+            }
+        }
+
         // A burst of fast keys ended by Return is a scan; hand typing is not.
         [Fact]
         public void BarcodeScanIsAFastBurst()
