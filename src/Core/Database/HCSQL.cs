@@ -6,6 +6,7 @@ namespace GARTEVEX.Core.Database
     using GARTEVEX.Core.OLHelper;
     using System;
     using System.Collections.Generic;
+    using System.Globalization;
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
 
@@ -77,20 +78,20 @@ namespace GARTEVEX.Core.Database
         /// InsertDailyTranAcc. A negative amount lowers the total.
         /// </summary>
         public static string DailyTranAddCrAcc(decimal amt, DateTime date, Guid acc, Guid csId) => 
-            $"update tbldTranAcc set cr=cr+{amt} where Date='{date.ToString("yyyyMMdd")}' and acc='{acc}' and csdef='{csId}'";
+            $"update tbldTranAcc set cr=cr+{amt.ToString(CultureInfo.InvariantCulture)} where Date='{date.ToString("yyyyMMdd")}' and acc='{acc}' and csdef='{csId}'";
 
         /// <summary>
         /// This updates an existing day, item and godown row only. When the row is absent nothing
         /// changes, and InsertDailyTranItem has to create it.
         /// </summary>
         public static string DailyTranAddCrItem(decimal amt, DateTime date, Guid item, Guid godown) => 
-            $"update tbldTranItem set cr=cr+{amt} where Date='{date.ToString("yyyyMMdd")}' and item='{item}' and godown='{godown}'";
+            $"update tbldTranItem set cr=cr+{amt.ToString(CultureInfo.InvariantCulture)} where Date='{date.ToString("yyyyMMdd")}' and item='{item}' and godown='{godown}'";
 
         public static string DailyTranAddDrAcc(decimal amt, DateTime date, Guid acc, Guid csId) => 
-            $"update tbldTranAcc set dr=dr+{amt} where Date='{date.ToString("yyyyMMdd")}' and acc='{acc}' and csdef='{csId}'";
+            $"update tbldTranAcc set dr=dr+{amt.ToString(CultureInfo.InvariantCulture)} where Date='{date.ToString("yyyyMMdd")}' and acc='{acc}' and csdef='{csId}'";
 
         public static string DailyTranAddDrItem(decimal amt, DateTime date, Guid item, Guid godown) => 
-            $"update tbldTranItem set dr=dr+{amt} where Date='{date.ToString("yyyyMMdd")}' and item='{item}' and godown='{godown}'";
+            $"update tbldTranItem set dr=dr+{amt.ToString(CultureInfo.InvariantCulture)} where Date='{date.ToString("yyyyMMdd")}' and item='{item}' and godown='{godown}'";
 
         public static string DeleteAllOSDoc() => 
             "delete from tblosDoc";
@@ -187,7 +188,7 @@ namespace GARTEVEX.Core.Database
         }
 
         public static string DereseeBatchBalance(decimal amt, Guid batch) => 
-            $"update tblBatch set qty=qty-{amt} where id='{batch}'";
+            $"update tblBatch set qty=qty-{amt.ToString(CultureInfo.InvariantCulture)} where id='{batch}'";
 
         /// <summary>
         /// The statement finds the live, posted, uncanceled voucher of one system type on one day.
@@ -357,7 +358,7 @@ namespace GARTEVEX.Core.Database
             $"update tblvnumCtr set ctr=ctr+1 where date='{ctrDate.ToString("yyyyMMdd")}' and serId='{serId}'";
 
         public static string IncreseBatchBalance(decimal amt, Guid batch) => 
-            $"update tblBatch set qty=qty+{amt} where id='{batch}'";
+            $"update tblBatch set qty=qty+{amt.ToString(CultureInfo.InvariantCulture)} where id='{batch}'";
 
         /// <summary>
         /// The catalog differs by engine. SQL Server Compact exposes INFORMATION_SCHEMA.INDEXES,
@@ -373,22 +374,22 @@ namespace GARTEVEX.Core.Database
         /// 20240131 sorts before 20240201.
         /// </summary>
         public static string InsertDailyTranAcc(DateTime date, Guid acc, decimal dr, decimal cr, Guid csId) => 
-            $"insert into tbldTranAcc (Date, acc, dr, cr, csdef) values ('{date.ToString("yyyyMMdd")}', '{acc}', {dr}, {cr}, '{csId}')";
+            $"insert into tbldTranAcc (Date, acc, dr, cr, csdef) values ('{date.ToString("yyyyMMdd")}', '{acc}', {dr.ToString(CultureInfo.InvariantCulture)}, {cr.ToString(CultureInfo.InvariantCulture)}, '{csId}')";
 
         public static string InsertDailyTranItem(DateTime date, Guid item, Guid godown, decimal dr, decimal cr) => 
-            $"insert into tbldTranItem (Date, item, dr, cr, godown) values ('{date.ToString("yyyyMMdd")}', '{item}', {dr}, {cr}, '{godown}')";
+            $"insert into tbldTranItem (Date, item, dr, cr, godown) values ('{date.ToString("yyyyMMdd")}', '{item}', {dr.ToString(CultureInfo.InvariantCulture)}, {cr.ToString(CultureInfo.InvariantCulture)}, '{godown}')";
 
         public static string InsertDailyTranReg(DateTime date, int type, decimal amt) => 
-            $"insert into tbldTranReg (date, type, amt) values ('{date.ToString("yyyyMMdd")}', {type}, {amt})";
+            $"insert into tbldTranReg (date, type, amt) values ('{date.ToString("yyyyMMdd")}', {type}, {amt.ToString(CultureInfo.InvariantCulture)})";
 
         public static string InsertMonthlyTranAcc(DateTime date, Guid acc, decimal dr, decimal cr, Guid csId) => 
-            $"insert into tblmTranAcc (Date, acc, dr, cr, csdef) values ('{date.ToString("yyyyMMdd")}', '{acc}', {dr}, {cr}, '{csId}')";
+            $"insert into tblmTranAcc (Date, acc, dr, cr, csdef) values ('{date.ToString("yyyyMMdd")}', '{acc}', {dr.ToString(CultureInfo.InvariantCulture)}, {cr.ToString(CultureInfo.InvariantCulture)}, '{csId}')";
 
         public static string InsertMonthlyTranItem(DateTime date, Guid item, Guid godown, decimal dr, decimal cr) => 
-            $"insert into tblmTranItem (Date, item, dr, cr, godown) values ('{date.ToString("yyyyMMdd")}', '{item}', {dr}, {cr}, '{godown}')";
+            $"insert into tblmTranItem (Date, item, dr, cr, godown) values ('{date.ToString("yyyyMMdd")}', '{item}', {dr.ToString(CultureInfo.InvariantCulture)}, {cr.ToString(CultureInfo.InvariantCulture)}, '{godown}')";
 
         public static string InsertMonthlyTranReg(DateTime date, int type, decimal amt) => 
-            $"insert into tblmTranReg (date, type, amt) values ('{date.ToString("yyyyMMdd")}', {type}, {amt})";
+            $"insert into tblmTranReg (date, type, amt) values ('{date.ToString("yyyyMMdd")}', {type}, {amt.ToString(CultureInfo.InvariantCulture)})";
 
         public static string ItemLoop() => 
             "select name, voucount, id, parent, taxCat from tblItem where deleted=0 order by name";
@@ -416,16 +417,16 @@ namespace GARTEVEX.Core.Database
         /// create the row first.
         /// </summary>
         public static string MonthlyTranAddCrAcc(decimal amt, DateTime date, Guid acc, Guid csId) => 
-            $"update tblmTranAcc set cr=cr+{amt} where Date='{date.ToString("yyyyMMdd")}' and acc='{acc}' and csdef='{csId}'";
+            $"update tblmTranAcc set cr=cr+{amt.ToString(CultureInfo.InvariantCulture)} where Date='{date.ToString("yyyyMMdd")}' and acc='{acc}' and csdef='{csId}'";
 
         public static string MonthlyTranAddCrItem(decimal amt, DateTime date, Guid item, Guid godown) => 
-            $"update tblmTranItem set cr=cr+{amt} where Date='{date.ToString("yyyyMMdd")}' and item='{item}' and godown='{godown}'";
+            $"update tblmTranItem set cr=cr+{amt.ToString(CultureInfo.InvariantCulture)} where Date='{date.ToString("yyyyMMdd")}' and item='{item}' and godown='{godown}'";
 
         public static string MonthlyTranAddDrAcc(decimal amt, DateTime date, Guid acc, Guid csId) => 
-            $"update tblmTranAcc set dr=dr+{amt} where Date='{date.ToString("yyyyMMdd")}' and acc='{acc}' and csdef='{csId}'";
+            $"update tblmTranAcc set dr=dr+{amt.ToString(CultureInfo.InvariantCulture)} where Date='{date.ToString("yyyyMMdd")}' and acc='{acc}' and csdef='{csId}'";
 
         public static string MonthlyTranAddDrItem(decimal amt, DateTime date, Guid item, Guid godown) => 
-            $"update tblmTranItem set dr=dr+{amt} where Date='{date.ToString("yyyyMMdd")}' and item='{item}' and godown='{godown}'";
+            $"update tblmTranItem set dr=dr+{amt.ToString(CultureInfo.InvariantCulture)} where Date='{date.ToString("yyyyMMdd")}' and item='{item}' and godown='{godown}'";
 
         /// <summary>
         /// This picks only nonzero quantities, so negative batch balances are included as well.
@@ -520,7 +521,7 @@ namespace GARTEVEX.Core.Database
         /// </summary>
         public static string OSDocUpdateAdjAmt(Guid id, decimal adjQty)
         {
-            string[] textArray1 = new string[] { "update tblaSplit set adjQty=", adjQty.ToString(), " where id='", id.ToString(), "'" };
+            string[] textArray1 = new string[] { "update tblaSplit set adjQty=", adjQty.ToString(CultureInfo.InvariantCulture), " where id='", id.ToString(), "'" };
             return string.Concat(textArray1);
         }
 
@@ -718,32 +719,32 @@ namespace GARTEVEX.Core.Database
         /// creates it.
         /// </summary>
         public static string UpdateDailyTranReg(decimal amt, DateTime date, int type) => 
-            $"update tbldTranReg set amt=amt+{amt} where Date='{date.ToString("yyyyMMdd")}' and type={type}";
+            $"update tbldTranReg set amt=amt+{amt.ToString(CultureInfo.InvariantCulture)} where Date='{date.ToString("yyyyMMdd")}' and type={type}";
 
         internal static string UpdateDefAccForItem(bool isSale, Guid idItem, Guid idAcc) => 
             $"update tbldefItemAcc set acc='{idAcc}' where isSale={(isSale ? 1 : 0)} and item='{idItem}'";
 
         public static string UpdateLastPurchasePrice(Guid item, Guid unit, Guid party, decimal rate, DateTime date) => 
-            $"update tbllastPrice set purc={rate}, purcdate='{date.ToString("yyyyMMdd")}' where party='{party}' and item='{item}' and unit='{unit}'";
+            $"update tbllastPrice set purc={rate.ToString(CultureInfo.InvariantCulture)}, purcdate='{date.ToString("yyyyMMdd")}' where party='{party}' and item='{item}' and unit='{unit}'";
 
         public static string UpdateLastSalePrice(Guid item, Guid unit, Guid party, decimal rate, DateTime date) => 
-            $"update tbllastPrice set sale={rate}, saledate='{date.ToString("yyyyMMdd")}' where party='{party}' and item='{item}' and unit='{unit}'";
+            $"update tbllastPrice set sale={rate.ToString(CultureInfo.InvariantCulture)}, saledate='{date.ToString("yyyyMMdd")}' where party='{party}' and item='{item}' and unit='{unit}'";
 
         public static string UpdateMonthlyTranReg(decimal amt, DateTime date, int type) => 
-            $"update tblmTranReg set amt=amt+{amt} where Date='{date.ToString("yyyyMMdd")}' and type={type}";
+            $"update tblmTranReg set amt=amt+{amt.ToString(CultureInfo.InvariantCulture)} where Date='{date.ToString("yyyyMMdd")}' and type={type}";
 
         /// <summary>
         /// The amount is added to the reference's outstanding figure, so a negative amount reduces
         /// it.
         /// </summary>
         public static string UpdateOsbRef(decimal amt, Guid refId) => 
-            $"update tblosbRef set osAmt=osAmt+{amt} where id='{refId}'";
+            $"update tblosbRef set osAmt=osAmt+{amt.ToString(CultureInfo.InvariantCulture)} where id='{refId}'";
 
         public static string UpdatePurchasePrice(Guid item, Guid unit, Guid prListId, decimal rate) => 
-            $"update tblplData set purc={rate} where plid='{prListId}' and item='{item}' and unit='{unit}'";
+            $"update tblplData set purc={rate.ToString(CultureInfo.InvariantCulture)} where plid='{prListId}' and item='{item}' and unit='{unit}'";
 
         public static string UpdateSalePrice(Guid item, Guid unit, Guid prListId, decimal rate) => 
-            $"update tblplData set sale={rate} where plid='{prListId}' and item='{item}' and unit='{unit}'";
+            $"update tblplData set sale={rate.ToString(CultureInfo.InvariantCulture)} where plid='{prListId}' and item='{item}' and unit='{unit}'";
 
         public static string UpdateVnumCtr(DateTime ctrDate, Guid serId, int nextNum) => 
             $"update tblvnumCtr set ctr={nextNum} where date='{ctrDate.ToString("yyyyMMdd")}' and serId='{serId}'";

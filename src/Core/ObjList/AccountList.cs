@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data.Common;
+using System.Globalization;
 using System.Collections.Generic;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.Database;
@@ -3136,7 +3137,7 @@ namespace GARTEVEX.Core.ObjList
 		/// </summary>
 		public void UpdateDatabaseRecord(AccountInfo info)
 		{
-			DataBase.NonQuery(string.Format(updateSQL,
+			DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, updateSQL,
 				info.name.Replace("'", "''"),
 				info.id,
 				info.deleted?1:0,
@@ -3361,7 +3362,7 @@ namespace GARTEVEX.Core.ObjList
 			AccountInfo info = obj as AccountInfo;
 			info.id = Guid.NewGuid();
 			AddToBuffers(info);
-			DataBase.NonQuery(string.Format(addSQL,
+			DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, addSQL,
 				info.name.Replace("'", "''"),
 				info.id,
 				info.deleted?1:0,
@@ -3401,7 +3402,7 @@ namespace GARTEVEX.Core.ObjList
 			AccountInfo info = obj as AccountInfo;
 			info.id = id;
 			AddToBuffers(info);
-			DataBase.NonQuery(string.Format(addSQL,
+			DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, addSQL,
 				info.name.Replace("'", "''"),
 				info.id,
 				info.deleted?1:0,
@@ -3440,7 +3441,7 @@ namespace GARTEVEX.Core.ObjList
 		public void gcAddToDB(object obj)
 		{
 			AccountInfo info = obj as AccountInfo;
-			DataBase.NonQuery(string.Format(addSQL,
+			DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, addSQL,
 				info.name.Replace("'", "''"),
 				info.id,
 				info.deleted?1:0,

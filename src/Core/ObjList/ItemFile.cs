@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data.Common;
+using System.Globalization;
 using System.Data.SqlServerCe;
 
 using GARTEVEX.Core.Common;
@@ -482,7 +483,7 @@ new GridColumn{Title = "ct_name"	,type = ColumnType.CT_STRING ,Width = 140,Strin
 
 		public void UpdateDatabaseRecord(ItemOpQtyInfo info)
 		{
-			DataBase.NonQuery(string.Format(updateSQL,
+			DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, updateSQL,
 				info.name.Replace("'", "''"),
 				info.id,
 				info.deleted ? 1 : 0,
@@ -654,7 +655,7 @@ new GridColumn{Title = "ct_name"	,type = ColumnType.CT_STRING ,Width = 140,Strin
 			info.id  = Guid.NewGuid();
 
 			AddToBuffers(info);
-			DataBase.NonQuery(string.Format(addSQL,
+			DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, addSQL,
 				info.name.Replace("'", "''"),
 				info.id,
 				info.deleted ? 1 : 0,
@@ -671,7 +672,7 @@ new GridColumn{Title = "ct_name"	,type = ColumnType.CT_STRING ,Width = 140,Strin
 			info.id  = id;
 
 			AddToBuffers(info);
-			DataBase.NonQuery(string.Format(addSQL,
+			DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, addSQL,
 				info.name.Replace("'", "''"),
 				info.id,
 				info.deleted ? 1 : 0,
@@ -689,7 +690,7 @@ new GridColumn{Title = "ct_name"	,type = ColumnType.CT_STRING ,Width = 140,Strin
 		{
 			ItemOpQtyInfo info = obj as ItemOpQtyInfo;
 
-			DataBase.NonQuery(string.Format(addSQL,
+			DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, addSQL,
 				info.name.Replace("'", "''"),
 				info.id,
 				info.deleted ? 1 : 0,

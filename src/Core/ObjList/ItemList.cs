@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Collections;
 using System.Data.Common;
+using System.Globalization;
 using GARTEVEX.Core.OLHelper;
 using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.Database;
@@ -454,7 +455,7 @@ namespace GARTEVEX.Core.ObjList
 
         public void UpdateDatabaseRecord(ItemInfo info)
         {
-            DataBase.NonQuery(string.Format(updateSQL,
+            DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, updateSQL,
                     info.name.Replace("'", "''"), info.id, info.deleted ? 1 : 0, info.inactive ? 1 : 0, info.createdon.ToString("yyyyMMdd HH:mm:ss.fff"), info.createdby, info.editon.ToString("yyyyMMdd HH:mm:ss.fff"), info.editdby, info.descr.Replace("'", "''"), info.voucount, info.parent, info.note.Replace("'", "''"), info.prUnit.Replace("'", "''"), info.defSaleUnit, info.defPurcUnit, info.puDigits, info.code.Replace("'", "''"), info.minQty, info.maxQty, info.itemType, info.taxCat, info.hsnSac.Replace("'", "''"), info.prName.Replace("'", "''"), info.isServiceItem ? 1 : 0, info.gstApplicable ? 1 : 0, info.uqc.Replace("'", "''"), info.uqcratio, info.useBatches ? 1 : 0, info.noAffectInv ? 1 : 0));
         }
 
@@ -628,7 +629,7 @@ namespace GARTEVEX.Core.ObjList
 
             this.AddToBuffers(info);
 
-            DataBase.NonQuery(string.Format(addSQL,
+            DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, addSQL,
                     info.name.Replace("'", "''"), info.id, info.deleted ? 1 : 0, info.inactive ? 1 : 0, info.createdon.ToString("yyyyMMdd HH:mm:ss.fff"), info.createdby, info.editon.ToString("yyyyMMdd HH:mm:ss.fff"), info.editdby, info.descr.Replace("'", "''"), info.voucount, info.parent, info.note.Replace("'", "''"), info.prUnit.Replace("'", "''"), info.defSaleUnit, info.defPurcUnit, info.puDigits, info.code.Replace("'", "''"), info.minQty, info.maxQty, info.itemType, info.taxCat, info.hsnSac.Replace("'", "''"), info.prName.Replace("'", "''"), info.isServiceItem ? 1 : 0, info.gstApplicable ? 1 : 0, info.uqc.Replace("'", "''"), info.uqcratio, info.useBatches ? 1 : 0, info.noAffectInv ? 1 : 0));
         }
 
@@ -639,7 +640,7 @@ namespace GARTEVEX.Core.ObjList
 
             this.AddToBuffers(info);
 
-            DataBase.NonQuery(string.Format(addSQL,
+            DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, addSQL,
                     info.name.Replace("'", "''"), info.id, info.deleted ? 1 : 0, info.inactive ? 1 : 0, info.createdon.ToString("yyyyMMdd HH:mm:ss.fff"), info.createdby, info.editon.ToString("yyyyMMdd HH:mm:ss.fff"), info.editdby, info.descr.Replace("'", "''"), info.voucount, info.parent, info.note.Replace("'", "''"), info.prUnit.Replace("'", "''"), info.defSaleUnit, info.defPurcUnit, info.puDigits, info.code.Replace("'", "''"), info.minQty, info.maxQty, info.itemType, info.taxCat, info.hsnSac.Replace("'", "''"), info.prName.Replace("'", "''"), info.isServiceItem ? 1 : 0, info.gstApplicable ? 1 : 0, info.uqc.Replace("'", "''"), info.uqcratio, info.useBatches ? 1 : 0, info.noAffectInv ? 1 : 0));
         }
 
@@ -649,7 +650,7 @@ namespace GARTEVEX.Core.ObjList
         public void gcAddToDB(object obj)
         {
             ItemInfo info = obj as ItemInfo;
-            DataBase.NonQuery(string.Format(addSQL,
+            DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, addSQL,
                     info.name.Replace("'", "''"), info.id, info.deleted ? 1 : 0, info.inactive ? 1 : 0, info.createdon.ToString("yyyyMMdd HH:mm:ss.fff"), info.createdby, info.editon.ToString("yyyyMMdd HH:mm:ss.fff"), info.editdby, info.descr.Replace("'", "''"), info.voucount, info.parent, info.note.Replace("'", "''"), info.prUnit.Replace("'", "''"), info.defSaleUnit, info.defPurcUnit, info.puDigits, info.code.Replace("'", "''"), info.minQty, info.maxQty, info.itemType, info.taxCat, info.hsnSac.Replace("'", "''"), info.prName.Replace("'", "''"), info.isServiceItem ? 1 : 0, info.gstApplicable ? 1 : 0, info.uqc.Replace("'", "''"), info.uqcratio, info.useBatches ? 1 : 0, info.noAffectInv ? 1 : 0));
         }
 

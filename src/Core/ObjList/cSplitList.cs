@@ -1,5 +1,6 @@
 using System;
 using System.Data.Common;
+using System.Globalization;
 using System.Collections.Generic;
 
 using GARTEVEX.Core.Database;
@@ -105,7 +106,7 @@ namespace GARTEVEX.Core.ObjList
 		
 		public void UpdateDatabaseRecord (cSplitInfo info)
 		{
-			DataBase.NonQuery(String.Format(updateSQL, info.id, info.deleted?1:0, info.spOrder, info.asplitId, info.csId, info.Amount));
+			DataBase.NonQuery(String.Format(CultureInfo.InvariantCulture, updateSQL, info.id, info.deleted?1:0, info.spOrder, info.asplitId, info.csId, info.Amount));
 		}
 		
 		public void Create ()
@@ -130,14 +131,14 @@ namespace GARTEVEX.Core.ObjList
 		public void AddWithExsisingId (object obj)
 		{
 			cSplitInfo info = obj as cSplitInfo;
-			DataBase.NonQuery(string.Format(addSQL, info.id, info.deleted?1:0, info.spOrder, info.asplitId, info.csId, info.Amount));
+			DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, addSQL, info.id, info.deleted?1:0, info.spOrder, info.asplitId, info.csId, info.Amount));
 		}
 
 		public void AddNew (object obj)
 		{
 			cSplitInfo info = obj as cSplitInfo;
 			info.id = Guid.NewGuid();
-			DataBase.NonQuery(string.Format(addSQL, info.id, info.deleted?1:0, info.spOrder, info.asplitId, info.csId, info.Amount));
+			DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, addSQL, info.id, info.deleted?1:0, info.spOrder, info.asplitId, info.csId, info.Amount));
 		}
 
 		public cSplitInfo Get (Guid id)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
+using System.Globalization;
 using GARTEVEX.Core.Database;
 
 namespace GARTEVEX.Core.ObjList
@@ -94,7 +95,7 @@ namespace GARTEVEX.Core.ObjList
             info.deleted = false;
             info.objId = objId;
             info.fromDate = fromDate.Date;
-            DataBase.NonQuery(String.Format(addSQL, ((info.deleted) ? (1) : (0)), info.id, info.objId, info.fromDate.ToString("yyyyMMdd HH:mm:ss.fff"), info.cgst, info.sgst, info.igst, info.cess, ((info.isReverseCharge) ? (1) : (0)), info.taxability, ((info.isNoITC) ? (1) : (0)), info.taxGroup, info.ratePercent));
+            DataBase.NonQuery(String.Format(CultureInfo.InvariantCulture, addSQL, ((info.deleted) ? (1) : (0)), info.id, info.objId, info.fromDate.ToString("yyyyMMdd HH:mm:ss.fff"), info.cgst, info.sgst, info.igst, info.cess, ((info.isReverseCharge) ? (1) : (0)), info.taxability, ((info.isNoITC) ? (1) : (0)), info.taxGroup, info.ratePercent));
         }
 
         /// <summary>

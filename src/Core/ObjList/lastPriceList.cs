@@ -1,6 +1,7 @@
 using System;
 using System.Data.SqlClient;
 using System.Data.Common;
+using System.Globalization;
 using System.Collections.Generic;
 
 using GARTEVEX.Core.Database;
@@ -96,7 +97,7 @@ public class lastPriceList
     }
     public void UpdateDatabaseRecord(lastPriceInfo info)
     {
-        DataBase.NonQuery(string.Format(updateSQL, info.deleted ? 1 : 0, info.id, info.item, info.party, info.saledate.ToString("yyyyMMdd"), info.purcdate.ToString("yyyyMMdd"), info.sale, info.purc, info.unit));
+        DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, updateSQL, info.deleted ? 1 : 0, info.id, info.item, info.party, info.saledate.ToString("yyyyMMdd"), info.purcdate.ToString("yyyyMMdd"), info.sale, info.purc, info.unit));
     }
     public void Create()
     {
@@ -117,13 +118,13 @@ public class lastPriceList
     public void AddWithExsisingId(object obj)
     {
         lastPriceInfo info = obj as lastPriceInfo;
-        DataBase.NonQuery(string.Format(addSQL, info.deleted ? 1 : 0, info.id, info.item, info.party, info.saledate.ToString("yyyyMMdd"), info.purcdate.ToString("yyyyMMdd"), info.sale, info.purc, info.unit));
+        DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, addSQL, info.deleted ? 1 : 0, info.id, info.item, info.party, info.saledate.ToString("yyyyMMdd"), info.purcdate.ToString("yyyyMMdd"), info.sale, info.purc, info.unit));
     }
     public void AddNew(object obj)
     {
         lastPriceInfo info = obj as lastPriceInfo;
         info.id = Guid.NewGuid();
-        DataBase.NonQuery(string.Format(addSQL, info.deleted ? 1 : 0, info.id, info.item, info.party, info.saledate.ToString("yyyyMMdd"), info.purcdate.ToString("yyyyMMdd"), info.sale, info.purc, info.unit));
+        DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, addSQL, info.deleted ? 1 : 0, info.id, info.item, info.party, info.saledate.ToString("yyyyMMdd"), info.purcdate.ToString("yyyyMMdd"), info.sale, info.purc, info.unit));
     }
     public lastPriceInfo Get(Guid id)
     {

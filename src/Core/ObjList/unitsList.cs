@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
+using System.Globalization;
 using GARTEVEX.Core.Database;
 
 namespace GARTEVEX.Core.ObjList
@@ -51,12 +52,12 @@ namespace GARTEVEX.Core.ObjList
 
         public void Set(unitsInfo info)
         {
-            DataBase.NonQuery(String.Format(updateSQL, info.name.Replace("'", "''"), info.id, ((info.deleted) ? (1) : (0)), info.itemId, info.ratio, info.digits, ((info.inactive) ? (1) : (0))));
+            DataBase.NonQuery(String.Format(CultureInfo.InvariantCulture, updateSQL, info.name.Replace("'", "''"), info.id, ((info.deleted) ? (1) : (0)), info.itemId, info.ratio, info.digits, ((info.inactive) ? (1) : (0))));
         }
 
         public void AddWithExsisingId(unitsInfo info)
         {
-            DataBase.NonQuery(String.Format(addSQL, info.name.Replace("'", "''"), info.id, ((info.deleted) ? (1) : (0)), info.itemId, info.ratio, info.digits, ((info.inactive) ? (1) : (0))));
+            DataBase.NonQuery(String.Format(CultureInfo.InvariantCulture, addSQL, info.name.Replace("'", "''"), info.id, ((info.deleted) ? (1) : (0)), info.itemId, info.ratio, info.digits, ((info.inactive) ? (1) : (0))));
         }
 
         public void Create()
