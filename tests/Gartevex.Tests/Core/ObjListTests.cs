@@ -132,6 +132,28 @@ namespace Gartevex.Tests.Core
             }
         }
 
+        // A journal with paise posts its amount to the accounts' totals under a comma culture.
+        [Fact]
+        public void JournalWithPaisePostsUnderACommaCulture()
+        {
+            using (TestEngine.NewCompany("Lists"))
+            {
+                CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                try
+                {
+                    Guid owner = Browsers.LedgerTests.NewAccount("Owner", GroupList.PDG_CAP, 0m);
+                    Guid rent = Browsers.LedgerTests.NewAccount("Rent", GroupList.PDG_INDIRECT_EXP, 0m);
+                    Browsers.LedgerTests.Journal(new DateTime(2024, 5, 10), rent, owner, 1250.75m);
+                    Assert.Equal(1250.75m, OLManager.Accounts.GetClosingBalance(rent, new DateTime(2024, 6, 30)));
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
+                }
+            }
+        }
+
         [Fact]
         public void RemindersListInOrderOfTheDaysLeft()
         {
