@@ -144,10 +144,10 @@ namespace GARTEVEX.Core.Browsers
                     {
                         //schedule calculation for this epxression
                         pending = true;
-                        compColExpr ambka = new compColExpr();
-                        exprList.Add(ambka);
-                        ambka.szExpr = "";
-                        ambka.col = nRegularCols + i;
+                        compColExpr expr = new compColExpr();
+                        exprList.Add(expr);
+                        expr.szExpr = "";
+                        expr.col = nRegularCols + i;
                         // The second pass rebuilds the text with variable letters in place of [id]
                         // tokens. For example, "[Qty]\t*\t[Rate]" becomes "A*B" when those columns
                         // received A and B.
@@ -159,20 +159,20 @@ namespace GARTEVEX.Core.Browsers
                                 colnum = br.FindColumnIndex(new BrColId(arr[s].Substring(1, arr[s].Length - 2)));
                                 if (colnum != -1)
                                 {
-                                    ambka.szExpr += cache[colnum];
-                                    ambka.srcVars.Add(cache[colnum]);
+                                    expr.szExpr += cache[colnum];
+                                    expr.srcVars.Add(cache[colnum]);
                                 }
                                 else
                                 {
-                                    ambka.szExpr += arr[s];
+                                    expr.szExpr += arr[s];
                                 }
                             }
                             else
                             {
-                                ambka.szExpr += arr[s];
+                                expr.szExpr += arr[s];
                             }
                         }
-                        cols[nRegularCols + i] = ambka;
+                        cols[nRegularCols + i] = expr;
                     }
                 }//for compcols
             }//while
