@@ -200,12 +200,12 @@ namespace Gartevex.LorroVik.Engine.Fields
         /// </summary>
         public  void ValidateAndReadValue()
         {
-            bool ernw = false;
+            bool justRead = false;
             if (!this.IsFieldRead)
             {
                 this.Error = "";
                 FldValidateAndReadValue();
-                ernw = true;
+                justRead = true;
             }
             if (this.Error == "")
             {
@@ -214,7 +214,7 @@ namespace Gartevex.LorroVik.Engine.Fields
                     // err_blank_fld is a format string whose {0} receives the label text.
                     this.Error = string.Format(StrTable.GetString("err_blank_fld"), this.label.Text);
                 }
-                else if (ernw)
+                else if (justRead)
                     this.Error = ValidateValue();
             }
            
