@@ -410,12 +410,12 @@ namespace Gartevex.Core.Browsers.Logic {
 			if (data.prms.accList == null)
 				return;
 
-			using (AccountsLoop afdr = new AccountsLoop()) {
-				while (afdr.Read()) {
-					if (!IsIdInList(afdr.Id, data.prms.accList))
+			using (AccountsLoop loop = new AccountsLoop()) {
+				while (loop.Read()) {
+					if (!IsIdInList(loop.Id, data.prms.accList))
 						continue;				
 	
-					Guid accId = afdr.Id;
+					Guid accId = loop.Id;
 					AccountInfo acc = (AccountInfo)OLManager.Accounts.gcGet(accId);
 
 					// An account is dead when its opening balance, debits and credits are all
