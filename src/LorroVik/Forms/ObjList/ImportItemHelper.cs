@@ -703,19 +703,19 @@ namespace Gartevex.LorroVik.Forms.ObjList
                         // There is one opening record per item and godown. If none exists, a
                         // missing column means zero. If one exists, a missing column keeps the
                         // stored figure.
-                        ItemOpQtyInfo qptp = OLManager.ItemOpQtys.GetBalVal(itmInfo.id, selectedGodown);
-                        if (qptp == null) {
-                            qptp = new ItemOpQtyInfo();
-                            qptp.SetDefaults();
-                            qptp.godown = selectedGodown;
-                            qptp.item = itmInfo.id;
-                            qptp.opbal = openingBalance == null ? 0 : (decimal)openingBalance;
-                            qptp.opval = openingValue == null ? 0 : (decimal)openingValue;
-                            OLManager.ItemOpQtys.SetBalVal(qptp);
+                        ItemOpQtyInfo opQty = OLManager.ItemOpQtys.GetBalVal(itmInfo.id, selectedGodown);
+                        if (opQty == null) {
+                            opQty = new ItemOpQtyInfo();
+                            opQty.SetDefaults();
+                            opQty.godown = selectedGodown;
+                            opQty.item = itmInfo.id;
+                            opQty.opbal = openingBalance == null ? 0 : (decimal)openingBalance;
+                            opQty.opval = openingValue == null ? 0 : (decimal)openingValue;
+                            OLManager.ItemOpQtys.SetBalVal(opQty);
                         } else {
-                            qptp.opbal = openingBalance == null ? qptp.opbal : (decimal)openingBalance;
-                            qptp.opval = openingValue == null ? qptp.opval : (decimal)openingValue;
-                            OLManager.ItemOpQtys.SetBalVal(qptp);
+                            opQty.opbal = openingBalance == null ? opQty.opbal : (decimal)openingBalance;
+                            opQty.opval = openingValue == null ? opQty.opval : (decimal)openingValue;
+                            OLManager.ItemOpQtys.SetBalVal(opQty);
                         }
 
                         OLManager.plHeaders.SetDefaultPrices(itmInfo.id, salePr, purcPr);
@@ -726,13 +726,13 @@ namespace Gartevex.LorroVik.Forms.ObjList
 						OLManager.Items.gcAdd(itmInfo);
                         cachedFields.AddNew(itmInfo.id);
 
-                        ItemOpQtyInfo qptp = new ItemOpQtyInfo();
-                        qptp.SetDefaults();
-                        qptp.godown = selectedGodown;
-                        qptp.item = itmInfo.id;
-                        qptp.opbal = openingBalance == null ? 0 : (decimal)openingBalance;
-                        qptp.opval = openingValue == null ? 0 : (decimal)openingValue;
-                        OLManager.ItemOpQtys.SetBalVal(qptp);
+                        ItemOpQtyInfo opQty = new ItemOpQtyInfo();
+                        opQty.SetDefaults();
+                        opQty.godown = selectedGodown;
+                        opQty.item = itmInfo.id;
+                        opQty.opbal = openingBalance == null ? 0 : (decimal)openingBalance;
+                        opQty.opval = openingValue == null ? 0 : (decimal)openingValue;
+                        OLManager.ItemOpQtys.SetBalVal(opQty);
                         OLManager.plHeaders.SetDefaultPrices(itmInfo.id, salePr, purcPr);
 
 					}
