@@ -735,12 +735,12 @@ namespace GARTEVEX.Core.ObjList
 			//
 			if(PrevYearDet)
 			{
-				DateTime psson = ason.AddYears(-1);
+				DateTime prevAson = ason.AddYears(-1);
 
 				List<BSPLEnty> oldliablilities;
 				List<BSPLEnty> oldassets;
 
-				ComputeBalanceSheet_slow(psson, prog, false, true, out oldliablilities, out oldassets, false);
+				ComputeBalanceSheet_slow(prevAson, prog, false, true, out oldliablilities, out oldassets, false);
 				
 				MergeBSPLEntries(liablilities, assets, oldliablilities, oldassets);
 			}
@@ -998,12 +998,12 @@ namespace GARTEVEX.Core.ObjList
 			//
 			if(PrevYearDet)
 			{
-				DateTime psson = ason.AddYears(-1);
+				DateTime prevAson = ason.AddYears(-1);
 
 				List<BSPLEnty> oldliablilities;
 				List<BSPLEnty> oldassets;
 
-				ComputeBalanceSheet(psson, prog, false, true, out oldliablilities, out oldassets, false);
+				ComputeBalanceSheet(prevAson, prog, false, true, out oldliablilities, out oldassets, false);
 				
 				MergeBSPLEntries(liablilities, assets, oldliablilities, oldassets);
 			}
