@@ -679,7 +679,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
             decimal tTamt, tIamt, tIqty;
             bool ibn;
             ItemInfo ii;
-            Guid zcat, zcal;
+            Guid taxCat, taxCalc;
             List<GridColumn> iColumns = new List<GridColumn>();
             GridColumn tcc;
             CachedCustomFields ccf = new CachedCustomFields();
@@ -798,21 +798,21 @@ namespace Gartevex.LorroVik.Forms.VouEdit
                 // an item are expected to carry none.
                 if (!CompSettingManager.settings.IsIndiaGST)
                 {
-                    zcal = Guid.Empty;
+                    taxCalc = Guid.Empty;
                     ii = (ItemInfo)OLManager.Items.gcGet(vou.aSplit[j].aSplit.item);
                     if (ii != null)
                     {
-                        zcat = ii.taxCat;
-                        if (zcat != Guid.Empty)
-                            zcal = OLManager.TaxCats.GetActiveCalc(zcat, vou.hdr.spType, edInfo.EditedDate);
+                        taxCat = ii.taxCat;
+                        if (taxCat != Guid.Empty)
+                            taxCalc = OLManager.TaxCats.GetActiveCalc(taxCat, vou.hdr.spType, edInfo.EditedDate);
                         else
-                            zcal = Guid.Empty;
+                            taxCalc = Guid.Empty;
                     }
-                    if (zcal != vou.aSplit[j].aSplit.taxcalc)
+                    if (taxCalc != vou.aSplit[j].aSplit.taxcalc)
                     {
                         iSourceData.SetRowError("e_taxcalc_mm",
                             (vou.aSplit[j].aSplit.taxcalc == Guid.Empty) ? "None" : OLManager.TaxCalcs.GetName(vou.aSplit[j].aSplit.taxcalc),
-                            OLManager.TaxCalcs.GetName(zcal)
+                            OLManager.TaxCalcs.GetName(taxCalc)
                             );
                     }
                 }
