@@ -204,10 +204,10 @@ namespace GARTEVEX.Core.ObjList {
         //*****************************************************************
 
         public int Find(object id) {
-            System.Guid redm = (System.Guid)id;
+            System.Guid roleId = (System.Guid)id;
 
             for (int i = 0; i < visibleList.Count; i++) {
-                if (visibleList[i].id == redm) {
+                if (visibleList[i].id == roleId) {
                     return i;
                 }
             }
