@@ -34,15 +34,15 @@ namespace GARTEVEX.Core.ObjList
         {
             while (rs.Read())
             {
-		osbRefInfo accInfo = new osbRefInfo();
-		accInfo.SetDefaults();
-                accInfo.id = (Guid)rs[0];
-                accInfo.deleted = (bool)rs[1];
-                accInfo.drVou = (Guid)rs[2];
-                accInfo.crVou = (Guid)rs[3];
-                accInfo.osAmt = (decimal)rs[4];
-                accInfo.acc = (Guid)rs[5];
-                if (includeDeleted || !accInfo.deleted) return accInfo;
+		osbRefInfo refInfo = new osbRefInfo();
+		refInfo.SetDefaults();
+                refInfo.id = (Guid)rs[0];
+                refInfo.deleted = (bool)rs[1];
+                refInfo.drVou = (Guid)rs[2];
+                refInfo.crVou = (Guid)rs[3];
+                refInfo.osAmt = (decimal)rs[4];
+                refInfo.acc = (Guid)rs[5];
+                if (includeDeleted || !refInfo.deleted) return refInfo;
             }
             return null;
         }
@@ -74,15 +74,15 @@ namespace GARTEVEX.Core.ObjList
         {
             while (rs.Read())
             {
-		osbRefInfo accInfo = new osbRefInfo();
-		accInfo.SetDefaults();
-                accInfo.id = (Guid)rs[0];
-                accInfo.deleted = (bool)rs[1];
-                accInfo.drVou = (Guid)rs[2];
-                accInfo.crVou = (Guid)rs[3];
-                accInfo.osAmt = (decimal)rs[4];
-                accInfo.acc = (Guid)rs[5];
-                return accInfo;
+		osbRefInfo refInfo = new osbRefInfo();
+		refInfo.SetDefaults();
+                refInfo.id = (Guid)rs[0];
+                refInfo.deleted = (bool)rs[1];
+                refInfo.drVou = (Guid)rs[2];
+                refInfo.crVou = (Guid)rs[3];
+                refInfo.osAmt = (decimal)rs[4];
+                refInfo.acc = (Guid)rs[5];
+                return refInfo;
             }
             return null;
         }
@@ -94,20 +94,20 @@ namespace GARTEVEX.Core.ObjList
         public osbRefInfo GetFromDatabase(Guid id)
         {
             DbDataReader rs;
-            osbRefInfo accong = null;
+            osbRefInfo refInfo = null;
             rs = DataBase.Reader(string.Format(getItemSQL, id));
             if (rs.Read())
             {
-                accong = new osbRefInfo();
-                accong.id = (Guid)rs[0];
-                accong.deleted = (bool)rs[1];
-                accong.drVou = (Guid)rs[2];
-                accong.crVou = (Guid)rs[3];
-                accong.osAmt = (decimal)rs[4];
-                accong.acc = (Guid)rs[5];
+                refInfo = new osbRefInfo();
+                refInfo.id = (Guid)rs[0];
+                refInfo.deleted = (bool)rs[1];
+                refInfo.drVou = (Guid)rs[2];
+                refInfo.crVou = (Guid)rs[3];
+                refInfo.osAmt = (decimal)rs[4];
+                refInfo.acc = (Guid)rs[5];
             }
             rs.Close();
-            return accong;
+            return refInfo;
         }
 
         /// <summary>
@@ -146,22 +146,22 @@ namespace GARTEVEX.Core.ObjList
         /// </summary>
         public void Delete(object obj)
         {
-            osbRefInfo accInfo = obj as osbRefInfo;
-            accInfo.deleted = true;
-            UpdateDatabaseRecord(accInfo);
+            osbRefInfo refInfo = obj as osbRefInfo;
+            refInfo.deleted = true;
+            UpdateDatabaseRecord(refInfo);
         }
 
         public void Set(object obj)
         {
-            osbRefInfo accInfo = obj as osbRefInfo;
-            UpdateDatabaseRecord(accInfo);
+            osbRefInfo refInfo = obj as osbRefInfo;
+            UpdateDatabaseRecord(refInfo);
         }
 
         public void AddWithExsisingId(object obj)
         {
-            osbRefInfo accInfo = obj as osbRefInfo;
+            osbRefInfo refInfo = obj as osbRefInfo;
             DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, addSQL,
-                accInfo.id, accInfo.deleted ? 1 : 0, accInfo.drVou, accInfo.crVou, accInfo.osAmt, accInfo.acc));
+                refInfo.id, refInfo.deleted ? 1 : 0, refInfo.drVou, refInfo.crVou, refInfo.osAmt, refInfo.acc));
         }
 
         /// <summary>
@@ -169,10 +169,10 @@ namespace GARTEVEX.Core.ObjList
         /// </summary>
         public void AddNew(object obj)
         {
-            osbRefInfo accInfo = obj as osbRefInfo;
-            accInfo.id = Guid.NewGuid();
+            osbRefInfo refInfo = obj as osbRefInfo;
+            refInfo.id = Guid.NewGuid();
             DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, addSQL,
-                accInfo.id, accInfo.deleted ? 1 : 0, accInfo.drVou, accInfo.crVou, accInfo.osAmt, accInfo.acc));
+                refInfo.id, refInfo.deleted ? 1 : 0, refInfo.drVou, refInfo.crVou, refInfo.osAmt, refInfo.acc));
         }
 
         public osbRefInfo Get(Guid id)
@@ -188,7 +188,7 @@ namespace GARTEVEX.Core.ObjList
         public List<osbRefInfo> GetList(string condition)
         {
             DbDataReader rs;
-            osbRefInfo accInfo;
+            osbRefInfo refInfo;
             List<osbRefInfo> list = new List<osbRefInfo>();
             string cond;
             if ((condition == null) || (condition == ""))
@@ -203,15 +203,15 @@ namespace GARTEVEX.Core.ObjList
 		+"from tblosbRef with(nolock) where " + cond);
                     while (rs.Read())
                     {
-                        accInfo = new osbRefInfo();
-                        accInfo.id = (Guid)rs[0];
-                        accInfo.deleted = (bool)rs[1];
-                        accInfo.drVou = (Guid)rs[2];
-                        accInfo.crVou = (Guid)rs[3];
-                        accInfo.osAmt = (decimal)rs[4];
-                        accInfo.acc = (Guid)rs[5];
+                        refInfo = new osbRefInfo();
+                        refInfo.id = (Guid)rs[0];
+                        refInfo.deleted = (bool)rs[1];
+                        refInfo.drVou = (Guid)rs[2];
+                        refInfo.crVou = (Guid)rs[3];
+                        refInfo.osAmt = (decimal)rs[4];
+                        refInfo.acc = (Guid)rs[5];
 
-                        list.Add(accInfo);
+                        list.Add(refInfo);
                     }
             rs.Close();
             return list;
@@ -221,7 +221,7 @@ namespace GARTEVEX.Core.ObjList
         {
             DbDataReader rs;
 
-            osbRefInfo accInfo;
+            osbRefInfo refInfo;
             List<osbRefInfo> list = new List<osbRefInfo>();
             string cond;
 
@@ -240,15 +240,15 @@ namespace GARTEVEX.Core.ObjList
 		+"from tblosbRef with(nolock) where " + cond);
             while (rs.Read())
             {
-                accInfo = new osbRefInfo();
-                accInfo.id = (Guid)rs[0];
-                accInfo.deleted = (bool)rs[1];
-                accInfo.drVou = (Guid)rs[2];
-                accInfo.crVou = (Guid)rs[3];
-                accInfo.osAmt = (decimal)rs[4];
-                accInfo.acc = (Guid)rs[5];
+                refInfo = new osbRefInfo();
+                refInfo.id = (Guid)rs[0];
+                refInfo.deleted = (bool)rs[1];
+                refInfo.drVou = (Guid)rs[2];
+                refInfo.crVou = (Guid)rs[3];
+                refInfo.osAmt = (decimal)rs[4];
+                refInfo.acc = (Guid)rs[5];
 
-                list.Add(accInfo);
+                list.Add(refInfo);
             }
             rs.Close();
             return list;

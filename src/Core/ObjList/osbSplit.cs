@@ -30,14 +30,14 @@ namespace GARTEVEX.Core.ObjList
         {
             while (rs.Read())
             {
-		osbSplitInfo costctrInfo = new osbSplitInfo();
-		costctrInfo.SetDefaults();
-                costctrInfo.id = (Guid)rs[0];
-                costctrInfo.deleted = (bool)rs[1];
-                costctrInfo.splitId = (Guid)rs[2];
-                costctrInfo.refId = (Guid)rs[3];
-                costctrInfo.amt = (decimal)rs[4];
-                if (includeDeleted || !costctrInfo.deleted) return costctrInfo;
+		osbSplitInfo splitInfo = new osbSplitInfo();
+		splitInfo.SetDefaults();
+                splitInfo.id = (Guid)rs[0];
+                splitInfo.deleted = (bool)rs[1];
+                splitInfo.splitId = (Guid)rs[2];
+                splitInfo.refId = (Guid)rs[3];
+                splitInfo.amt = (decimal)rs[4];
+                if (includeDeleted || !splitInfo.deleted) return splitInfo;
             }
             return null;
         }
@@ -68,14 +68,14 @@ namespace GARTEVEX.Core.ObjList
         {
             while (rs.Read())
             {
-		osbSplitInfo costctrInfo = new osbSplitInfo();
-		costctrInfo.SetDefaults();
-                costctrInfo.id = (Guid)rs[0];
-                costctrInfo.deleted = (bool)rs[1];
-                costctrInfo.splitId = (Guid)rs[2];
-                costctrInfo.refId = (Guid)rs[3];
-                costctrInfo.amt = (decimal)rs[4];
-                return costctrInfo;
+		osbSplitInfo splitInfo = new osbSplitInfo();
+		splitInfo.SetDefaults();
+                splitInfo.id = (Guid)rs[0];
+                splitInfo.deleted = (bool)rs[1];
+                splitInfo.splitId = (Guid)rs[2];
+                splitInfo.refId = (Guid)rs[3];
+                splitInfo.amt = (decimal)rs[4];
+                return splitInfo;
             }
             return null;
         }
@@ -86,19 +86,19 @@ namespace GARTEVEX.Core.ObjList
         public osbSplitInfo GetFromDatabase(Guid id)
         {
             DbDataReader rs;
-            osbSplitInfo accong = null;
+            osbSplitInfo splitInfo = null;
             rs = DataBase.Reader(string.Format(getItemSQL, id));
             if (rs.Read())
             {
-                accong = new osbSplitInfo();
-                accong.id = (Guid)rs[0];
-                accong.deleted = (bool)rs[1];
-                accong.splitId = (Guid)rs[2];
-                accong.refId = (Guid)rs[3];
-                accong.amt = (decimal)rs[4];
+                splitInfo = new osbSplitInfo();
+                splitInfo.id = (Guid)rs[0];
+                splitInfo.deleted = (bool)rs[1];
+                splitInfo.splitId = (Guid)rs[2];
+                splitInfo.refId = (Guid)rs[3];
+                splitInfo.amt = (decimal)rs[4];
             }
             rs.Close();
-            return accong;
+            return splitInfo;
         }
 
         /// <summary>
@@ -136,22 +136,22 @@ namespace GARTEVEX.Core.ObjList
         /// </summary>
         public void Delete(object obj)
         {
-            osbSplitInfo costctrInfo = obj as osbSplitInfo;
-            costctrInfo.deleted = true;
-            UpdateDatabaseRecord(costctrInfo);
+            osbSplitInfo splitInfo = obj as osbSplitInfo;
+            splitInfo.deleted = true;
+            UpdateDatabaseRecord(splitInfo);
         }
 
         public void Set(object obj)
         {
-            osbSplitInfo costctrInfo = obj as osbSplitInfo;
-            UpdateDatabaseRecord(costctrInfo);
+            osbSplitInfo splitInfo = obj as osbSplitInfo;
+            UpdateDatabaseRecord(splitInfo);
         }
 
         public void AddWithExsisingId(object obj)
         {
-            osbSplitInfo costctrInfo = obj as osbSplitInfo;
+            osbSplitInfo splitInfo = obj as osbSplitInfo;
             DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, addSQL,
-                costctrInfo.id, costctrInfo.deleted ? 1 : 0, costctrInfo.splitId, costctrInfo.refId, costctrInfo.amt));
+                splitInfo.id, splitInfo.deleted ? 1 : 0, splitInfo.splitId, splitInfo.refId, splitInfo.amt));
         }
 
         /// <summary>
@@ -159,10 +159,10 @@ namespace GARTEVEX.Core.ObjList
         /// </summary>
         public void AddNew(object obj)
         {
-            osbSplitInfo costctrInfo = obj as osbSplitInfo;
-            costctrInfo.id = Guid.NewGuid();
+            osbSplitInfo splitInfo = obj as osbSplitInfo;
+            splitInfo.id = Guid.NewGuid();
             DataBase.NonQuery(string.Format(CultureInfo.InvariantCulture, addSQL,
-                costctrInfo.id, costctrInfo.deleted ? 1 : 0, costctrInfo.splitId, costctrInfo.refId, costctrInfo.amt));
+                splitInfo.id, splitInfo.deleted ? 1 : 0, splitInfo.splitId, splitInfo.refId, splitInfo.amt));
         }
 
         public osbSplitInfo Get(Guid id)
@@ -177,7 +177,7 @@ namespace GARTEVEX.Core.ObjList
         public List<osbSplitInfo> GetList(string condition)
         {
             DbDataReader rs;
-            osbSplitInfo costctrInfo;
+            osbSplitInfo splitInfo;
             List<osbSplitInfo> list = new List<osbSplitInfo>();
             string cond;
             if ((condition == null) || (condition == ""))
@@ -192,14 +192,14 @@ namespace GARTEVEX.Core.ObjList
 		+"from tblosbSplit with(nolock) where " + cond);
                     while (rs.Read())
                     {
-                        costctrInfo = new osbSplitInfo();
-                        costctrInfo.id = (Guid)rs[0];
-                        costctrInfo.deleted = (bool)rs[1];
-                        costctrInfo.splitId = (Guid)rs[2];
-                        costctrInfo.refId = (Guid)rs[3];
-                        costctrInfo.amt = (decimal)rs[4];
+                        splitInfo = new osbSplitInfo();
+                        splitInfo.id = (Guid)rs[0];
+                        splitInfo.deleted = (bool)rs[1];
+                        splitInfo.splitId = (Guid)rs[2];
+                        splitInfo.refId = (Guid)rs[3];
+                        splitInfo.amt = (decimal)rs[4];
 
-                        list.Add(costctrInfo);
+                        list.Add(splitInfo);
                     }
             rs.Close();
             return list;
@@ -209,7 +209,7 @@ namespace GARTEVEX.Core.ObjList
         {
             DbDataReader rs;
 
-            osbSplitInfo costctrInfo;
+            osbSplitInfo splitInfo;
             List<osbSplitInfo> list = new List<osbSplitInfo>();
             string cond;
 
@@ -227,14 +227,14 @@ namespace GARTEVEX.Core.ObjList
 		+"from tblosbSplit with(nolock) where " + cond);
             while (rs.Read())
             {
-                costctrInfo = new osbSplitInfo();
-                costctrInfo.id = (Guid)rs[0];
-                costctrInfo.deleted = (bool)rs[1];
-                costctrInfo.splitId = (Guid)rs[2];
-                costctrInfo.refId = (Guid)rs[3];
-                costctrInfo.amt = (decimal)rs[4];
+                splitInfo = new osbSplitInfo();
+                splitInfo.id = (Guid)rs[0];
+                splitInfo.deleted = (bool)rs[1];
+                splitInfo.splitId = (Guid)rs[2];
+                splitInfo.refId = (Guid)rs[3];
+                splitInfo.amt = (decimal)rs[4];
 
-                list.Add(costctrInfo);
+                list.Add(splitInfo);
             }
             rs.Close();
             return list;
