@@ -685,7 +685,7 @@ namespace Gartevex.LorroVik.PanelControls
 						return;
 
 					bool ok = false;
-					bool mvft, mvnt;
+					bool movePrev, moveNext;
 					bool hasEditedVoucher;
 
 					// When a voucherSelected handler is set, voucher editing is passed to it and the list is
@@ -705,14 +705,14 @@ namespace Gartevex.LorroVik.PanelControls
 					// at the end if any voucher was edited.
 					while (true)
 					{
-						hasEditedVoucher = VoucherList.EditVoucher(id, true, HasPrevVou(curData.curRow, id), HasNextVou(curData.curRow, id), out mvft, out mvnt);
+						hasEditedVoucher = VoucherList.EditVoucher(id, true, HasPrevVou(curData.curRow, id), HasNextVou(curData.curRow, id), out movePrev, out moveNext);
 						if (hasEditedVoucher)
 							ok = true;
-						if (!mvft && !mvnt)
+						if (!movePrev && !moveNext)
 							break;
 
 						newrow = curData.curRow;
-						if (mvft)
+						if (movePrev)
 						{
 							Debug.Assert(id != Guid.Empty);
 							id = GetPrevVou(curData.curRow, id, out newrow);
@@ -720,7 +720,7 @@ namespace Gartevex.LorroVik.PanelControls
 								break;
 						}
 
-						if (mvnt)
+						if (moveNext)
 						{
 							Debug.Assert(id != Guid.Empty);
 							id = GetNextVou(curData.curRow, id, out newrow);
