@@ -218,8 +218,8 @@ namespace Gartevex.Core.GST {
                     Push(action.nextScreen);
                     break;
                 case list_drillin_action_type.edit_voucher:
-                    bool canedit, needsop;
-                    GARTEVEX.Core.OLHelper.VoucherList.EditVoucher(action.vouid, false, false, false, out canedit, out needsop );
+                    bool prev, next;
+                    GARTEVEX.Core.OLHelper.VoucherList.EditVoucher(action.vouid, false, false, false, out prev, out next );
                     break;
                 }
             }

@@ -297,9 +297,9 @@ namespace Gartevex.LorroVik.Forms.Reminder
                     break;
                 case RemindrEntryInfo.Voucher:
                     {
-                        bool AUTOOPEN;
-                        bool ONSETTINGS;
-                        VoucherList.EditVoucher(info.atchobj, false, false, false, out AUTOOPEN, out ONSETTINGS);
+                        bool prev;
+                        bool next;
+                        VoucherList.EditVoucher(info.atchobj, false, false, false, out prev, out next);
                     }
                     break;
             }
