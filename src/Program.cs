@@ -129,8 +129,8 @@ namespace Gartevex
                 Company.MarkClosedOnexception();
             }
             catch (Exception) { }
-            Gartevex.LorroVik.Forms.Comp.frmErrorReport ererp = new Gartevex.LorroVik.Forms.Comp.frmErrorReport(report);
-            ererp.ShowDialog();
+            Gartevex.LorroVik.Forms.Comp.frmErrorReport frm = new Gartevex.LorroVik.Forms.Comp.frmErrorReport(report);
+            frm.ShowDialog();
 
             Company.Close();
             UsageInfo.CloseAndSave();
