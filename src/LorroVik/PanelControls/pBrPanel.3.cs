@@ -400,14 +400,14 @@ namespace Gartevex.LorroVik.PanelControls
                 (c == curData.curCol ? "br_hdrftr_sel" : "br_hdrftr");
             Brush br = UIUtils.aqcols.GetSolidBrush(c == curData.curCol ? "br_hdrftr_txt_sel" : "br_hdrftr_txt");
             Font curFont = curData.sortOpt.IsFirstSortColumn(curData.visibleColumns[c].index) ? brFontBold : brFont;
-            string sArab = null, eArab = null;
+            string leftTitle = null, rightTitle = null;
             UIUtils.aqcols.FillRect(g, cellRect, bkCol);
             // For a split column, the title is drawn without wrapping, and two extra titles fill
             // the right and left halves of the lower half.
             if (curData.IsSplitColumn(c))
             {
-                sArab = curData.GetLeftTitleString(c);
-                eArab = curData.GetRightTitleString(c);
+                leftTitle = curData.GetLeftTitleString(c);
+                rightTitle = curData.GetRightTitleString(c);
             }
             Bitmap sIcon = GetSortImage(curData.visibleColumns[c].index);
             if (sIcon != null)
@@ -429,14 +429,14 @@ namespace Gartevex.LorroVik.PanelControls
                     br,
                     textRect,
                     curData.cols[curData.visibleColumns[c].index].alignment == ColumnAlignment.center
-                        ? (sArab == null ? sfCenterWrap : sfCenter)
+                        ? (leftTitle == null ? sfCenterWrap : sfCenter)
                         : (curData.cols[curData.visibleColumns[c].index].alignment == ColumnAlignment.right
-                            ? (sArab == null ? sfRightWrap : sfRight)
-                            : (sArab == null ? sfLeftWrap : sfLeft)
+                            ? (leftTitle == null ? sfRightWrap : sfRight)
+                            : (leftTitle == null ? sfLeftWrap : sfLeft)
                         )
                         );
 
-            if (sArab != null)
+            if (leftTitle != null)
             {
                 Rectangle sTr = cellRect;
                 sTr.Y += cellRect.Height / 2;
@@ -447,13 +447,13 @@ namespace Gartevex.LorroVik.PanelControls
                 Rectangle eTr = sTr;
                 eTr.X += width2;
                 g.DrawString(
-                    sArab,
+                    leftTitle,
                     curFont,
                     br,
                     sTr,
                     sfRight);
                 g.DrawString(
-                    eArab,
+                    rightTitle,
                     curFont,
                     br,
                     eTr,
