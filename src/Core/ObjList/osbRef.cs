@@ -177,8 +177,7 @@ namespace GARTEVEX.Core.ObjList
 
         public osbRefInfo Get(Guid id)
         {
-            var info = GetFromDatabase(id);
-            return info;
+            return GetFromDatabase(id);
         }
 
         /// <summary>

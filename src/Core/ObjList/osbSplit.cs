@@ -167,8 +167,7 @@ namespace GARTEVEX.Core.ObjList
 
         public osbSplitInfo Get(Guid id)
         {
-            var info = GetFromDatabase(id);
-            return info;
+            return GetFromDatabase(id);
         }
 
         /// <summary>
