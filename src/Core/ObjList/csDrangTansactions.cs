@@ -96,7 +96,7 @@ namespace GARTEVEX.Core.ObjList
             }
             else
             {
-                return ((decimal)0);
+                return 0;
             }
         }
         public decimal GetCr(Guid acc)
@@ -107,7 +107,7 @@ namespace GARTEVEX.Core.ObjList
             }
             else
             {
-                return ((decimal)0);
+                return 0;
             }
         }
 
