@@ -25,7 +25,7 @@ namespace Gartevex.LorroVik.Forms.Comp
     private void frmRestoreCE_Load(object sender, EventArgs e)
     {
       // The handler ignores its arguments, so passing nulls here is accepted.
-      this.tabControl1_SelectedIndexChanged((object) null, (EventArgs) null);
+      this.tabControl1_SelectedIndexChanged(null, null);
       this.bkups = BackupManager.GetBackupList();
       foreach (CompanyBackups bkup in this.bkups)
         this.lstComp.Items.Add((object) bkup);
