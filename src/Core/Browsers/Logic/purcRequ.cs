@@ -73,7 +73,7 @@ namespace Gartevex.Core.Browsers.Logic
             // Each loop below scans one kind of outstanding document. The open quantity of a line
             // is qty minus adjQty. Lines with no item, and lines that are fully adjusted, are
             // skipped.
-            using (var olp = new OSDocLoop(data.prms.dr, VouKind.purc, 10, System.Guid.Empty))
+            using (var olp = new OSDocLoop(data.prms.dr, VouKind.purc, const_voutype.poout, System.Guid.Empty))
             {
                 while (olp.Read())
                     foreach (CashedASplitInfo cs in olp.info.aSplit)
@@ -88,7 +88,7 @@ namespace Gartevex.Core.Browsers.Logic
                             }		
             }
             // Same scan as above, for a different document kind, collected into cmptPoPdTo.
-            using (var olp = new OSDocLoop(data.prms.dr, VouKind.sale, 9, System.Guid.Empty))
+            using (var olp = new OSDocLoop(data.prms.dr, VouKind.sale, const_voutype.poin, System.Guid.Empty))
             {
                 while (olp.Read())
                     foreach (CashedASplitInfo cs in olp.info.aSplit)
@@ -100,7 +100,7 @@ namespace Gartevex.Core.Browsers.Logic
                             }		
             }
             // Same scan, collected into cmptPdDeld.
-            using (var olp = new OSDocLoop(data.prms.dr, VouKind.sale, 6, System.Guid.Empty))
+            using (var olp = new OSDocLoop(data.prms.dr, VouKind.sale, const_voutype.sales, System.Guid.Empty))
             {
                 while (olp.Read())
                     foreach (CashedASplitInfo cs in olp.info.aSplit)
@@ -112,7 +112,7 @@ namespace Gartevex.Core.Browsers.Logic
                             }		
             }
             // Same scan, collected into cmptPrdRef.
-            using (var olp = new OSDocLoop(data.prms.dr, VouKind.purc, 4, System.Guid.Empty))
+            using (var olp = new OSDocLoop(data.prms.dr, VouKind.purc, const_voutype.purchase, System.Guid.Empty))
             {
                 while (olp.Read())
                     foreach (CashedASplitInfo cs in olp.info.aSplit)
@@ -124,7 +124,7 @@ namespace Gartevex.Core.Browsers.Logic
                             }		
             }
             // Same scan, collected into cmptPoPdFr.
-            using (var olp = new OSDocLoop(data.prms.dr, VouKind.sale, 16, System.Guid.Empty))
+            using (var olp = new OSDocLoop(data.prms.dr, VouKind.sale, const_voutype.saleRet, System.Guid.Empty))
             {
                 while (olp.Read())
                     foreach (CashedASplitInfo cs in olp.info.aSplit)
@@ -136,7 +136,7 @@ namespace Gartevex.Core.Browsers.Logic
                             }		
             }
             // Same scan, collected into cmptPrdDeld.
-            using (var olp = new OSDocLoop(data.prms.dr, VouKind.purc, 17, System.Guid.Empty))
+            using (var olp = new OSDocLoop(data.prms.dr, VouKind.purc, const_voutype.purcRet, System.Guid.Empty))
             {
                 while (olp.Read())
                     foreach (CashedASplitInfo cs in olp.info.aSplit)
