@@ -841,8 +841,8 @@ namespace Gartevex.Core.GST
 
                 // For LUT and EOU party types, the location is set from the type and not from the
                 // address state.
-                bool lut = vou.hdr.partyType == 4;
-                bool eou = vou.hdr.partyType == 5;
+                bool lut = vou.hdr.partyType == iePartyType.foreign;
+                bool eou = vou.hdr.partyType == iePartyType.sez;
                 if (vou.aSplit.Count > 0)
                 {
                     var acc = (AccountInfo)OLManager.Accounts.gcGet(vou.aSplit[0].aSplit.acc);
