@@ -55,8 +55,7 @@ namespace Gartevex.Engine.AQVars
                 // Opening balance is taken at the start of the report range, closing balance at
                 // its end.
                 case "opening": return new VCAmount(OLManager.Accounts.GetOpeningBalance(info.id, rootContext.dateRange.From));
-                // Closing is fetched as an absolute value, so it loses the Dr/Cr sign that opening
-                // keeps.
+                // Closing keeps its sign too; "Abs" means counted from the earliest date.
                 case "closing": return new VCAmount(OLManager.Accounts.GetClosingBalanceAbs(info.id, rootContext.dateRange.To));
                 // Net movement is debit minus credit, for example 500 Dr and 200 Cr give 300.
                 case "tran":
