@@ -6,9 +6,6 @@ using System.Windows.Forms;
 using System.Drawing.Printing;
 
 using GARTEVEX.Core.Common;
-using yw = GARTEVEX.Core.Database;
-using qd = GARTEVEX.Core.Database.DataBase;
-using unis = GARTEVEX.Core.ObjList;
 using core = GARTEVEX.Core;
 using Gartevex.LorroVik.Engine.Common;
 using Gartevex.LorroVik.Engine.Controls.acEditGrid;
@@ -24,7 +21,7 @@ namespace Gartevex.LorroVik.Forms.Other
 	/// </summary>
 	public class frmSelVPrnFmt : af
 	{
-		List<unis.SelPrnFmtInfo> list;
+		List<core.ObjList.SelPrnFmtInfo> list;
 		CSVList missingPrinters;
 		bool fillingData = true;
 		QList lst = new QList();
@@ -34,7 +31,7 @@ namespace Gartevex.LorroVik.Forms.Other
 		private Gartevex.LorroVik.Engine.Controls.acEditGrid.acEditGrid grid;
 		private AqQComboBox fldPrinter;
 
-		public frmSelVPrnFmt(List<unis.SelPrnFmtInfo> list)
+		public frmSelVPrnFmt(List<core.ObjList.SelPrnFmtInfo> list)
 		{
 			this.list = list;
 			// Installed printers are read once, when the dialog is built. The index i is the combo
