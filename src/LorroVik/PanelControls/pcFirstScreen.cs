@@ -395,7 +395,7 @@ namespace Gartevex.LorroVik.PanelControls
                         BackupManager.BackupCompanies(companiesToBackup, backupFolderDlg.SelectedPath, exceptions, success);
                         if (exceptions.Count == 0)
                             MsgBox.Show("b_bkup_done");
-                        else if (exceptions.Count > 0)
+                        else
                             MsgBox.Show("b_bkup_done_error", exceptions.GetListString(), success.GetListString());
                     }
                 }
