@@ -307,6 +307,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
             {
                 VoucherInfo info = new VoucherInfo(v.type, Guid.Empty);
                 info.hdr.date = v.dt;
+                info.hdr.vounum = v.vnum;
                 info.hdr.refer = v.refer;
                 info.hdr.remark = v.rem;
                 info.aSplit.Add(new CashedASplitInfo(new aSplitInfo()));
@@ -327,7 +328,7 @@ namespace Gartevex.LorroVik.Forms.VouEdit
                 info.aSplit[1].aSplit.Amount = 0-v.amt;
 
 
-                VoucherList.Add(info, true, false, false, false, false);
+                VoucherList.Add(info, true, false, v.vnum != "", false, false);
                 mPg.DoneOneMore();
             }
         }
