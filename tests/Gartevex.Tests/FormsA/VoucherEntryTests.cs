@@ -155,38 +155,54 @@ namespace Gartevex.Tests.FormsA
             }
         }
 
+        const System.Reflection.BindingFlags priv = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+
+        // The cash/bank voucher screen of a new cash account, with payments numbered by hand:
+        // one entry paying 300 for Office Rent with the voucher number given is added to its list.
+        static frmCBVou AddRentPayment(string vnum)
+        {
+            UserConfigManager.config.CurDate = new DateTime(2024, 6, 1);
+            AccountInfo cash = new AccountInfo();
+            cash.SetDefaults();
+            cash.name = "Cash Box";
+            cash.parent = GroupList.PDG_CASH;
+            OLManager.Accounts.gcAdd(cash);
+            AccountInfo rent = new AccountInfo();
+            rent.SetDefaults();
+            rent.name = "Office Rent";
+            rent.parent = GroupList.PDG_INDIRECT_EXP;
+            OLManager.Accounts.gcAdd(rent);
+            vnumSerInfo ser = (vnumSerInfo)OLManager.vnumSers.gcGetDeep(VouDef.def[const_voutype.payment].vnumSerId);
+            ser.type = ieVNumSetType.manual;
+            OLManager.vnumSers.gcSet(ser);
+            frmCBVou f = new frmCBVou(cash.id);
+            f.Show();
+            ((Gartevex.LorroVik.Engine.Fields.AqObjSearch)typeof(frmCBVou).GetField("fldAccount", priv).GetValue(f)).Set(rent.id);
+            ((Gartevex.LorroVik.Engine.Fields.AqUAmt)typeof(frmCBVou).GetField("fldCredit", priv).GetValue(f)).Set(300m);
+            ((Gartevex.LorroVik.Engine.Fields.AqString)typeof(frmCBVou).GetField("fldVNum", priv).GetValue(f)).Set(vnum);
+            typeof(frmCBVou).GetMethod("cmdAdd_Click", priv).Invoke(f, new object[] { null, null });
+            return f;
+        }
+
         // A cash voucher of a Manual series is posted with the number typed for it.
         [Fact]
         public void ACashVoucherKeepsItsTypedNumber()
         {
             using (TestEngine.NewCompany("Cash Book Traders"))
             {
-                UserConfigManager.config.CurDate = new DateTime(2024, 6, 1);
-                AccountInfo cash = new AccountInfo();
-                cash.SetDefaults();
-                cash.name = "Cash Box";
-                cash.parent = GroupList.PDG_CASH;
-                OLManager.Accounts.gcAdd(cash);
-                AccountInfo rent = new AccountInfo();
-                rent.SetDefaults();
-                rent.name = "Office Rent";
-                rent.parent = GroupList.PDG_INDIRECT_EXP;
-                OLManager.Accounts.gcAdd(rent);
-                vnumSerInfo ser = (vnumSerInfo)OLManager.vnumSers.gcGetDeep(VouDef.def[const_voutype.payment].vnumSerId);
-                ser.type = ieVNumSetType.manual;
-                OLManager.vnumSers.gcSet(ser);
-                const System.Reflection.BindingFlags priv = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
-                using (frmCBVou f = new frmCBVou(cash.id))
-                {
-                    f.Show();
-                    ((Gartevex.LorroVik.Engine.Fields.AqObjSearch)typeof(frmCBVou).GetField("fldAccount", priv).GetValue(f)).Set(rent.id);
-                    ((Gartevex.LorroVik.Engine.Fields.AqUAmt)typeof(frmCBVou).GetField("fldCredit", priv).GetValue(f)).Set(300m);
-                    ((Gartevex.LorroVik.Engine.Fields.AqString)typeof(frmCBVou).GetField("fldVNum", priv).GetValue(f)).Set("P-7");
-                    typeof(frmCBVou).GetMethod("cmdAdd_Click", priv).Invoke(f, new object[] { null, null });
+                using (frmCBVou f = AddRentPayment("P-7"))
                     typeof(frmCBVou).GetMethod("BGAddVou", priv).Invoke(f, new object[] { new AqProgress("cb", new[] { "cb" }, null, false), null });
-                }
                 Assert.Equal(new[] { "P-7" }, OLManager.VouHeaders.GetList("").ConvertAll(h => h.vounum).ToArray());
             }
+        }
+
+        // A Manual series whose number may not be blank refuses a cash voucher without one.
+        [Fact]
+        public void ACashVoucherOfAManualSeriesNeedsANumber()
+        {
+            using (TestEngine.NewCompany("Blank Number Traders"))
+            using (frmCBVou f = AddRentPayment(""))
+                Assert.Empty((List<cbVouEntry>)typeof(frmCBVou).GetField("vouchers", priv).GetValue(f));
         }
 
         [Fact]

@@ -231,10 +231,10 @@ namespace Gartevex.LorroVik.Forms.VouEdit
             string s;
             int i;
             bool isManual;
-            // A nonzero i marks the number as automatic. The grid then shows <AUTOMATIC> instead
-            // of the typed number.
+            // An i of 0 (Automatic) marks the number as automatic. The grid then shows
+            // <AUTOMATIC> instead of the typed number.
             OLManager.vnumSers.GetNext(true, false, vou.dt, vou.type, Guid.Empty, out s, out i, out isManual);
-            vou.autoVouNum = (i != 0);
+            vou.autoVouNum = (i == 0);
 
             if (!vou.autoVouNum)
             {
