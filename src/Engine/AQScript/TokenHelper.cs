@@ -15,8 +15,8 @@ namespace Gartevex.Engine.AQScript {
 		}
 
 		/// <summary>
-		/// assign_div has no entry in this list, so "/=" is not treated as an integer assignment
-		/// here.
+		/// True for plain "=" and for every compound assignment token, "/=" among them, that an
+		/// integer variable takes.
 		/// </summary>
 		internal static bool IsIntAssignment(TokenType tok) {
 			return tok == TokenType.assign 
@@ -26,6 +26,7 @@ namespace Gartevex.Engine.AQScript {
 				|| tok == TokenType.assign_lshift
 				|| tok == TokenType.assign_rshift
 				|| tok == TokenType.assign_mul
+				|| tok == TokenType.assign_div
 				|| tok == TokenType.assign_mod
 				|| tok == TokenType.assign_plus
 				|| tok == TokenType.assign_minus

@@ -24,6 +24,21 @@ namespace Gartevex.Tests.Core
             Assert.Throws<FormatException>(() => new Expression("1 +").Evaluate());
         }
 
+        // "/=" read from a script is an integer assignment, as "*=" is (the tokenizer and
+        // TokenHelper are internal, so both are reached by name).
+        [Fact]
+        public void DivideAssignIsAnIntegerAssignment()
+        {
+            var asm = typeof(scriptInfo).Assembly;
+            Type tzType = asm.GetType("Gartevex.Engine.AQScript.AQSTokanizer");
+            object tz = Activator.CreateInstance(tzType, "a /= 2;");
+            tzType.GetMethod("GetToken").Invoke(tz, null);
+            object tok = tzType.GetMethod("GetToken").Invoke(tz, null);
+            Assert.Equal("assign_div", tok.ToString());
+            var isInt = asm.GetType("Gartevex.Engine.AQScript.TokenHelper").GetMethod("IsIntAssignment", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            Assert.True((bool)isInt.Invoke(null, new[] { tok }));
+        }
+
         // scriptInfo.Compile references the program's entry assembly, which a test host lacks, so
         // the script is compiled here the same way (C# in memory).
         static scriptInfo Script(string src)
