@@ -132,6 +132,18 @@ namespace Gartevex.Tests.UIEngine
             Assert.True(((RadioButton)field("ipe_rbDrQty_nulbl")).Checked);
         }
 
+        // A date cell's editor takes the separators a date is typed with, as the date field does;
+        // "/" is not a calculator key there.
+        [Fact]
+        public void DateCellTakesASeparator()
+        {
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            var ed = new Gartevex.LorroVik.Engine.Controls.acEditGrid.ucInPlaceEdit();
+            var e = new KeyPressEventArgs('/');
+            typeof(Control).GetMethod("OnKeyPress", flags).Invoke(ed.GetType().GetField("ipe_txtDate", flags).GetValue(ed), new object[] { e });
+            Assert.False(e.Handled);
+        }
+
         // An arrow key while a cell is edited stores the edit in that cell's own column first.
         [Fact]
         public void ArrowKeyStoresTheEditInItsOwnColumn()

@@ -146,7 +146,6 @@ namespace Gartevex.LorroVik.Engine.Controls.acEditGrid {
             this.ipe_txtDate.Name = "ipe_txtDate";
             this.ipe_txtDate.Size = new System.Drawing.Size(215, 20);
             this.ipe_txtDate.TabIndex = 3;
-            this.ipe_txtDate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtUAmt_KeyPress);
             // 
             // panSQty_nulbl
             // 
