@@ -132,6 +132,21 @@ namespace Gartevex.Tests.UIEngine
             Assert.True(((RadioButton)field("ipe_rbDrQty_nulbl")).Checked);
         }
 
+        // A sided quantity cell takes a decimal point even when the hidden amount editor still
+        // holds one from an earlier amount cell (the godown split's balance after its value).
+        [Fact]
+        public void SidedQuantityCellTakesItsOwnDecimalPoint()
+        {
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            var ed = new Gartevex.LorroVik.Engine.Controls.acEditGrid.ucInPlaceEdit();
+            Func<string, Control> field = n => (Control)ed.GetType().GetField(n, flags).GetValue(ed);
+            field("ipe_txtSAmt").Text = "100.00";
+            field("ipe_txtSQty_nulbl").Text = "2";
+            var e = new KeyPressEventArgs('.');
+            typeof(Control).GetMethod("OnKeyPress", flags).Invoke(field("ipe_txtSQty_nulbl"), new object[] { e });
+            Assert.False(e.Handled);
+        }
+
         // A date cell's editor takes the separators a date is typed with, as the date field does;
         // "/" is not a calculator key there.
         [Fact]

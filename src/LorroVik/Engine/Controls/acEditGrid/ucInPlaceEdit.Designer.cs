@@ -273,9 +273,10 @@ namespace Gartevex.LorroVik.Engine.Controls.acEditGrid {
         }
 
         private void txtSAmt_KeyPress(object sender, KeyPressEventArgs e) {
-            // The quantity box shares this handler: its C and D tick its own Cr and Dr.
+            // The quantity box shares this handler: its C and D tick its own Cr and Dr, and its own
+            // text is checked for a decimal point.
             bool qty = sender == ipe_txtSQty_nulbl;
-            bool dp = UIUtils.HasDecimalPointInTextField(ipe_txtSAmt);
+            bool dp = UIUtils.HasDecimalPointInTextField(qty ? ipe_txtSQty_nulbl : ipe_txtSAmt);
             if (e.KeyChar == '+' || e.KeyChar == '-' || e.KeyChar == '/' || e.KeyChar == '*') {
                 e.Handled = true;
                 decimal val;
