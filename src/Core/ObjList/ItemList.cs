@@ -846,7 +846,7 @@ namespace GARTEVEX.Core.ObjList
         /// </summary>
         public void EnableMatchingNameCodeList(ComboSearchCondition strSearch, SelectionCriteria sc, string strFind, out Guid id)
         {
-            visibleList = new List<ItemInfo>();
+            this.Enable(sc);
             bool find_all = false;
             id = GetId(strFind);
             if (id != Guid.Empty)
@@ -861,7 +861,6 @@ namespace GARTEVEX.Core.ObjList
             if (strSearch.IsEmpty)
                 find_all = true;
 
-            this.Enable(sc);
             List<ItemInfo> tlist = visibleList;
             visibleList = new List<ItemInfo>();
             for (int i = 0; i < tlist.Count; i++)

@@ -74,6 +74,22 @@ namespace Gartevex.Tests.Core
             }
         }
 
+        // Typing an item's whole name in the item box picks it and keeps the whole list.
+        [Fact]
+        public void ItemSearchByAnExactNamePicksItAndKeepsAllRows()
+        {
+            using (TestEngine.NewCompany("Lists"))
+            {
+                OLManager.Items.CacheList();
+                ItemInfo widget = NewItem("Widget");
+                NewItem("Gadget");
+                Guid id;
+                OLManager.Items.EnableMatchingNameCodeList(new ComboSearchCondition("Widget"), new SelectionCriteria(scType.all), "Widget", out id);
+                Assert.Equal(widget.id, id);
+                Assert.Equal(2, OLManager.Items.GetVisibleCount());
+            }
+        }
+
         [Fact]
         public void GstRateInForceIsTheLatestStartedOnOrBefore()
         {
