@@ -56,8 +56,8 @@ namespace GARTEVEX.Core.Browsers
                             br.cols[br.sortOpt.cols[i].col].ofs,indent++, 
                             br.sortOpt.cols[i].foldtype));
                     }
-                    // Tax groups reuse the tax-calc fold, which reads names from
-                    // OLManager.TaxCalcs.
+                    // Tax groups reuse the tax-calc fold, which reads their names from
+                    // OLManager.TaxGroups.
                     if (br.cols[br.sortOpt.cols[i].col].type == ColumnType.CT_TAX_GROUP)
                     {
                         folds.Add(new taxCalcFoldInfo(br, 
@@ -616,9 +616,11 @@ namespace GARTEVEX.Core.Browsers
     {
         string FoldVal;
         string CurVal;
+        IObjList list;
         public taxCalcFoldInfo(LoadedBrowser br, int col, ColumnType type, int offset, int indent, int foldType)
             : base(br, col, type, offset, indent, foldType)
         {
+            list = type == ColumnType.CT_TAX_GROUP ? (IObjList)OLManager.TaxGroups : OLManager.TaxCalcs;
         }
 
         public override string GetTitle()
@@ -641,22 +643,22 @@ namespace GARTEVEX.Core.Browsers
             switch (foldType)
             {
                 case FoldType.FT_FULL:
-                    CurVal = OLManager.TaxCalcs.GetName(*(Guid *)(rec + offset + 4));
+                    CurVal = list.GetName(*(Guid *)(rec + offset + 4));
                     return;
                 case FoldType.FT_U1CHAR:
-                    CurVal = GetFirstNChars(OLManager.TaxCalcs.GetName(*(Guid *)(rec + offset + 4)), 1);
+                    CurVal = GetFirstNChars(list.GetName(*(Guid *)(rec + offset + 4)), 1);
                     return;
                 case FoldType.FT_U2CHAR:
-                    CurVal = GetFirstNChars(OLManager.TaxCalcs.GetName(*(Guid *)(rec + offset + 4)), 2);
+                    CurVal = GetFirstNChars(list.GetName(*(Guid *)(rec + offset + 4)), 2);
                     return;
                 case FoldType.FT_U3CHAR:
-                    CurVal = GetFirstNChars(OLManager.TaxCalcs.GetName(*(Guid *)(rec + offset + 4)), 3);
+                    CurVal = GetFirstNChars(list.GetName(*(Guid *)(rec + offset + 4)), 3);
                     return;
                 case FoldType.FT_U4CHAR:
-                    CurVal = GetFirstNChars(OLManager.TaxCalcs.GetName(*(Guid *)(rec + offset + 4)), 4);
+                    CurVal = GetFirstNChars(list.GetName(*(Guid *)(rec + offset + 4)), 4);
                     return;
                 case FoldType.FT_U5CHAR:
-                    CurVal = GetFirstNChars(OLManager.TaxCalcs.GetName(*(Guid *)(rec + offset + 4)), 5);
+                    CurVal = GetFirstNChars(list.GetName(*(Guid *)(rec + offset + 4)), 5);
                     return;
             }
         }

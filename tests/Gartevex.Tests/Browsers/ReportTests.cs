@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using GARTEVEX.Core.Browsers;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.ObjList;
@@ -99,6 +100,48 @@ namespace Gartevex.Tests.Browsers
                 finally
                 {
                     reg.Destroy();
+                }
+            }
+        }
+
+        [Fact]
+        public void TaxMatrixFoldedByADateColumnIsTitledWithTheTaxGroups()
+        {
+            using (TestEngine.NewCompany("Matrix Traders"))
+            {
+                OLManager.Items.CacheList();
+                OLManager.TaxGroups.CacheList();
+                DateTime from = new DateTime(2024, 4, 1);
+                foreach (string[] g in new[] { new[] { "VAT 5", "Oil", "Rice" }, new[] { "VAT 12", "Soap", "Tea" } })
+                {
+                    TaxGroupInfo grp = new TaxGroupInfo();
+                    grp.SetDefaults();
+                    grp.name = g[0];
+                    OLManager.TaxGroups.gcAdd(grp);
+                    for (int i = 1; i < g.Length; i++)
+                    {
+                        ItemInfo item = new ItemInfo();
+                        item.SetDefaults();
+                        item.name = g[i];
+                        OLManager.Items.gcAdd(item);
+                        OLManager.TaxCats.Apply(item.id, grp.id, from);
+                    }
+                }
+
+                LoadedBrowser matrix = BrowserManager.Create(new brCreateParams { id = "TaxCalcMatrix", dr = year }, null);
+                try
+                {
+                    // Column 1 the tax group from 1 April 2024.
+                    matrix.sortOpt.AddColumn(1);
+                    matrix.sortOpt.cols[0].foldtype = FoldType.FT_FULL;
+                    matrix.SortData();
+                    List<string> titles = matrix.folds.list.ConvertAll(f => f.title);
+                    titles.Sort();
+                    Assert.Equal(new[] { "VAT 12", "VAT 5" }, titles);
+                }
+                finally
+                {
+                    matrix.Destroy();
                 }
             }
         }
