@@ -4,6 +4,7 @@ using GARTEVEX.Core.Browsers;
 using GARTEVEX.Core.Common;
 using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.OLHelper;
+using Gartevex.Core.Browsers.Logic.UI;
 using Xunit;
 
 namespace Gartevex.Tests.Browsers
@@ -143,6 +144,19 @@ namespace Gartevex.Tests.Browsers
                 {
                     matrix.Destroy();
                 }
+            }
+        }
+
+        [Fact]
+        public void VoucherTypesDialogOpensWithTheTypesChosenBefore()
+        {
+            using (TestEngine.NewCompany("Register Traders"))
+            using (frmTblRegVouTypes dlg = new frmTblRegVouTypes(new[] { const_voutype.sales, const_voutype.purchase }))
+            {
+                dlg.Show();
+                System.Windows.Forms.Application.DoEvents();
+                dlg.ReadData();
+                Assert.Equal(new[] { const_voutype.sales, const_voutype.purchase }, dlg.result_types);
             }
         }
 

@@ -16,8 +16,11 @@ namespace Gartevex.Core.Browsers.Logic.UI
         private System.ComponentModel.IContainer components = null;
         private AqCheckedList fldLst;
 
+        private int[] types;
+
         public frmTblRegVouTypes(int[] types)
         {
+            this.types = types;
             this.InitializeComponent();
         }
 
@@ -34,6 +37,7 @@ namespace Gartevex.Core.Browsers.Logic.UI
             AddToList(ql, const_voutype.crastRet);
             fldLst.DataSource = ql;
             fldLst.FillList();
+            fldLst.Set(new List<object>(System.Array.ConvertAll(types, t => (object)t)));
         }
         private void AddToList(QList lst, int voutype)
         {
