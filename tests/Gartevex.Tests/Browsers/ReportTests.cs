@@ -160,6 +160,31 @@ namespace Gartevex.Tests.Browsers
             }
         }
 
+        [Fact]
+        public void DateFilterOfTheProductionRegisterStaysOnTheDateWhenRefreshed()
+        {
+            using (TestEngine.NewCompany("Production Traders"))
+            {
+                LoadedBrowser reg = BrowserManager.Create(new brCreateParams { id = "prod_reg", dr = year }, null);
+                try
+                {
+                    // Column 2 the hidden entry id, column 3 the date.
+                    List<ColumnCondition> conds = new List<ColumnCondition>();
+                    for (int c = 0; c < reg.cols.Length; c++)
+                        conds.Add(new ColumnCondition());
+                    conds[3] = new ColumnCondition { type = FilterCondition.date_ge, valDate1 = new DateTime(2024, 7, 1) };
+                    reg.filter = new brFilter(reg, conds, false, true, true, false, false, true, true);
+                    reg.RegenerateData();
+                    Assert.Equal(new[] { FilterCondition.none, FilterCondition.date_ge },
+                        new[] { reg.filter.condList[2].type, reg.filter.condList[3].type });
+                }
+                finally
+                {
+                    reg.Destroy();
+                }
+            }
+        }
+
         static CashedASplitInfo BillLine(Guid acc, decimal amount, Guid refId)
         {
             CashedASplitInfo line = LedgerTests.Line(acc, amount);

@@ -38,7 +38,7 @@ namespace Gartevex.Core.Browsers.Logic
             new ColDef(new BrColId ("c55a9908-9678-4d21-b7a9-3f791989560e"),"VouId",ColumnType.CT_GUID,columnFlags.Internal|columnFlags.HasId),
             new ColDef(new BrColId ("fb3fd11c-cd34-4ade-8b5d-063e176b5201"),"vid",ColumnType.CT_GUID,columnFlags.Internal,new ColCFSrcDef{name ="Voucher",type = CFSrcType.vouchers, vouType=const_voutype.prod},AttrSrcType.vouchers),
             new ColDef(new BrColId ("62a0f75d-7599-41bf-a35f-34becf933cab"),"splitId",ColumnType.CT_GUID,columnFlags.Internal,new ColCFSrcDef{name ="Voucher Entries",type = CFSrcType.splits,vouType=const_voutype.prod}),
-            new ColDef(new BrColId ("62a0f75d-7599-41bf-a35f-34becf933cab"),"Date",ColumnType.CT_DATE),
+            new ColDef(new BrColId ("660dffcc-44af-4bb5-a712-a9e9c7d49def"),"Date",ColumnType.CT_DATE),
             new ColDef(new BrColId ("6b462ae4-f0c9-434c-a110-80080ac5252c"),"Voucher Number",ColumnType.CT_STRING,25),
             new ColDef(new BrColId ("086c2545-5e44-45cc-bdfb-1197740c4c74"),"Custom Vou Name",ColumnType.CT_CUSVTYPE),
             new ColDef(new BrColId ("9520a2aa-3d44-4c67-a488-a4b05090c58e"),"Item",ColumnType.CT_ITEM,new ColCFSrcDef{name="Item",type=CFSrcType.items},AttrSrcType.items),  
