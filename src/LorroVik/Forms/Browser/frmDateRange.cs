@@ -112,9 +112,9 @@ namespace Gartevex.LorroVik.Forms.Browser {
         public override bool ValidateValues() {
 
 
-            // This check only marks both fields with the message. The method returns true either
-            // way, so an end date before the start date is a warning and does not block the
-            // dialog.
+            // This check only marks both fields with the message and returns true; AcceptDialog
+            // then stops at the first field with an error, so an end date before the start date
+            // keeps the dialog open.
             if(fldFrom.Get() > fldTo.Get()) {
                 fldFrom.Error = fldTo.Error = "To date cannot be earlier than From date";
             }
