@@ -307,24 +307,18 @@ namespace GARTEVEX.Core.Database
 
         public void Run(bool IsIndiaGST)
         {
-            try
+            DataBase.Reopen();
+            bool b = CanPassCondition();
+            if (b)
             {
-                DataBase.Reopen();
-                bool b = CanPassCondition();
-                if (b)
+                if (command.Length > 4 && command.Substring(0, 5) == "call:")
                 {
-                    if (command.Length > 4 && command.Substring(0, 5) == "call:")
-                    {
-                        RunDeltaCode(command.Substring(5).ToLower(), IsIndiaGST);
-                    }
-                    else
-                    {
-                        DataBase.NonQuery(command);
-                    }
+                    RunDeltaCode(command.Substring(5).ToLower(), IsIndiaGST);
                 }
-            }
-            catch(Exception)
-            {
+                else
+                {
+                    DataBase.NonQuery(command);
+                }
             }
             Thread.Sleep(100);
         }

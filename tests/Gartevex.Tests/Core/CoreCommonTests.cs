@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using GARTEVEX.Core.Common;
+using GARTEVEX.Core.Database;
 using GARTEVEX.Core.ObjList;
 using GARTEVEX.Core.OLHelper;
 using Xunit;
@@ -124,6 +125,20 @@ namespace Gartevex.Tests.Core
             Assert.Equal(2, d.GetKey(0));
             Assert.Equal("e_x", d.GetRowError(0));
             Assert.Equal(1, d.Find(1));
+        }
+
+        // A schema step that fails (run as the upgrade of an older company runs it) is passed on,
+        // so the upgrade is not recorded as done.
+        [Fact]
+        public void FailedSchemaStepIsPassedOn()
+        {
+            using (Gartevex.Tests.TestEngine.NewCompany("Delta"))
+            {
+                Type t = typeof(DataBase).Assembly.GetType("GARTEVEX.Core.Database.dbDelta");
+                object step = Activator.CreateInstance(t, 10180025, DeltaCondition.none, "", "", "update tblNoSuchTable set x=0");
+                var ex = Assert.Throws<System.Reflection.TargetInvocationException>(() => t.GetMethod("Run").Invoke(step, new object[] { false }));
+                Assert.Contains("tblNoSuchTable", ex.InnerException.Message);
+            }
         }
 
         // Texts the program looks up by id: the voucher forms' titles (built from the type) and
