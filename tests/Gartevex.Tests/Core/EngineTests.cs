@@ -24,6 +24,27 @@ namespace Gartevex.Tests.Core
             Assert.Throws<FormatException>(() => new Expression("1 +").Evaluate());
         }
 
+        // A background job's failure goes on from its progress window to the program's error
+        // handler (Application.ThreadException), as it would have without a background thread.
+        [Fact]
+        public void BackgroundJobFailureReachesTheErrorHandler()
+        {
+            Exception seen = null;
+            System.Threading.ThreadExceptionEventHandler h = (s, e) => seen = e.Exception;
+            System.Windows.Forms.Application.ThreadException += h;
+            try
+            {
+                var bt = new GARTEVEX.Core.Common.AqProgress("job", null, null, false);
+                bt.DoWork += (s, e) => throw new InvalidOperationException("job failed");
+                new Gartevex.LorroVik.Forms.Other.frmBGProc(bt).ShowDialog();
+                Assert.Equal("job failed", seen?.InnerException?.Message);
+            }
+            finally
+            {
+                System.Windows.Forms.Application.ThreadException -= h;
+            }
+        }
+
         // "/=" read from a script is an integer assignment, as "*=" is (the tokenizer and
         // TokenHelper are internal, so both are reached by name).
         [Fact]

@@ -81,9 +81,10 @@ namespace Gartevex.LorroVik.Forms.Other
             DialogResult = e.Cancelled ? DialogResult.Cancel : DialogResult.OK;
             Close();
             // A failure of the job goes on to the program's error handling, as it would have
-            // without a background thread.
+            // without a background thread. It is raised as a thread exception, not thrown: under
+            // Mono a throw from this posted handler is kept by the posted call and lost.
             if (e.Error != null)
-                throw new TargetInvocationException(e.Error.Message, e.Error);
+                Application.OnThreadException(new TargetInvocationException(e.Error.Message, e.Error));
         }
 
         private void cmdCancel_Click(object sender, EventArgs e)
