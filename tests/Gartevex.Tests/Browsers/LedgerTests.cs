@@ -159,5 +159,37 @@ namespace Gartevex.Tests.Browsers
                 }
             }
         }
+
+        [Fact]
+        public void HidingTheSaleAccountAndGodownOfTheItemLedgerKeepsPartyAndUnitShownWhenRefreshed()
+        {
+            using (TestEngine.NewCompany("Item Ledger Traders"))
+            {
+                OLManager.Items.CacheList();
+                ItemInfo soap = new ItemInfo();
+                soap.SetDefaults();
+                soap.name = "Soap";
+                OLManager.Items.gcAdd(soap);
+                LoadedBrowser ledger = BrowserManager.Create(new brCreateParams
+                {
+                    id = "ItemLedger",
+                    itemId = soap.id,
+                    dr = new dateRange(new DateTime(2024, 4, 1), new DateTime(2025, 3, 31))
+                }, null);
+                try
+                {
+                    // Columns 7 party, 8 sale account, 10 unit, 11 godown.
+                    ledger.HideColumn(8);
+                    ledger.HideColumn(11);
+                    ledger.RegenerateData();
+                    Assert.Equal(new[] { columnConfigFlags.None, columnConfigFlags.Hidden, columnConfigFlags.None, columnConfigFlags.Hidden },
+                        new[] { ledger.config.colCnf[7].flags, ledger.config.colCnf[8].flags, ledger.config.colCnf[10].flags, ledger.config.colCnf[11].flags });
+                }
+                finally
+                {
+                    ledger.Destroy();
+                }
+            }
+        }
     }
 }

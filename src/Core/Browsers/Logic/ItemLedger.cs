@@ -289,7 +289,7 @@ namespace Gartevex.Core.Browsers.Logic
                 AttrSrcType.accounts) { attrSrcName = "Party" });
 
             ci_saleacc = cols.coldef.Count;
-            cols.coldef.Add(new ColDef(new BrColId(new Guid("382ead58-dfa6-4c30-9527-354ae6aa0b73")), "Sale Account", ColumnType.CT_ACCOUNT,
+            cols.coldef.Add(new ColDef(new BrColId(new Guid("7e4106c8-c7be-45a7-ad7d-50c4fb42e8ab")), "Sale Account", ColumnType.CT_ACCOUNT,
                 new ColCFSrcDef() { name = "Sale Account", type = CFSrcType.accounts }));
 
             ci_qty = cols.coldef.Count;
@@ -301,7 +301,7 @@ namespace Gartevex.Core.Browsers.Logic
 
             ci_godown = cols.coldef.Count;
             data.GeneratorParams["GodownColumnIndex"] = ci_godown;
-            cols.coldef.Add(new ColDef(new BrColId(new Guid("bb2886ab-926f-4c37-af69-53fba4f9ba2c")), "Godown", ColumnType.CT_STRING, 60));
+            cols.coldef.Add(new ColDef(new BrColId(new Guid("46f5c779-5229-4c27-b64b-88e44d5ba42a")), "Godown", ColumnType.CT_STRING, 60));
 
             ci_rate = cols.coldef.Count;
             cols.coldef.Add(new ColDef(new BrColId(new Guid("e67cc7b3-21bb-4e0d-afb6-55adecb2c974")), "Rate", ColumnType.CT_UAMT,
