@@ -185,6 +185,47 @@ namespace Gartevex.Tests.Browsers
             }
         }
 
+        [Fact]
+        public void CustomFieldColumnOfTheSaleTaxCalculationsShowsEachItemsValue()
+        {
+            using (TestEngine.NewCompany("Tax Calc Traders"))
+            {
+                OLManager.Items.CacheList();
+                CusFldDefInfo colour = new CusFldDefInfo();
+                colour.SetDefaults();
+                colour.name = "Colour";
+                colour.type = 1;
+                OLManager.CusFldDefs.gcAdd(colour);
+                foreach (string[] it in new[] { new[] { "Oil", "Gold" }, new[] { "Soap", "Blue" } })
+                {
+                    ItemInfo item = new ItemInfo();
+                    item.SetDefaults();
+                    item.name = it[0];
+                    OLManager.Items.gcAdd(item);
+                    CachedCustomFields values = new CachedCustomFields();
+                    values.data[colour.id] = it[1];
+                    values.AddNew(item.id);
+                }
+
+                LoadedBrowser calc = BrowserManager.Create(new brCreateParams { id = "brSaleTaxCalc", dr = year }, null);
+                try
+                {
+                    // The field is read through the item column (0) and shown as the last column.
+                    calc.cfList.list.Add(new BrCusFldDef { cusFldId = colour.id, cfType = 1, docIdColIndex = 0 });
+                    calc.RegenerateData();
+                    List<string> shown = new List<string>();
+                    for (int r = 0; r < calc.numDataLines; r++)
+                        shown.Add(Convert.ToString(calc.GetAbsCellData(r, calc.cols.Length - 1)));
+                    shown.Sort();
+                    Assert.Equal(new[] { "Blue", "Gold" }, shown);
+                }
+                finally
+                {
+                    calc.Destroy();
+                }
+            }
+        }
+
         static CashedASplitInfo BillLine(Guid acc, decimal amount, Guid refId)
         {
             CashedASplitInfo line = LedgerTests.Line(acc, amount);
