@@ -186,7 +186,7 @@ namespace Gartevex.Tests.Browsers
         }
 
         [Fact]
-        public void CustomFieldColumnOfTheSaleTaxCalculationsShowsEachItemsValue()
+        public void CustomFieldColumnOfTheTaxCalculationsShowsEachItemsValue()
         {
             using (TestEngine.NewCompany("Tax Calc Traders"))
             {
@@ -207,21 +207,24 @@ namespace Gartevex.Tests.Browsers
                     values.AddNew(item.id);
                 }
 
-                LoadedBrowser calc = BrowserManager.Create(new brCreateParams { id = "brSaleTaxCalc", dr = year }, null);
-                try
+                foreach (string report in new[] { "brSaleTaxCalc", "brPurcTaxCalc" })
                 {
-                    // The field is read through the item column (0) and shown as the last column.
-                    calc.cfList.list.Add(new BrCusFldDef { cusFldId = colour.id, cfType = 1, docIdColIndex = 0 });
-                    calc.RegenerateData();
-                    List<string> shown = new List<string>();
-                    for (int r = 0; r < calc.numDataLines; r++)
-                        shown.Add(Convert.ToString(calc.GetAbsCellData(r, calc.cols.Length - 1)));
-                    shown.Sort();
-                    Assert.Equal(new[] { "Blue", "Gold" }, shown);
-                }
-                finally
-                {
-                    calc.Destroy();
+                    LoadedBrowser calc = BrowserManager.Create(new brCreateParams { id = report, dr = year }, null);
+                    try
+                    {
+                        // The field is read through the item column (0) and shown as the last column.
+                        calc.cfList.list.Add(new BrCusFldDef { cusFldId = colour.id, cfType = 1, docIdColIndex = 0 });
+                        calc.RegenerateData();
+                        List<string> shown = new List<string>();
+                        for (int r = 0; r < calc.numDataLines; r++)
+                            shown.Add(Convert.ToString(calc.GetAbsCellData(r, calc.cols.Length - 1)));
+                        shown.Sort();
+                        Assert.Equal(new[] { "Blue", "Gold" }, shown);
+                    }
+                    finally
+                    {
+                        calc.Destroy();
+                    }
                 }
             }
         }

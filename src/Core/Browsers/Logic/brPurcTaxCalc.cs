@@ -59,6 +59,7 @@ namespace Gartevex.Core.Browsers.Logic
                     {
                         data.Write(OLManager.TaxCats.GetActiveCalc(il.TaxCat, spTypeid, data.prms.dr.To));
                     }
+                    data.EndLine();
                         
                 }
                 data.EndRec();
