@@ -147,6 +147,29 @@ namespace Gartevex.Tests.UIEngine
             Assert.False(e.Handled);
         }
 
+        // An operator key in a sided quantity cell opens the calculator on the quantity, and the
+        // answer comes back into the quantity with its side.
+        [Fact]
+        public void SidedQuantityCellTakesTheCalculatorsAnswer()
+        {
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            var ed = new Gartevex.LorroVik.Engine.Controls.acEditGrid.ucInPlaceEdit();
+            Func<string, Control> field = n => (Control)ed.GetType().GetField(n, flags).GetValue(ed);
+            field("ipe_txtSQty_nulbl").Text = "2";
+            using (Timer answer = new Timer { Interval = 200 })
+            {
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form o in Application.OpenForms)
+                        if (o is Gartevex.LorroVik.Forms.Other.frmCalc) { ((Control)o.GetType().GetField("txtExpr", flags).GetValue(o)).Text = "2 * 3"; typeof(Gartevex.LorroVik.Engine.Forms.af).GetMethod("AcceptDialog", flags).Invoke(o, null); return; }
+                };
+                answer.Start();
+                typeof(Control).GetMethod("OnKeyPress", flags).Invoke(field("ipe_txtSQty_nulbl"), new object[] { new KeyPressEventArgs('*') });
+            }
+            Assert.Equal("6", field("ipe_txtSQty_nulbl").Text);
+            Assert.True(((RadioButton)field("ipe_rbDrQty_nulbl")).Checked);
+        }
+
         // A date cell's editor takes the separators a date is typed with, as the date field does;
         // "/" is not a calculator key there.
         [Fact]

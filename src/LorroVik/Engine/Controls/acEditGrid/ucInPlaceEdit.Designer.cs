@@ -273,18 +273,19 @@ namespace Gartevex.LorroVik.Engine.Controls.acEditGrid {
         }
 
         private void txtSAmt_KeyPress(object sender, KeyPressEventArgs e) {
-            // The quantity box shares this handler: its C and D tick its own Cr and Dr, and its own
-            // text is checked for a decimal point.
+            // The quantity box shares this handler: its C and D tick its own Cr and Dr, its own
+            // text is checked for a decimal point, and the calculator works on its own text and side.
             bool qty = sender == ipe_txtSQty_nulbl;
-            bool dp = UIUtils.HasDecimalPointInTextField(qty ? ipe_txtSQty_nulbl : ipe_txtSAmt);
+            acTextBox box = qty ? ipe_txtSQty_nulbl : ipe_txtSAmt;
+            bool dp = UIUtils.HasDecimalPointInTextField(box);
             if (e.KeyChar == '+' || e.KeyChar == '-' || e.KeyChar == '/' || e.KeyChar == '*') {
                 e.Handled = true;
                 decimal val;
-                if (decimal.TryParse(ipe_txtSAmt.Text.Trim(), out val)) {
+                if (decimal.TryParse(box.Text.Trim(), out val)) {
                     frmCalc dlg = new frmCalc(e.KeyChar, val);
                     if (dlg.ShowDialog() == DialogResult.OK) {
-                        this.ipe_txtSAmt.Text = GetAbsAmount(dlg.result_answer).ToString("0.00");
-                        this.ipe_txtSAmt.Select(this.ipe_txtSAmt.Text.Length, 0);
+                        box.Text = qty ? GetAbsQty(dlg.result_answer).ToString("0.####") : GetAbsAmount(dlg.result_answer).ToString("0.00");
+                        box.Select(box.Text.Length, 0);
                     }
                 }
             } else if (e.KeyChar == 'c' || e.KeyChar == 'C') {
