@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Gartevex.LorroVik.Engine.Common;
+using Gartevex.LorroVik.Engine.Fields;
 using Gartevex.LorroVik.Forms.BarCode;
 using Xunit;
 
@@ -36,6 +37,29 @@ namespace Gartevex.Tests.Printing
                 typeof(frmPrintBarCodes).GetMethod("cmdPrint_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
             }
             Assert.Equal("e_noprn", shown);
+        }
+
+        // The encoding chosen in Barcode Definition is kept in the company's barcode settings, and
+        // the definition shows it when opened again.
+        [Fact]
+        public void TheChosenEncodingIsSavedWithTheBarcodeSettings()
+        {
+            using (TestEngine.NewCompany("Sticker Traders"))
+            {
+                const BindingFlags priv = BindingFlags.NonPublic | BindingFlags.Instance;
+                using (frmBarCodeDef f = new frmBarCodeDef())
+                {
+                    f.Show();
+                    ((AqQComboBox)typeof(frmBarCodeDef).GetField("fldEncoding", priv).GetValue(f)).GetControl().SelectedIndex = 2;
+                }
+                GARTEVEX.Core.ObjList.OLManager.Configs.SaveBarcodeDef();
+                GARTEVEX.Core.ObjList.OLManager.Configs.Read();
+                using (frmBarCodeDef f = new frmBarCodeDef())
+                {
+                    f.Show();
+                    Assert.Equal("CODE128", ((AqQComboBox)typeof(frmBarCodeDef).GetField("fldEncoding", priv).GetValue(f)).GetName());
+                }
+            }
         }
     }
 }

@@ -26,6 +26,11 @@ namespace GARTEVEX.Core.Browsers.Printing
         public static int barcodeHeight;
 
         /// <summary>
+        /// The symbology the stickers are drawn in, a BarCodeGen.TYPE value (Code 39 by default).
+        /// </summary>
+        public static int encoding;
+
+        /// <summary>
         /// Always 4 x 3, indexed [i, j] with i from 0 to 3 and j from 0 to 2; Get and Reset loop
         /// over exactly this size.
         /// </summary>
@@ -83,6 +88,7 @@ namespace GARTEVEX.Core.Browsers.Printing
                     // Both spellings are read; Get writes only "barcodeHeight".
                     case "barcodeHeight":
                     case "barcodeHeigh": barcodeHeight = dsr.NumVal; break;
+                    case "encoding": encoding = dsr.NumVal; break;
 
                 }
             }
@@ -105,6 +111,7 @@ namespace GARTEVEX.Core.Browsers.Printing
             sr.Add("xGap", xGap);
             sr.Add("yGap", yGap);
             sr.Add("barcodeHeight", barcodeHeight);
+            sr.Add("encoding", encoding);
 
             int j, i;
             for (i = 0; i < 4; i++)
@@ -125,6 +132,7 @@ namespace GARTEVEX.Core.Browsers.Printing
             xNumStickers = 4; yNumStickers = 14;
             xGap = 50; yGap = 50;
             barcodeHeight = 75;
+            encoding = 0;
             // A new array, so no cell from an earlier configuration survives.
             text = new BarCodeTextEntry[4, 3];
 

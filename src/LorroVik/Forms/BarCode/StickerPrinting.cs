@@ -169,8 +169,8 @@ namespace Gartevex.LorroVik.Forms.BarCode
                             // into 600 by 75.
                             int res = 200;
 
-                            // Upper-cased because Code 39 has no lowercase letters.
-                            curBarCodeImage = b.Encode(TYPE.CODE39, data.code.ToUpper(),
+                            // Upper-cased for Code 39, which has no lowercase letters.
+                            curBarCodeImage = b.Encode((TYPE)BarCodeDef.encoding, BarCodeDef.encoding == (int)TYPE.CODE39 ? data.code.ToUpper() : data.code,
                                     Color.Black,
                                     Color.Transparent,
                                     (int)(rect.Width * res / 300.0),

@@ -272,6 +272,7 @@ namespace Gartevex.LorroVik.Forms.BarCode
 			encodings.Add("CODE128", Engine.BarCodeGen.TYPE.CODE128);
 			fldEncoding.DataSource = encodings;
 			fldEncoding.FillList();
+			fldEncoding.Set(BarCodeDef.encoding);
 
 			fldPaperSize.Set(BarCodeDef.prWidth, BarCodeDef.prHeight);
 			ShowTextLabels();
@@ -692,6 +693,7 @@ namespace Gartevex.LorroVik.Forms.BarCode
 
 		private void fldEncoding_aqValueChanged()
 		{
+			BarCodeDef.encoding = fldEncoding.GetInt();
 			UpdatePreview(null, null);
 		}
 
