@@ -120,6 +120,32 @@ namespace Gartevex.Tests.FormsA
             }
         }
 
+        // A journal line whose account is emptied and amount changed is refused for the account,
+        // and once cancelled keeps its account and amount.
+        [Fact]
+        public void ACancelledLineWithNoAccountKeepsItsAccountAndAmount()
+        {
+            using (TestEngine.NewCompany("Journal Traders"))
+            {
+                VoucherInfo vou = new VoucherInfo(const_voutype.journal, Guid.Empty);
+                CashedASplitInfo line = Line(0, 0, 100, Guid.Empty);
+                line.aSplit.acc = OLManager.Accounts.gcGetList()[0].id;
+                line.aSplit.item = Guid.Empty;
+                vou.aSplit.Add(line);
+                using (frmASplit f = new frmASplit(vou, new VouEditInfo(vou, null, Guid.Empty), DateTime.Today, line, 0, null, null, false))
+                {
+                    f.Show();
+                    var priv = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                    ((Gartevex.LorroVik.Engine.Fields.AqObjSearch)typeof(frmASplit).GetField("fldAccount", priv).GetValue(f)).Set(Guid.Empty);
+                    ((Gartevex.LorroVik.Engine.Fields.AqUAmt)typeof(frmASplit).GetField("fldAmount", priv).GetValue(f)).Set(250m);
+                    typeof(Gartevex.LorroVik.Engine.Forms.af).GetMethod("AcceptDialog", priv).Invoke(f, null);
+                    Assert.NotEqual(DialogResult.OK, f.DialogResult);
+                }
+                Assert.Equal(100m, line.aSplit.Amount);
+                Assert.NotEqual(Guid.Empty, line.aSplit.acc);
+            }
+        }
+
         // A production line keeps its batch when its item is set again to the same item.
         [Fact]
         public void AProductionLineKeepsItsBatch()

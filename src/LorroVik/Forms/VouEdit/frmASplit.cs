@@ -323,9 +323,9 @@ namespace Gartevex.LorroVik.Forms.VouEdit
                     this.isCSSplitEditRequired = false;
                     return false;
                 }
-                this.split.aSplit.Amount = prevA;
-                this.split.aSplit.acc = prevAcc;
             }
+            this.split.aSplit.Amount = prevA;
+            this.split.aSplit.acc = prevAcc;
             // A zero amount is allowed only when the company setting permits it.
             if(!CompSettingManager.settings.ZeroEntryAcc && fldAmount.Get() == 0)
                 fldAmount.Error = "The amount cannot be zero";
