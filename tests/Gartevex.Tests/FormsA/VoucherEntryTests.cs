@@ -135,7 +135,6 @@ namespace Gartevex.Tests.FormsA
                 using (frmASplit f = new frmASplit(vou, new VouEditInfo(vou, null, Guid.Empty), DateTime.Today, line, 0, null, null, false))
                 {
                     f.Show();
-                    var priv = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
                     ((Gartevex.LorroVik.Engine.Fields.AqObjSearch)typeof(frmASplit).GetField("fldAccount", priv).GetValue(f)).Set(Guid.Empty);
                     ((Gartevex.LorroVik.Engine.Fields.AqUAmt)typeof(frmASplit).GetField("fldAmount", priv).GetValue(f)).Set(250m);
                     typeof(Gartevex.LorroVik.Engine.Forms.af).GetMethod("AcceptDialog", priv).Invoke(f, null);
